@@ -1,0 +1,31 @@
+using System;
+using Boo.Lang.Runtime;
+using Boo.Lang;
+using UnityEngine;
+
+[System.Serializable]
+public class MoneyTree_Hide : MonoBehaviour
+{
+	
+	public virtual void  on_release()
+	{
+        haxe.lang.DynamicObject obj = new haxe.lang.DynamicObject();
+		
+        Reflect.setField(obj, "EventType", "click");
+		
+        Reflect.setField(obj, "EventNode", "MoneyTree");
+		
+		
+        Reflect.setField(obj, "EventFrom", "UIMoneyTree");
+		
+        Reflect.setField(obj, "EventThingsName", "Hide");
+		
+        Reflect.setField(obj, "EventParam", null);
+		
+        NotificationCenter.DefaultCenter().PostNotification(this, "main_on_event", obj);
+	}
+	
+	public virtual void  Main()
+	{
+	}
+}

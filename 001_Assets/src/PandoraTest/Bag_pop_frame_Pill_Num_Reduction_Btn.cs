@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class Bag_pop_frame_Pill_Num_Reduction_Btn : MonoBehaviour {
+	public int num;
+	public Transform bag_pop_frame_T;
+	public Transform Bag_pop_frame_pill_num_text_T;
+	private Bag_pop_frame_show_close bag_pop_frame_Obj;
+	
+	public virtual void on_release () {
+		this.bag_pop_frame_Obj = (Bag_pop_frame_show_close)this.bag_pop_frame_T.GetComponent("Bag_pop_frame_show_close");
+		this.pill_count();
+	}
+	
+	public virtual void pill_count () {
+		this.bag_pop_frame_Obj.nums = this.bag_pop_frame_Obj.nums - 1;
+		if (this.bag_pop_frame_Obj.pillMaxNum > 0) {
+			if (this.bag_pop_frame_Obj.nums <= 1) {
+				this.bag_pop_frame_Obj.nums = 1;
+			}
+		} else if (this.bag_pop_frame_Obj.nums <= 0) {
+			this.bag_pop_frame_Obj.nums = 0;
+		}
+		this.set_gameobject_text_contents(Bag_pop_frame_pill_num_text_T, this.bag_pop_frame_Obj.nums + "");
+	}
+	
+	public virtual void set_gameobject_text_contents (Transform name_s, string text_s) {
+		TextMesh textMesh;
+		textMesh = (TextMesh)name_s.GetComponent(typeof(TextMesh));
+		textMesh.text = text_s;
+	}
+	
+	public virtual void Main () {
+	}
+}

@@ -1,0 +1,49 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using GameUtil;
+using haxe.lang;
+using ProjectParam;
+using Ref;
+using UnityEngine;
+using JSBridge;
+using Boo.Lang.Runtime;
+
+
+[Serializable]
+public class FireFighting_ShowCloseWin : MonoBehaviour
+{
+    public FireFighting_ShowCloseWin()
+    {
+    }
+    
+    public virtual  void  Awake ()
+    {
+        NotificationCenter.DefaultCenter().AddObserver(this, "on_HxFireFightingShowClose");
+    }
+    
+    public virtual  IEnumerator  on_HxFireFightingShowClose ( Notification e )
+    {
+        object _eventDataName = Reflect.field(e.data, "EventThingsName");
+        
+        if (RuntimeServices.EqualityOperator(_eventDataName, "Show"))
+        {
+            ClickLayer.NowClickLayer = 1;
+            animation.Play("Windows_Show");        
+        }
+        else if (RuntimeServices.EqualityOperator(_eventDataName, "Hide"))
+        {
+            ClickLayer.NowClickLayer = 0;
+            animation.Play("Windows_Hide");
+            yield return new WaitForSeconds(animation.clip.length);
+            
+            Destroy(gameObject);
+        }
+        
+        yield break;
+    }
+    
+    public virtual  void  Main ()
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+
+[System.Serializable]
+public class BecomeStrong_PageNum : MonoBehaviour{
+	public int CurrentPage;
+	public int TotalPage;	
+}

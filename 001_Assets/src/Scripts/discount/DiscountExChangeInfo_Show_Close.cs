@@ -1,0 +1,25 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class DiscountExChangeInfo_Show_Close : MonoBehaviour
+{
+    public void Awake() { 
+    NotificationCenter.DefaultCenter()
+                    .AddObserver(this,"on_HxExchangeInfoShow");
+    }
+
+    public void on_HxExchangeInfoShow(Notification e) {
+        object eventName = Reflect.field(e.data, "EventThingsName");
+        if (object.Equals(eventName, "show"))
+        {
+            ClickLayer.NowClickLayer = 2;	
+            animation.Play("Windows_Show");
+        }
+        else if (object.Equals(eventName, "hide"))
+        {
+            animation.Play("Windows_Hide");
+            ClickLayer.NowClickLayer = 1;
+        }
+    }
+}
