@@ -1,0 +1,22 @@
+// Namespaces that the scripts import but take nothing from.
+namespace com.u3d.bases.debug {}
+namespace Og {}
+namespace ProjectParam {}
+namespace JSBridge {}
+namespace GameUtil {}
+namespace Ref {}
+namespace HaxeLib {}
+namespace Dralaren.Utils {}
+namespace Dralaren.UI {}
+namespace Dralaren.Structure {}
+namespace Dralaren.SceneData {}
+namespace Dralaren.Qevents {}
+namespace Dralaren.PlayerData {}
+namespace Dralaren.Network {}
+namespace Dralaren.Events {}
+namespace Dralaren.Enumerators {}
+namespace Dralaren.Effects {}
+namespace sdshareconfig {}
+namespace phpmessage {}
+namespace UnityEngine.Events {}
+namespace haxe.io {}
