@@ -4,7 +4,7 @@ using Boo.Lang.Runtime;
 using haxe.lang;
 using UnityEngine;
 using UnityScript.Lang;
-using Array = UnityScript.Lang.Array;
+//using Array = UnityScript.Lang.Array;
 
 [Serializable]
 public class VipTable_Accept : MonoBehaviour
@@ -57,7 +57,7 @@ public class VipTable_Accept : MonoBehaviour
 
 	private int time_s1;
 
-	public override void Awake()
+	public virtual void Awake()
 	{
 		NotificationCenter.DefaultCenter().AddObserver((object)this, "on_HxVipTable_init");
 		NotificationCenter.DefaultCenter().AddObserver((object)this, "VipTable_Start_Turn");
@@ -360,7 +360,7 @@ public class VipTable_Accept : MonoBehaviour
 		the_2D_Tile_Sprite_MeshUV.set_mesh_uv();
 	}
 
-	public override void FixedUpdate()
+	public virtual void FixedUpdate()
 	{
 		if (Und3WindowId.Get_WIN_id() != 77)
 		{
@@ -405,7 +405,7 @@ public class VipTable_Accept : MonoBehaviour
 		}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

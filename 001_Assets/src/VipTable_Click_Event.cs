@@ -17,7 +17,7 @@ public class VipTable_Click_Event : MonoBehaviour
 
 	private int leftCount;
 
-	public override void on_release()
+	public virtual void on_release()
 	{
 		DynamicObject dynamicObject = new DynamicObject();
 		Reflect.setField((object)dynamicObject, "EventType", (object)"click");
@@ -60,22 +60,22 @@ public class VipTable_Click_Event : MonoBehaviour
 		NotificationCenter.DefaultCenter().PostNotification((object)this, "main_on_event", (object)dynamicObject);
 	}
 
-	public override void set_id(string _id)
+	public virtual void set_id(string _id)
 	{
 		sendId = _id;
 	}
 
-	public override void set_Index(int _index)
+	public virtual void set_Index(int _index)
 	{
 		index = _index;
 	}
 
-	public override int get_Index()
+	public virtual int get_Index()
 	{
 		return index;
 	}
 
-	public override void set_count(int n)
+	public virtual void set_count(int n)
 	{
 		leftCount = n;
 	}
@@ -92,7 +92,7 @@ public class VipTable_Click_Event : MonoBehaviour
 		textMesh.text = RuntimeServices.op_Addition("免费次数：", (object)(leftCount - 1));
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

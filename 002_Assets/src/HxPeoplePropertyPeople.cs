@@ -246,7 +246,7 @@ public class HxPeoplePropertyPeople : HxObject
                     }
                     else if (global::haxe.lang.Runtime.eq(thingsName, "phpCode"))
                     {
-                        Message msg = new Message();
+                        HxMessage msg = new HxMessage();
                         msg.code = "5_5";
                         msg.serverData = "[\"id\":8122,\"key\":\"3245\"]";
                         string str = msg.serverData;

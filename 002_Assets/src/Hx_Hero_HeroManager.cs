@@ -173,7 +173,7 @@ public class Hx_Hero_HeroManager : global::haxe.lang.HxObject
 	public virtual void initLeftCode()
 	{
 		global::HxBlackShop.instance().initBlackShop();
-		global::HxHangUp.instance().refreshHungUp();
+		global::HxHungUp.instance().refreshHungUp();
 		global::HxFireFighting.instance().OpenFire(new global::haxe.lang.Null<bool>(default(bool), false));
 		global::HxStrengthen.instance().sendCodeAskCoolTime();
 		global::HxMainPromptBean.instance().initCatchChicken();
@@ -302,8 +302,8 @@ public class Hx_Hero_HeroManager : global::haxe.lang.HxObject
 
 	public virtual void updateHeroData(global::Array arr)
 	{
-		global::Array arrAdd = ((global::Array) (global::HxJadeUtils.sieveOut(arr, this.m_all_heros, new global::haxe.lang.Null<int>(1, true), default(global::Array), default(global::Array))) );
-		global::Array arrCreate = ((global::Array) (global::HxJadeUtils.sieveOut(arr, this.m_all_heros, new global::haxe.lang.Null<int>(0, true), default(global::Array), default(global::Array))) );
+		global::Array arrAdd = ((global::Array) (global::HxJadeUtils.sieveOut(arr, this.m_all_heros, new global::haxe.lang.Null<int>(1, true), null, null)) );
+		global::Array arrCreate = ((global::Array) (global::HxJadeUtils.sieveOut(arr, this.m_all_heros, new global::haxe.lang.Null<int>(0, true), null, null)) );
 		if (( global::haxe.lang.Runtime.compare(((int) (global::haxe.lang.Runtime.getField_f(arrAdd, "length", 520590566, true)) ), 0) > 0 ))
 		{
 			{

@@ -269,7 +269,7 @@ public class Reflect
 
 public class Date
 {
-	readonly DateTime date;
+	public readonly DateTime date;
 
 	public Date(DateTime date)
 	{

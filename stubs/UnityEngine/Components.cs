@@ -36,7 +36,8 @@ namespace UnityEngine
 	public class MeshRenderer : Renderer { }
 
 	public class Shader : Object { }
-	public class Texture : Object { }
+	// A blank placeholder of a fixed size.
+	public class Texture : Object { public int width => 1024; public int height => 1024; }
 	public class Texture2D : Texture { }
 	public class Material : Object
 	{
@@ -44,7 +45,7 @@ namespace UnityEngine
 		public Material(Shader shader) { this.shader = shader; }
 		public Shader shader { get; set; }
 		public Color color { get; set; } = new Color(1, 1, 1, 1);
-		public Texture mainTexture { get; set; }
+		public Texture mainTexture { get; set; } = new Texture();
 		public void SetFloat(string propertyName, float value) => floats[propertyName] = value;
 	}
 
@@ -65,6 +66,7 @@ namespace UnityEngine
 		public bool Play() { lastPlayed = clip?.name; return clip != null; }
 		public bool Play(string animation) { lastPlayed = animation; return true; }
 		public void Stop() => lastPlayed = null;
+		public void Stop(string name) { if (lastPlayed == name) lastPlayed = null; }
 	}
 
 	public class AudioClip : Object { }
@@ -90,6 +92,7 @@ namespace UnityEngine
 		public static Camera main => (Camera)Scene.All().Where(g => g.active).Select(g => g.GetComponent(typeof(Camera))).FirstOrDefault(c => c != null);
 		internal static Vector3 ToScreen(Vector3 world) => new Vector3(world.x, world.y, 0);
 		public Vector3 ScreenToWorldPoint(Vector3 position) => position;
+		public Vector3 WorldToScreenPoint(Vector3 position) => ToScreen(position);
 		public Ray ScreenPointToRay(Vector3 position) => new Ray(new Vector3(position.x, position.y, transform.position.z), new Vector3(0, 0, 1));
 	}
 }

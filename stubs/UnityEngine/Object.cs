@@ -25,6 +25,7 @@ namespace UnityEngine
 		public static bool operator !=(Object a, Object b) => !(a == b);
 
 		public static Object Instantiate(Object original) => Scene.Instantiate(original, null, null);
+		public static T Instantiate<T>(T original) where T : Object => (T)Scene.Instantiate(original, null, null);
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => Scene.Instantiate(original, position, rotation);
 		public static void Destroy(Object obj) => Destroy(obj, 0f);
 		public static void Destroy(Object obj, float t) { if (Alive(obj)) Engine.destroyQueue.Add((obj, Time.time + t)); }

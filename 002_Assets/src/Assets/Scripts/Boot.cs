@@ -1,6 +1,7 @@
 using haxe;
 using haxe.lang;
 using System;
+using net.sybenex.gc;
 
 public class HxMessageManager : HxObject
 {
@@ -31,9 +32,9 @@ public class HxMessageManager : HxObject
 		return HxMessageManager.m_instance;
 	}
 
-	public static void Notice(string msg, string color)
+	public static void Notice(string msg, object color)
 	{
-		if (color == null)
+		if (!(color is string))
 		{
 			color = "<c:ffff00>";
 		}
@@ -882,15 +883,15 @@ public class HxMessageManager : HxObject
 			code = Runtime.getField(dynamicObject, "Code", 748543309, true);
 			if (Runtime.eq(code, HxMessageCode.D_BEGIN_ONHOOK))
 			{
-				HxHangUp.instance().DrefreshHungUp(Runtime.getField(dynamicObject, "ServerData", 1739910829, true));
+				HxHungUp.instance().DrefreshHungUp(Runtime.getField(dynamicObject, "ServerData", 1739910829, true));
 			}
 			else if (Runtime.eq(code, HxMessageCode.D_STOP_ONHOOK))
 			{
-				HxHangUp.instance().DreceiveExp(Runtime.getField(dynamicObject, "ServerData", 1739910829, true));
+				HxHungUp.instance().DreceiveExp(Runtime.getField(dynamicObject, "ServerData", 1739910829, true));
 			}
 			else if (Runtime.eq(code, HxMessageCode.D_BEGIN_QUICKEN))
 			{
-				HxHangUp.instance().DspeedExp(Runtime.getField(dynamicObject, "ServerData", 1739910829, true));
+				HxHungUp.instance().DspeedExp(Runtime.getField(dynamicObject, "ServerData", 1739910829, true));
 			}
 			break;
 		case "41":
@@ -1511,7 +1512,7 @@ public class HxMessageManager : HxObject
 			this.isCanRequestQueue = true;
 		}
 	}
-	public virtual void sendMessage(string msg, Null<bool> isPriority)
+	public virtual void sendMessage(object msg, Null<bool> isPriority)
 	{
 		bool priority = isPriority.hasValue ? isPriority.value : false;
 		if (priority)

@@ -65,7 +65,7 @@ public class HxNewFaction : haxe.lang.HxObject
 	public  virtual void SendCodeChoose(int Choose)
 	{
 		HxMessage message = new HxMessage();
-		message.code = ((HxMessageCode) (HxMessageCode.U_CHOOSE_FACTION) );
+		message.code = ((HxMessageCode.U_CHOOSE_FACTION) );
 		message.serverData = haxe.lang.Runtime.concat(haxe.lang.Runtime.concat("{ \"camp\":", ((string) (haxe.lang.Runtime.toString(((int) (Choose) )))) ), "}");
 		HxMessageManager.instance().sendMessage(message.gcontent(), default(haxe.lang.Null<bool>));
 	}

@@ -1,4 +1,5 @@
 using System;
+using haxe.root;
 
 public class HxNewGuide : haxe.lang.HxObject
 {

@@ -379,7 +379,7 @@ public class Before_Battle_Prepare_Enemy_Info_Show_Hide : Enemy_Hero_Info_Show_H
 	{
 	}
 	
-	public override void  Awake()
+	public new void  Awake()
 	{
 		base.Awake();
 		NotificationCenter.DefaultCenter().AddObserver(this, "before_battle_prepare_enemy_info_return");
@@ -461,7 +461,7 @@ public class Before_Battle_Prepare_Hero_Info_Show_Hide : Hero_Info_Show_Hide
 	{
 	}
 	
-	public override void  Awake()
+	public new void  Awake()
 	{
 		base.Awake();
 		

@@ -81,7 +81,7 @@ public class HxLaucher : HxObject
 		global::HxGangFight.instance().getGangFightStatus();
 		global::HxActivity.instance().initPvptoken();
 		global::HxBlackShop.instance().initBlackShop();
-		global::HxHangUp.instance().refreshHungUp();
+		global::HxHungUp.instance().refreshHungUp();
 		global::HxFireFighting.instance().OpenFire(default(global::haxe.lang.Null<bool>));
 		global::HxStrengthen.instance().sendCodeAskCoolTime();
 		global::HxMainPromptBean.instance().initCatchChicken();
@@ -144,7 +144,7 @@ public class HxLaucher : HxObject
 	public virtual void sendInitRole()
 	{
 		global::HxMessage message = new global::HxMessage();
-		message.code = ((int) (global::HxMessageCode.U_INIT_PLAYER_INFO) );
+		message.code = ((global::HxMessageCode.U_INIT_PLAYER_INFO) );
 		message.serverData = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(((string) ("{\"account\":") ), ((object) ("\"") )), ((object) (this.m_account) )), ((object) ("\"") )), ((object) ("}") ));
 		global::HxMessageManager.instance().sendMessage(((string) (message.gcontent()) ), default(global::haxe.lang.Null<bool>));
 	}
@@ -153,7 +153,7 @@ public class HxLaucher : HxObject
 	public virtual void sendPhpInitOver()
 	{
 		global::HxMessage message = new global::HxMessage();
-		message.code = ((int) (global::HxMessageCode.U_CREATE_ROLE) );
+		message.code = ((global::HxMessageCode.U_CREATE_ROLE) );
 		global::HxMessageManager.instance().sendMessage(((string) (message.gcontent()) ), default(global::haxe.lang.Null<bool>));
 	}
 	

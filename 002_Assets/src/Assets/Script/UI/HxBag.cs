@@ -1,6 +1,5 @@
 using System;
 using haxe.lang;
-using Std = haxe.lang.Runtime;
 
 public class HxBag : haxe.lang.HxObject
 {
@@ -89,15 +88,15 @@ public class HxBag : haxe.lang.HxObject
 	
 	public virtual void event_in(object _v)
 	{
-		if (object.Equals(Std.getField(_v, "EventNode", 434762524, true), "Bag"))
+		if (object.Equals(Runtime.getField(_v, "EventNode", 434762524, true), "Bag"))
 		{
-			object _g1 = Std.getField(_v, "EventFrom", 346197636, true);
+			object _g1 = Runtime.getField(_v, "EventFrom", 346197636, true);
 			
-			switch (Std.toString(_g1))
+			switch (Runtime.toString(_g1))
 			{
 				case "UIBagFrameHide":
 				{
-					if (object.Equals(Std.getField(_v, "EventThingsName", 1171064394, true), "Hide"))
+					if (object.Equals(Runtime.getField(_v, "EventThingsName", 1171064394, true), "Hide"))
 					{
 						this.bagOut(new haxe.lang.Null<int>(4, true), default(object));
 						HxNewGuide.instance().listenerGuide(HxGuideCondition.ACT_PANEL_BAG, HxGuideCondition.PARAMS_CLOSE_PANEL);
@@ -110,7 +109,7 @@ public class HxBag : haxe.lang.HxObject
 				
 				case "UIBagpopSellShowHide":
 				{
-					if (object.Equals(Std.getField(_v, "EventThingsName", 1171064394, true), "Hide"))
+					if (object.Equals(Runtime.getField(_v, "EventThingsName", 1171064394, true), "Hide"))
 					{
 						this.BagSellOut(new haxe.lang.Null<int>(4, true), default(object));
 					}
@@ -121,7 +120,7 @@ public class HxBag : haxe.lang.HxObject
 				
 				case "UIBagpopPropCombineShowHide":
 				{
-					if (object.Equals(Std.getField(_v, "EventThingsName", 1171064394, true), "Hide"))
+					if (object.Equals(Runtime.getField(_v, "EventThingsName", 1171064394, true), "Hide"))
 					{
 						this.BagCombineOut(new haxe.lang.Null<int>(4, true), default(object));
 						HxNewGuide.instance().listenerGuide(HxGuideCondition.ACT_CLICK_GOODS, HxGuideCondition.PARAMS_CLOSE_PANEL);
@@ -133,10 +132,10 @@ public class HxBag : haxe.lang.HxObject
 				
 				case "Sell":
 				{
-					if (object.Equals(Std.getField(_v, "EventThingsName", 1171064394, true), "Sell_Click"))
+					if (object.Equals(Runtime.getField(_v, "EventThingsName", 1171064394, true), "Sell_Click"))
 					{
-						this.bagControl.SetSellStatus(((bool) (Std.getField(_v, "EventParam", 811699763, true)) ));
-						if (((bool) (Std.getField(_v, "EventParam", 811699763, true)) ))
+						this.bagControl.SetSellStatus(((bool) (Runtime.getField(_v, "EventParam", 811699763, true)) ));
+						if (((bool) (Runtime.getField(_v, "EventParam", 811699763, true)) ))
 						{
 							this.BagSellOut(new haxe.lang.Null<int>(3, true), default(object));
 						}
@@ -152,9 +151,9 @@ public class HxBag : haxe.lang.HxObject
 				
 				case "UIUse":
 				{
-					if (object.Equals(Std.getField(_v, "EventThingsName", 1171064394, true), "Use"))
+					if (object.Equals(Runtime.getField(_v, "EventThingsName", 1171064394, true), "Use"))
 					{
-						this.bagControl.Use(Std.getField(_v, "EventParam", 811699763, true));
+						this.bagControl.Use(Runtime.getField(_v, "EventParam", 811699763, true));
 					}
 					
 					break;
@@ -163,9 +162,9 @@ public class HxBag : haxe.lang.HxObject
 				
 				case "UIBagCombine":
 				{
-					if (object.Equals(Std.getField(_v, "EventThingsName", 1171064394, true), "Combine"))
+					if (object.Equals(Runtime.getField(_v, "EventThingsName", 1171064394, true), "Combine"))
 					{
-						this.bagControl.sendCodeCombine(Std.getField(_v, "EventParam", 811699763, true));
+						this.bagControl.sendCodeCombine(Runtime.getField(_v, "EventParam", 811699763, true));
 					}
 					
 					break;
@@ -174,15 +173,15 @@ public class HxBag : haxe.lang.HxObject
 				
 				case "UIBagFrameCenter":
 				{
-					if (object.Equals(Std.getField(_v, "EventThingsName", 1171064394, true), "Center_Click"))
+					if (object.Equals(Runtime.getField(_v, "EventThingsName", 1171064394, true), "Center_Click"))
 					{
-						this.bagControl.DoCenter_Click(Std.getField(_v, "EventParam", 811699763, true));
+						this.bagControl.DoCenter_Click(Runtime.getField(_v, "EventParam", 811699763, true));
 					}
 					else
 					{
-						if (object.Equals(Std.getField(_v, "EventThingsName", 1171064394, true), "Center_Drag"))
+						if (object.Equals(Runtime.getField(_v, "EventThingsName", 1171064394, true), "Center_Drag"))
 						{
-							this.bagControl.DoCenterDrag(Std.getField(_v, "EventParam", 811699763, true));
+							this.bagControl.DoCenterDrag(Runtime.getField(_v, "EventParam", 811699763, true));
 						}
 					}
 					
@@ -192,15 +191,15 @@ public class HxBag : haxe.lang.HxObject
 				
 				case "UIBagFrameRight":
 				{
-					if (object.Equals(Std.getField(_v, "EventThingsName", 1171064394, true), "Right_Click"))
+					if (object.Equals(Runtime.getField(_v, "EventThingsName", 1171064394, true), "Right_Click"))
 					{
-						this.bagControl.DoRight_click(Std.getField(_v, "EventParam", 811699763, true));
+						this.bagControl.DoRight_click(Runtime.getField(_v, "EventParam", 811699763, true));
 					}
 					else
 					{
-						if (object.Equals(Std.getField(_v, "EventThingsName", 1171064394, true), "Right_Drag"))
+						if (object.Equals(Runtime.getField(_v, "EventThingsName", 1171064394, true), "Right_Drag"))
 						{
-							this.bagControl.DoRightDrag(Std.getField(_v, "EventParam", 811699763, true));
+							this.bagControl.DoRightDrag(Runtime.getField(_v, "EventParam", 811699763, true));
 						}
 					}
 					
@@ -211,7 +210,7 @@ public class HxBag : haxe.lang.HxObject
 				case "UIBagHead":
 				{
 					HxNewGuide.instance().listenerGuide(HxGuideCondition.PARAMS_CUSTOM, HxGuideCondition.PARAMS_NEXT);
-					object ret = this.bagControl.getBagsSample(Std.toString(Std.getField(_v, "EventThingsName", 1171064394, true)), default(haxe.lang.Null<bool>));
+					object ret = this.bagControl.getBagsSample(Runtime.toString(Runtime.getField(_v, "EventThingsName", 1171064394, true)), default(haxe.lang.Null<bool>));
 					if (ret != null)
 					{
 						this.bagInitOut(new haxe.lang.Null<int>(7, true), ret);
@@ -226,7 +225,7 @@ public class HxBag : haxe.lang.HxObject
 					if (HxMainMenu.CheckOpen(HxMainMenu.TYPE_TATTOO, default(haxe.lang.Null<int>)))
 					{
 						this.bagOut(new haxe.lang.Null<int>(4, true), default(object));
-						HxBag.WinId = Std.getField(_v, "EventParam", 811699763, true);
+						HxBag.WinId = Runtime.getField(_v, "EventParam", 811699763, true);
 						HxTatooPack.instance().OpenWindow();
 					}
 					else
@@ -247,58 +246,58 @@ public class HxBag : haxe.lang.HxObject
 		}
 		else
 		{
-			if (object.Equals(Std.getField(_v, "EventNode", 434762524, true), "BagFrame"))
+			if (object.Equals(Runtime.getField(_v, "EventNode", 434762524, true), "BagFrame"))
 			{
-				object _g10 = Std.getField(_v, "EventFrom", 346197636, true);
+				object _g10 = Runtime.getField(_v, "EventFrom", 346197636, true);
 				
 				if (object.Equals(_g10, ("UIBagFramePeople")))
 				{
-					if (object.Equals(Std.getField(_v, "EventThingsName", 1171064394, true), ("Left_click")))
+					if (object.Equals(Runtime.getField(_v, "EventThingsName", 1171064394, true), ("Left_click")))
 					{
-						this.bagControl.ClickHero(Std.getField(_v, "EventParam", 811699763, true));
+						this.bagControl.ClickHero(Runtime.getField(_v, "EventParam", 811699763, true));
 					}
 				}
 			}
 			else
 			{
-				if (object.Equals(Std.getField(_v, "EventNode", 434762524, true), "DesInstruct"))
+				if (object.Equals(Runtime.getField(_v, "EventNode", 434762524, true), "DesInstruct"))
 				{
-					object _g2 = Std.getField(_v, "EventFrom", 346197636, true);
+					object _g2 = Runtime.getField(_v, "EventFrom", 346197636, true);
 					
-					switch (Std.toString(_g2))
+					switch (Runtime.toString(_g2))
 					{
 						case "UIDesInstruct":
 						{
-							if (object.Equals(Std.getField(_v, "EventThingsName", 1171064394, true), "Combine"))
+							if (object.Equals(Runtime.getField(_v, "EventThingsName", 1171064394, true), "Combine"))
 							{
 								this.bagOperatOut(new haxe.lang.Null<int>(4, true), default(object));
-								if (this.bagControl.IsEquipSuitCombine(Std.getField(_v, "EventParam", 811699763, true)))
+								if (this.bagControl.IsEquipSuitCombine(Runtime.getField(_v, "EventParam", 811699763, true)))
 								{
 									return;
 								}
 								
-								object local_info = this.bagControl.getCombineUseSample(Std.getField(_v, "EventParam", 811699763, true));
+								object local_info = this.bagControl.getCombineUseSample(Runtime.getField(_v, "EventParam", 811699763, true));
 								if (local_info != null)
 								{
 									this.BagCombineOut(new haxe.lang.Null<int>(1, true), local_info);
-									this.BagCombineOut(new haxe.lang.Null<int>(3, true), Std.getField(local_info, "Type", 937565914, true));
+									this.BagCombineOut(new haxe.lang.Null<int>(3, true), Runtime.getField(local_info, "Type", 937565914, true));
 								}
 							}
 							else
 							{
-								if (object.Equals(Std.getField(_v, "EventThingsName", 1171064394, true), "Use"))
+								if (object.Equals(Runtime.getField(_v, "EventThingsName", 1171064394, true), "Use"))
 								{
-									object local_info2 = this.bagControl.getCombineUseSample(Std.getField(_v, "EventParam", 811699763, true));
+									object local_info2 = this.bagControl.getCombineUseSample(Runtime.getField(_v, "EventParam", 811699763, true));
 									if (local_info2 != null)
 									{
 										this.bagOperatOut(new haxe.lang.Null<int>(4, true), default(object));
 										this.BagCombineOut(new haxe.lang.Null<int>(1, true), local_info2);
-										this.BagCombineOut(new haxe.lang.Null<int>(3, true), Std.getField(local_info2, "Type", 937565914, true));
+										this.BagCombineOut(new haxe.lang.Null<int>(3, true), Runtime.getField(local_info2, "Type", 937565914, true));
 									}
 								}
 								else
 								{
-									if (object.Equals(Std.getField(_v, "EventThingsName", 1171064394, true), "Hide"))
+									if (object.Equals(Runtime.getField(_v, "EventThingsName", 1171064394, true), "Hide"))
 									{
 										this.bagOperatOut(new haxe.lang.Null<int>(4, true), default(object));
 										HxNewGuide.instance().listenerGuide(HxGuideCondition.ACT_PANEL_COMBINE, HxGuideCondition.PARAMS_CLOSE_PANEL);
@@ -331,7 +330,7 @@ public class HxBag : haxe.lang.HxObject
 		{
 			case 1:
 			{
-				Std.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxDesInstructAccept") ), ((string) ("DesInstruct") ), ((string) ("click") ), ((object) (param) ), ((string) ("Operate") )}), new Array<int>(new int[]
+				Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxDesInstructAccept") ), ((string) ("DesInstruct") ), ((string) ("click") ), ((object) (param) ), ((string) ("Operate") )}), new Array<int>(new int[]
 				{
 				}), new Array<double>(new double[]
 				{
@@ -343,7 +342,7 @@ public class HxBag : haxe.lang.HxObject
 			
 			case 2:
 			{
-				Std.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxBagFrameRight") ), ((string) ("Bag") ), ((string) ("click") ), ((object) (param) ), ((string) ("Sell") )}), new Array<int>(new int[]
+				Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxBagFrameRight") ), ((string) ("Bag") ), ((string) ("click") ), ((object) (param) ), ((string) ("Sell") )}), new Array<int>(new int[]
 				{
 				}), new Array<double>(new double[]
 				{
@@ -355,7 +354,7 @@ public class HxBag : haxe.lang.HxObject
 			
 			case 3:
 			{
-				Std.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxDesInstructAccept") ), ((string) ("DesInstruct") ), ((string) ("click") ), ((object) (param) ), ((string) ("Show") )}), new Array<int>(new int[]
+				Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxDesInstructAccept") ), ((string) ("DesInstruct") ), ((string) ("click") ), ((object) (param) ), ((string) ("Show") )}), new Array<int>(new int[]
 				{
 				}), new Array<double>(new double[]
 				{
@@ -367,7 +366,7 @@ public class HxBag : haxe.lang.HxObject
 			
 			case 4:
 			{
-				Std.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxDesInstructAccept") ), ((string) ("DesInstruct") ), ((string) ("click") ), ((object) (param) ), ((string) ("Hide") )}), new Array<int>(new int[]
+				Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxDesInstructAccept") ), ((string) ("DesInstruct") ), ((string) ("click") ), ((object) (param) ), ((string) ("Hide") )}), new Array<int>(new int[]
 				{
 				}), new Array<double>(new double[]
 				{
@@ -395,7 +394,7 @@ public class HxBag : haxe.lang.HxObject
 		{
 			case 5:
 			{
-				Std.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxBagFrameAccept") ), ((string) ("Bag") ), ((string) ("click") ), ((object) (param) ), ((string) ("SelectInit") )}), new Array<int>(new int[]
+				Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxBagFrameAccept") ), ((string) ("Bag") ), ((string) ("click") ), ((object) (param) ), ((string) ("SelectInit") )}), new Array<int>(new int[]
 				{
 				}), new Array<double>(new double[]
 				{
@@ -407,7 +406,7 @@ public class HxBag : haxe.lang.HxObject
 			
 			case 6:
 			{
-				Std.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxBagFrameAccept") ), ((string) ("Bag") ), ((string) ("click") ), ((object) (param) ), ((string) ("EquipInit") )}), new Array<int>(new int[]
+				Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxBagFrameAccept") ), ((string) ("Bag") ), ((string) ("click") ), ((object) (param) ), ((string) ("EquipInit") )}), new Array<int>(new int[]
 				{
 				}), new Array<double>(new double[]
 				{
@@ -419,7 +418,7 @@ public class HxBag : haxe.lang.HxObject
 			
 			case 7:
 			{
-				Std.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxBagFrameAccept") ), ((string) ("Bag") ), ((string) ("click") ), ((object) (param) ), ((string) ("GoodsInit") )}), new Array<int>(new int[]
+				Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxBagFrameAccept") ), ((string) ("Bag") ), ((string) ("click") ), ((object) (param) ), ((string) ("GoodsInit") )}), new Array<int>(new int[]
 				{
 				}), new Array<double>(new double[]
 				{
@@ -431,7 +430,7 @@ public class HxBag : haxe.lang.HxObject
 			
 			case 8:
 			{
-				Std.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxBagFrameAccept") ), ((string) ("Bag") ), ((string) ("click") ), ((object) (param) ), ((string) ("Message") )}), new Array<int>(new int[]
+				Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxBagFrameAccept") ), ((string) ("Bag") ), ((string) ("click") ), ((object) (param) ), ((string) ("Message") )}), new Array<int>(new int[]
 				{
 				}), new Array<double>(new double[]
 				{
@@ -443,7 +442,7 @@ public class HxBag : haxe.lang.HxObject
 			
 			case 9:
 			{
-				Std.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxBagFrameAccept") ), ((string) ("Bag") ), ((string) ("click") ), ((object) (param) ), ((string) ("Status") )}), new Array<int>(new int[]
+				Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxBagFrameAccept") ), ((string) ("Bag") ), ((string) ("click") ), ((object) (param) ), ((string) ("Status") )}), new Array<int>(new int[]
 				{
 				}), new Array<double>(new double[]
 				{
@@ -471,7 +470,7 @@ public class HxBag : haxe.lang.HxObject
 		{
 			case 1:
 			{
-				Std.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxBagpopPropCombine") ), ((string) ("Bag") ), ((string) ("click") ), ((object) (param) ), ((string) ("BagpopPropCombine") )}), new Array<int>(new int[]
+				Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxBagpopPropCombine") ), ((string) ("Bag") ), ((string) ("click") ), ((object) (param) ), ((string) ("BagpopPropCombine") )}), new Array<int>(new int[]
 				{
 				}), new Array<double>(new double[]
 				{
@@ -483,7 +482,7 @@ public class HxBag : haxe.lang.HxObject
 			
 			case 3:
 			{
-				Std.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxBagpopPropCombineShowHide") ), ((string) ("Bag") ), ((string) ("click") ), ((object) (param) ), ((string) ("Show") )}), new Array<int>(new int[]
+				Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxBagpopPropCombineShowHide") ), ((string) ("Bag") ), ((string) ("click") ), ((object) (param) ), ((string) ("Show") )}), new Array<int>(new int[]
 				{
 				}), new Array<double>(new double[]
 				{
@@ -495,7 +494,7 @@ public class HxBag : haxe.lang.HxObject
 			
 			case 4:
 			{
-				Std.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxBagpopPropCombineShowHide") ), ((string) ("Bag") ), ((string) ("click") ), ((object) (param) ), ((string) ("Hide") )}), new Array<int>(new int[]
+				Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxBagpopPropCombineShowHide") ), ((string) ("Bag") ), ((string) ("click") ), ((object) (param) ), ((string) ("Hide") )}), new Array<int>(new int[]
 				{
 				}), new Array<double>(new double[]
 				{
@@ -523,7 +522,7 @@ public class HxBag : haxe.lang.HxObject
 		{
 			case 1:
 			{
-				Std.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxSell") ), ((string) ("Bag") ), ((string) ("click") ), ((object) (param) ), ((string) ("Select") )}), new Array<int>(new int[]
+				Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxSell") ), ((string) ("Bag") ), ((string) ("click") ), ((object) (param) ), ((string) ("Select") )}), new Array<int>(new int[]
 				{
 				}), new Array<double>(new double[]
 				{
@@ -535,7 +534,7 @@ public class HxBag : haxe.lang.HxObject
 			
 			case 3:
 			{
-				Std.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxSell") ), ((string) ("Bag") ), ((string) ("click") ), ((object) (param) ), ((string) ("Show") )}), new Array<int>(new int[]
+				Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxSell") ), ((string) ("Bag") ), ((string) ("click") ), ((object) (param) ), ((string) ("Show") )}), new Array<int>(new int[]
 				{
 				}), new Array<double>(new double[]
 				{
@@ -547,7 +546,7 @@ public class HxBag : haxe.lang.HxObject
 			
 			case 4:
 			{
-				Std.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxSell") ), ((string) ("Bag") ), ((string) ("click") ), ((object) (param) ), ((string) ("Hide") )}), new Array<int>(new int[]
+				Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxSell") ), ((string) ("Bag") ), ((string) ("click") ), ((object) (param) ), ((string) ("Hide") )}), new Array<int>(new int[]
 				{
 				}), new Array<double>(new double[]
 				{
@@ -591,7 +590,7 @@ public class HxBag : haxe.lang.HxObject
 				}));
 				
 				
-				Std.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{info}) ))) ));
+				Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{info}) ))) ));
 				break;
 			}
 			
@@ -599,7 +598,7 @@ public class HxBag : haxe.lang.HxObject
 			case 4:
 			{
 				this.bagControl.isInBag = false;
-				Std.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxBagFrame") ), ((string) ("Bag") ), ((string) ("click") ), ((object) (param) ), ((string) ("Hide") )}), new Array<int>(new int[]
+				Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(((object[]) (new object[]{new DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((string) ("HxBagFrame") ), ((string) ("Bag") ), ((string) ("click") ), ((object) (param) ), ((string) ("Hide") )}), new Array<int>(new int[]
 				{
 				}), new Array<double>(new double[]
 				{
@@ -647,7 +646,7 @@ public class HxBag : haxe.lang.HxObject
 		{
 			case 1269755426:
 			{
-				return Std.toDouble(this.root = ((object) (@value) ));
+				return Runtime.toDouble(this.root = ((object) (@value) ));
 			}
 			
 			
@@ -708,31 +707,31 @@ public class HxBag : haxe.lang.HxObject
 			
 			case 925630749:
 			{
-				return this.Show = Std.toInt(@value);
+				return this.Show = Runtime.toInt(@value);
 			}
 			
 			
 			case 803692770:
 			{
-				return this.Hide = Std.toInt(@value);
+				return this.Hide = Runtime.toInt(@value);
 			}
 			
 			
 			case 815032112:
 			{
-				return this.Init = Std.toInt(@value);
+				return this.Init = Runtime.toInt(@value);
 			}
 			
 			
 			case 1053983047:
 			{
-				return this.curVar = Std.toInt(@value);
+				return this.curVar = Runtime.toInt(@value);
 			}
 			
 			
 			case 878081719:
 			{
-				return this.selectedIndex = Std.toInt(@value);
+				return this.selectedIndex = Runtime.toInt(@value);
 			}
 			
 			
@@ -860,7 +859,7 @@ public class HxBag : haxe.lang.HxObject
 		{
 			case 1269755426:
 			{
-				return Std.toDouble(this.root);
+				return Runtime.toDouble(this.root);
 			}
 			
 			

@@ -1,5 +1,6 @@
 using System;
 using haxe.lang;
+using net.sybenex.gc;
 
 public class HxFighter : HxObject {
     public HxFighter() {

@@ -997,7 +997,7 @@ public class HxMainMenu : haxe.lang.HxObject
 						
 					}
 					else if (global::haxe.lang.Runtime.eq(winId, "UIMenuHangUp")) {
-						global::HxHangUp.instance().MenuOpen();
+						global::HxHungUp.instance().refreshHungUp();
 					}
 					else if (global::haxe.lang.Runtime.eq(winId, "UIMenuStrengthen")) {
 						global::HxStrengthen.instance().MenuOpen();
@@ -1065,7 +1065,7 @@ public class HxMainMenu : haxe.lang.HxObject
 					}
 					else if (global::haxe.lang.Runtime.eq(winId, "UIOnlineReward")) {
 						if (global::HxMainMenu.onlinegiftOpen) {
-							global::HxOnlineGift.instance().MenuOpen();
+							global::haxe.root.HxOnlineGift.instance().MenuOpen();
 						}
 						else {
 							global::HxMessageManager.Notice(global::HxTEXT.OneString(41), default(global::haxe.lang.Null<double>));

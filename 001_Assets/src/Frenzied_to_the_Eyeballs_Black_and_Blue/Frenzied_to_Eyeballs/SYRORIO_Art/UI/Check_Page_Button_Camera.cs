@@ -24,7 +24,7 @@ public class Check_Page_Button_Camera : MonoBehaviour
 	{
 		int tempI = 0;
 		Component[] tempArgs = this.Btns;
-		int count = (((Array)tempArgs).Length);
+		int count = (((System.Array)tempArgs).Length);
 		while ( tempI < count ) {
 			((GuiButton)tempArgs[tempI]).check_camera();
 			tempI = tempI+1;

@@ -120,7 +120,7 @@ public class HxHungUp : HxObject
 	public  virtual void speedExp()
 	{
 		global::HxMessage message = new global::HxMessage();
-		message.code = ((int) (global::HxMessageCode.U_BEGIN_QUICKEN) );
+		message.code = ((global::HxMessageCode.U_BEGIN_QUICKEN) );
 		global::HxMessageManager.instance().sendMessage(((string) (message.gcontent()) ), default(global::haxe.lang.Null<bool>));
 	}
 	
@@ -128,7 +128,7 @@ public class HxHungUp : HxObject
 	public  virtual void receiveExp()
 	{
 		global::HxMessage message = new global::HxMessage();
-		message.code = ((int) (global::HxMessageCode.U_STOP_ONHOOK) );
+		message.code = ((global::HxMessageCode.U_STOP_ONHOOK) );
 		global::HxMessageManager.instance().sendMessage(((string) (message.gcontent()) ), default(global::haxe.lang.Null<bool>));
 	}
 	
@@ -136,7 +136,7 @@ public class HxHungUp : HxObject
 	public  virtual void refreshHungUp()
 	{
 		global::HxMessage message = new global::HxMessage();
-		message.code = ((int) (global::HxMessageCode.U_BEGIN_ONHOOK) );
+		message.code = ((global::HxMessageCode.U_BEGIN_ONHOOK) );
 		global::HxMessageManager.instance().sendMessage(((string) (message.gcontent()) ), default(global::haxe.lang.Null<bool>));
 	}
 	

@@ -49,11 +49,11 @@ namespace haxe.root {
             this.GuideOut(((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(4, true)) ), null);
         }
         
-        public virtual void ShowNodeView(global::haxe.root.HxGuideTriggerNode node){
+        public virtual void ShowNodeView(global::HxGuideTriggerNode node){
             this.SetFinger(node);
         }
         
-        public virtual void RemoveFinger(string Id){
+        public virtual void RemoveFinger(object Id){
             if (string.Equals(Id, ((string) (null) ))) {
                 Id = string.Empty;
             }
@@ -66,7 +66,7 @@ namespace haxe.root {
             }
         }
         
-        public virtual void SetFinger(global::haxe.root.HxGuideTriggerNode Node){
+        public virtual void SetFinger(global::HxGuideTriggerNode Node){
             if (string.Equals(this.GuideId, Node.id)) {
                 return;
             }
@@ -95,7 +95,7 @@ namespace haxe.root {
             int b;
             object c;
             if (a != null) {
-                b = global::haxe.root.Hx_Hero_HeroManager.instance().getRoleHero().hmodel.getLineupPos();
+                b = global::Hx_Hero_HeroManager.instance().getRoleHero().hmodel.getLineupPos();
                 c = global::haxe.root.Reflect.field(global::haxe.root.HxNewGuideView.ToPositions, global::haxe.root.Std.@string(((object) (b) )));
                 if (c != null && global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(c, "X", (int) (88), true), a[2]) && global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(c, "Y", (int) (89), true), a[3])) {
                     if (b != 0) {
@@ -190,7 +190,7 @@ namespace haxe.root {
             this.GuideVo = new global::haxe.lang.DynamicObject(new Array<int>(new int[]{}), new Array<object>(new object[]{}), new Array<int>(new int[]{}), new Array<double>(new double[]{}));
             global::haxe.lang.Runtime.setField(this.GuideVo, "MoveShow", (int) (1220279502), ((object) (false) ));
             this.Hide = false;
-            global::haxe.root.HxNewGuide.instance().SetView(this);
+            global::HxNewGuide.instance().SetView(this);
         }
         
         public override double __hx_setField_f(string field, int hash, double value, bool handleProperties){
@@ -361,7 +361,7 @@ namespace haxe.root {
                 
                 case 133694667:
                 {
-                    this.SetFinger(((global::haxe.root.HxGuideTriggerNode) (dynargs[0]) ));
+                    this.SetFinger(((global::HxGuideTriggerNode) (dynargs[0]) ));
                     break;
                 }
                 
@@ -375,7 +375,7 @@ namespace haxe.root {
                 
                 case 1802253252:
                 {
-                    this.ShowNodeView(((global::haxe.root.HxGuideTriggerNode) (dynargs[0]) ));
+                    this.ShowNodeView(((global::HxGuideTriggerNode) (dynargs[0]) ));
                     break;
                 }
                 

@@ -6,7 +6,7 @@ namespace haxe.root {
         public static global::haxe.root.HxOnlineGift m_instance;
         public double refreshTime;
         public bool isOpen;
-        public global::haxe.root.HxOpenActivityManager activityManager;
+        public global::HxOpenActivityManager activityManager;
         public object root;
         public HxOnlineGift(){
             global::haxe.root.HxOnlineGift.__hx_ctor(this);
@@ -33,9 +33,9 @@ namespace haxe.root {
         }
         
         public virtual void MenuOpen(){
-            global::haxe.root.HxLoading.Register(global::haxe.root.HxLoading.OnlineGift, default(global::haxe.lang.Null<bool>));
-            object v = new global::haxe.lang.DynamicObject(new Array<int>(new int[]{3955238}), new Array<object>(new object[]{((object) (this) )}), new Array<int>(new int[]{1570215671}), new Array<double>(new double[]{((double) (global::haxe.root.HxWinIds.WIN_OnLinePackage) )}));
-            global::haxe.root.HxCreate.Create(v, default(global::haxe.lang.Null<bool>));
+            global::HxLoading.Register(global::HxLoading.OnlineGift, default(global::haxe.lang.Null<bool>));
+            object v = new global::haxe.lang.DynamicObject(new Array<int>(new int[]{3955238}), new Array<object>(new object[]{((object) (this) )}), new Array<int>(new int[]{1570215671}), new Array<double>(new double[]{((double) (global::HxWinIds.WIN_OnLinePackage) )}));
+            global::HxCreate.Create(v, default(global::haxe.lang.Null<bool>));
         }
         
         public virtual void UICreated(object Mark){
@@ -47,10 +47,10 @@ namespace haxe.root {
             this.refreshTime -= ((double) (_time) );
             if (this.refreshTime < 0) {
                 this.activityManager.onlineGiftTime(false);
-                global::haxe.root.HxTimer.Release(((global::haxe.root.HxOnlineGift) (this) ));
+                global::HxTimer.Release(((global::haxe.root.HxOnlineGift) (this) ));
             }
             else if (this.isOpen) {
-                this.toRewardNextTime(global::haxe.lang.Runtime.concat(((object) (global::haxe.root.HxMainPromptBean.getFormatTime(this.refreshTime)) ), ((object) (global::haxe.root.HxTEXT.OneString(259)) )));
+                this.toRewardNextTime(global::haxe.lang.Runtime.concat(((object) (global::HxMainPromptBean.getFormatTime(this.refreshTime)) ), ((object) (global::HxTEXT.OneString(259)) )));
             }
             
         }
@@ -58,7 +58,7 @@ namespace haxe.root {
         public virtual void checkTime(double time){
             this.refreshTime = time;
             if (this.refreshTime > 0) {
-                global::haxe.root.HxTimer.Register(((global::haxe.root.HxOnlineGift) (this) ));
+                global::HxTimer.Register(((global::haxe.root.HxOnlineGift) (this) ));
             }
             
         }
@@ -95,7 +95,7 @@ namespace haxe.root {
                 case 2:
                 {
                     global::haxe.lang.Runtime.callField(this.root, "event_out", (int) (55820969), ((Array) (new Array<object>(new object[]{new global::haxe.lang.DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{"HxOnlineReward", "OnlineReward", "click", param, "Show"}), new Array<int>(new int[]{}), new Array<double>(new double[]{}))}) )));
-                    global::haxe.root.HxNewGuide.instance().listenerGuide(((int) (global::haxe.root.HxGuideCondition.PARAMS_CUSTOM) ), ((int) (global::haxe.root.HxGuideCondition.PARAMS_NEXT) ));
+                    global::HxNewGuide.instance().listenerGuide(((int) (global::HxGuideCondition.PARAMS_CUSTOM) ), ((global::HxGuideCondition.PARAMS_NEXT) ));
                     break;
                 }
                 
@@ -103,7 +103,7 @@ namespace haxe.root {
                 case 3:
                 {
                     global::haxe.lang.Runtime.callField(this.root, "event_out", (int) (55820969), ((Array) (new Array<object>(new object[]{new global::haxe.lang.DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{"HxOnlineReward", "OnlineReward", "click", param, "Hide"}), new Array<int>(new int[]{}), new Array<double>(new double[]{}))}) )));
-                    global::haxe.root.HxNewGuide.instance().listenerGuide(((int) (global::haxe.root.HxGuideCondition.PARAMS_CUSTOM) ), ((int) (global::haxe.root.HxGuideCondition.PARAMS_BACK) ));
+                    global::HxNewGuide.instance().listenerGuide(((int) (global::HxGuideCondition.PARAMS_CUSTOM) ), ((global::HxGuideCondition.PARAMS_BACK) ));
                     break;
                 }
                 
@@ -112,7 +112,7 @@ namespace haxe.root {
         }
         
         public virtual void init(){
-            this.activityManager = global::haxe.root.HxOpenActivityManager.instance();
+            this.activityManager = global::HxOpenActivityManager.instance();
             this.isOpen = false;
             this.refreshTime = ((double) (0) );
         }
@@ -151,7 +151,7 @@ namespace haxe.root {
                 
                 case 326792286:
                 {
-                    return this.activityManager = ((global::haxe.root.HxOpenActivityManager) (value) );
+                    return this.activityManager = ((global::HxOpenActivityManager) (value) );
                 }
                 
                 

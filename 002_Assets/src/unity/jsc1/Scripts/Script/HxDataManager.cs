@@ -707,7 +707,7 @@ public class HxDataManager : global::haxe.lang.HxObject
 						global::HxLaucher.instance().DataReady();
 					}
 					else if (global::haxe.lang.Runtime.eq(loadId, ((int) (global::HxDataManager.LOAD_Escortcarsample) )) || global::haxe.lang.Runtime.eq(loadId, ((int) (global::HxDataManager.LOAD_Escortpost) ))) {
-						global::HxGangEscort.instance().DataReady(_v);
+						global::net.sybenex.gc.HxGangEscort.instance().DataReady(_v);
 					}
 					else if (global::haxe.lang.Runtime.eq(loadId, ((int) (global::HxDataManager.LOAD_GangSoulSample) ))) {
 						global::HxGangPanel.instance().DataReady(_v);

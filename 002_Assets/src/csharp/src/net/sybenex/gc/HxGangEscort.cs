@@ -115,16 +115,16 @@ namespace net.sybenex.gc {
 		
 		public virtual void TimeRunning(int _time) {
 			if ((((this.remainTime < 0) && (this.cooldownTime < 0)) && (this.holdTime < 0.0))) {
-				global::net.sybenex.gc.HxTimer.Release(this);
+				global::HxTimer.Release(this);
 			}
 			else {
 				if ((this.status == 1)) {
-					this.Countdown("TongPanel", global::net.sybenex.gc.HxMainPromptBean.getFormatTime(this.remainTime * 1000));
+					this.Countdown("TongPanel", global::HxMainPromptBean.getFormatTime(this.remainTime * 1000));
 				}
 				else if ((this.status >= 2)) {
-					this.Countdown("GangEscort", global::net.sybenex.gc.HxMainPromptBean.getFormatTime(this.remainTime * 1000));
+					this.Countdown("GangEscort", global::HxMainPromptBean.getFormatTime(this.remainTime * 1000));
 					if ((this.cooldownTime >= 0)) {
-						this.refreshOut(true, global::net.sybenex.gc.HxMainPromptBean.getFormatTime(this.cooldownTime * 1000));
+						this.refreshOut(true, global::HxMainPromptBean.getFormatTime(this.cooldownTime * 1000));
 						if ((this.cooldownTime < 1)) {
 							this.escortCarOut(7, null);
 						}
@@ -157,7 +157,7 @@ namespace net.sybenex.gc {
 		
 		public virtual void refreshHoldtime() {
 			this.holdTime += 60000.0;
-			string gangId = global::net.sybenex.gc.HxRoleUser.instance().getgangId();
+			string gangId = global::HxRoleUser.instance().getgangId();
 			{
 				int _g = 0;
 				int _g1 = this.rankArr.length;
@@ -177,10 +177,10 @@ namespace net.sybenex.gc {
 		
 		
 		public virtual void DataReady(object _v) {
-			if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "Id", 16379, true), global::net.sybenex.gc.HxDataManager.LOAD_Escortcarsample)) {
+			if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "Id", 16379, true), global::HxDataManager.LOAD_Escortcarsample)) {
 				this.escortcarsample = ( (global::Array) (global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) );
 			}
-			else if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "Id", 16379, true), global::net.sybenex.gc.HxDataManager.LOAD_Escortpost)) {
+			else if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "Id", 16379, true), global::HxDataManager.LOAD_Escortpost)) {
 				this.escortpost = ( (global::Array) (global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) );
 			}
 			
@@ -192,11 +192,11 @@ namespace net.sybenex.gc {
 				case -1:
 				{
 					if (this.Show) {
-						global::net.sybenex.gc.HxMessageManager.Notice(global::net.sybenex.gc.HxTEXT.OneString(885), null);
+						global::HxMessageManager.Notice(global::HxTEXT.OneString(885), null);
 					}
 					else {
 						object outputParam = default(object);
-						string message = global::net.sybenex.gc.HxTEXT.OneString(885);
+						string message = global::HxTEXT.OneString(885);
 						outputParam = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{389604849}), new global::Array<object>(new object[]{message}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 						this.gangEscortOut(1, outputParam);
 						this.gangEscortOut(3, default(object));
@@ -207,18 +207,18 @@ namespace net.sybenex.gc {
 				
 				case -2:
 				{
-					global::net.sybenex.gc.HxMessageManager.Notice(global::net.sybenex.gc.HxTEXT.OneString(886), null);
+					global::HxMessageManager.Notice(global::HxTEXT.OneString(886), null);
 					break;
 				}
 				
 				case -3:
 				{
 					if (this.Show) {
-						global::net.sybenex.gc.HxMessageManager.Notice(global::net.sybenex.gc.HxTEXT.OneString(887), null);
+						global::HxMessageManager.Notice(global::HxTEXT.OneString(887), null);
 					}
 					else {
 						object outputParam = default(object);
-						string message = global::net.sybenex.gc.HxTEXT.OneString(887);
+						string message = global::HxTEXT.OneString(887);
 						outputParam = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{389604849}), new global::Array<object>(new object[]{message}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 						this.gangEscortOut(1, outputParam);
 						this.gangEscortOut(3, default(object));
@@ -229,91 +229,91 @@ namespace net.sybenex.gc {
 				
 				case -4:
 				{
-					global::net.sybenex.gc.HxMessageManager.Notice(global::net.sybenex.gc.HxTEXT.OneString(130), null);
+					global::HxMessageManager.Notice(global::HxTEXT.OneString(130), null);
 					break;
 				}
 				
 				case -5:
 				{
-					global::net.sybenex.gc.HxMessageManager.Notice(global::net.sybenex.gc.HxTEXT.OneString(385), null);
+					global::HxMessageManager.Notice(global::HxTEXT.OneString(385), null);
 					break;
 				}
 				
 				case -6:
 				{
-					global::net.sybenex.gc.HxMessageManager.Notice(global::net.sybenex.gc.HxTEXT.OneString(392), null);
+					global::HxMessageManager.Notice(global::HxTEXT.OneString(392), null);
 					break;
 				}
 				
 				case -7:
 				{
-					global::net.sybenex.gc.HxMessageManager.Notice(global::net.sybenex.gc.HxTEXT.OneString(888), null);
+					global::HxMessageManager.Notice(global::HxTEXT.OneString(888), null);
 					break;
 				}
 				
 				case -8:
 				{
-					global::net.sybenex.gc.HxMessageManager.Notice(global::net.sybenex.gc.HxTEXT.OneString(889), null);
+					global::HxMessageManager.Notice(global::HxTEXT.OneString(889), null);
 					break;
 				}
 				
 				case -16:
 				{
-					global::net.sybenex.gc.HxMessageManager.Notice(global::net.sybenex.gc.HxTEXT.OneString(890), null);
+					global::HxMessageManager.Notice(global::HxTEXT.OneString(890), null);
 					break;
 				}
 				
 				case -17:
 				{
-					global::net.sybenex.gc.HxMessageManager.Notice(global::net.sybenex.gc.HxTEXT.OneString(891), null);
+					global::HxMessageManager.Notice(global::HxTEXT.OneString(891), null);
 					break;
 				}
 				
 				case -18:
 				{
-					global::net.sybenex.gc.HxMessageManager.Notice(global::net.sybenex.gc.HxTEXT.OneString(892), null);
+					global::HxMessageManager.Notice(global::HxTEXT.OneString(892), null);
 					break;
 				}
 				
 				case -19:
 				{
-					global::net.sybenex.gc.HxMessageManager.Notice(global::net.sybenex.gc.HxTEXT.OneString(893), null);
+					global::HxMessageManager.Notice(global::HxTEXT.OneString(893), null);
 					break;
 				}
 				
 				case -22:
 				{
-					global::net.sybenex.gc.HxMessageManager.Notice(global::net.sybenex.gc.HxTEXT.OneString(894), null);
+					global::HxMessageManager.Notice(global::HxTEXT.OneString(894), null);
 					break;
 				}
 				
 				case -23:
 				{
-					global::net.sybenex.gc.HxMessageManager.Notice(global::net.sybenex.gc.HxTEXT.OneString(895), null);
+					global::HxMessageManager.Notice(global::HxTEXT.OneString(895), null);
 					break;
 				}
 				
 				case -24:
 				{
-					global::net.sybenex.gc.HxMessageManager.Notice(global::net.sybenex.gc.HxTEXT.OneString(896), null);
+					global::HxMessageManager.Notice(global::HxTEXT.OneString(896), null);
 					break;
 				}
 				
 				case -25:
 				{
-					global::net.sybenex.gc.HxMessageManager.Notice(global::net.sybenex.gc.HxTEXT.OneString(897), null);
+					global::HxMessageManager.Notice(global::HxTEXT.OneString(897), null);
 					break;
 				}
 				
 				case -26:
 				{
-					global::net.sybenex.gc.HxMessageManager.Notice(global::net.sybenex.gc.HxTEXT.OneString(898), null);
+					global::HxMessageManager.Notice(global::HxTEXT.OneString(898), null);
 					break;
 				}
 				
 				case -30:
 				{
-					global::net.sybenex.gc.HxMessageManager.Notice(global::net.sybenex.gc.HxTEXT.OneString(899), null);
+					global::HxMessageManager.Notice(global::HxTEXT.OneString(899), null);
 					break;
 				}
 				
@@ -333,14 +333,14 @@ namespace net.sybenex.gc {
 				this.isInchat = false;
 				if ((this.refreshMark == -2)) {
 					this.refreshMark = 0;
-					global::net.sybenex.gc.HxMessageManager.Notice(global::net.sybenex.gc.HxTEXT.OneString(915).Replace("$X", this.attackername), null);
+					global::HxMessageManager.Notice(global::HxTEXT.OneString(915).Replace("$X", this.attackername), null);
 					this.closeEscortcar();
 				}
 				
 				if ((global::net.sybenex.gc.HxGangEscort.endMark == 5)) {
 					global::net.sybenex.gc.HxGangEscort.endMark = 1;
 					if ((this.status == 1)) {
-						global::net.sybenex.gc.HxGangPanel.instance().GangPanelOut(new global::haxe.lang.Null<int>(4, true), null);
+						global::HxGangPanel.instance().GangPanelOut(new global::haxe.lang.Null<int>(4, true), null);
 					}
 					else if ((this.status == 2)) {
 						this.escortCarOut(6, null);
@@ -362,14 +362,14 @@ namespace net.sybenex.gc {
 			}
 			
 			if ((this.status == 2)) {
-				global::net.sybenex.gc.HxMessageManager.Notice(global::net.sybenex.gc.HxTEXT.OneString(915).Replace("$X", global::haxe.lang.Runtime.@toString(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "attackerinfo", 687328547, true), "nickname", 472841070, true))), null);
+				global::HxMessageManager.Notice(global::HxTEXT.OneString(915).Replace("$X", global::haxe.lang.Runtime.@toString(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "attackerinfo", 687328547, true), "nickname", 472841070, true))), null);
 				this.closeEscortcar();
 			}
 			else if ((this.status == 3)) {
 				this.refreshMark = -1;
 			}
 			else {
-				global::net.sybenex.gc.HxMessageManager.Notice(global::net.sybenex.gc.HxTEXT.OneString(915).Replace("$X", global::haxe.lang.Runtime.@toString(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "attackerinfo", 687328547, true), "nickname", 472841070, true))), null);
+				global::HxMessageManager.Notice(global::HxTEXT.OneString(915).Replace("$X", global::haxe.lang.Runtime.@toString(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "attackerinfo", 687328547, true), "nickname", 472841070, true))), null);
 			}
 			
 		}
@@ -400,8 +400,8 @@ namespace net.sybenex.gc {
 		
 		
 		public virtual void endData() {
-			string userId = global::net.sybenex.gc.HxRoleUser.getUserId();
-			string gangId = global::net.sybenex.gc.HxRoleUser.instance().getgangId();
+			string userId = global::HxRoleUser.getUserId();
+			string gangId = global::HxRoleUser.instance().getgangId();
 			global::Array myGangRank = new global::Array<object>(new object[]{});
 			global::Array myplayerRank = new global::Array<object>(new object[]{});
 			int index = 0;
@@ -420,7 +420,7 @@ namespace net.sybenex.gc {
 				int _g1 = this.gangRank.length;
 				while ((_g < _g1)) {
 					int i = _g++;
-					( (global::Array) (this.gangRank[i]) )[5] = global::net.sybenex.gc.HxMainPromptBean.getFormatTime(global::haxe.lang.Runtime.toDouble(( (global::Array) (this.gangRank[i]) )[5]));
+					( (global::Array) (this.gangRank[i]) )[5] = global::HxMainPromptBean.getFormatTime(global::haxe.lang.Runtime.toDouble(( (global::Array) (this.gangRank[i]) )[5]));
 					if (global::System.String.Equals( global::Std.@string(( (global::Array) (this.gangRank[i]) )[1]), gangId )) {
 						myGangRank = ( (global::Array) (this.gangRank[i]) );
 					}
@@ -429,18 +429,18 @@ namespace net.sybenex.gc {
 				
 			}
 			
-			string Mstr = ( ( "<s:0.045>" + global::net.sybenex.gc.HxChat.YELLOW ) + "" );
+			string Mstr = ( ( "<s:0.045>" + global::HxChat.YELLOW ) + "" );
 			if ((global::haxe.lang.Runtime.compare(myGangRank[0], 3) <= 0)) {
-				Mstr = ( ( ( Mstr + global::net.sybenex.gc.HxTEXT.OneString(908).Replace("$X", global::haxe.lang.Runtime.@toString(myGangRank[0])) ) + global::Std.@string(myGangRank[6]) ) + "<n>" );
+				Mstr = ( ( ( Mstr + global::HxTEXT.OneString(908).Replace("$X", global::haxe.lang.Runtime.@toString(myGangRank[0])) ) + global::Std.@string(myGangRank[6]) ) + "<n>" );
 			}
 			
-			Mstr = ( ( ( Mstr + global::net.sybenex.gc.HxTEXT.OneString(909).Replace("$X", global::haxe.lang.Runtime.@toString(myplayerRank[5])) ) + global::Std.@string(myplayerRank[7]) ) + "<n>" );
-			Mstr = ( ( Mstr + global::net.sybenex.gc.HxTEXT.OneString(910).Replace("$X", global::haxe.lang.Runtime.@toString(global::haxe.lang.Runtime.plus(myplayerRank[3], myplayerRank[4]))) ) + global::Std.@string(myplayerRank[8]) );
+			Mstr = ( ( ( Mstr + global::HxTEXT.OneString(909).Replace("$X", global::haxe.lang.Runtime.@toString(myplayerRank[5])) ) + global::Std.@string(myplayerRank[7]) ) + "<n>" );
+			Mstr = ( ( Mstr + global::HxTEXT.OneString(910).Replace("$X", global::haxe.lang.Runtime.@toString(global::haxe.lang.Runtime.plus(myplayerRank[3], myplayerRank[4]))) ) + global::Std.@string(myplayerRank[8]) );
 			object outputParam = default(object);
 			global::Array<object> gangTop = this.gangRank.slice(0, new global::haxe.lang.Null<int>(3, true));
 			global::Array<object> userTop = this.userRank.slice(0, new global::haxe.lang.Null<int>(3, true));
 			outputParam = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{59215148, 241798551, 505796836, 1156764703, 1869149804}), new global::Array<object>(new object[]{Mstr, userTop, myGangRank, gangTop, myplayerRank}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
-			global::net.sybenex.gc.HxLoading.Release(global::net.sybenex.gc.HxLoading.Common, default(global::haxe.lang.Null<bool>));
+			global::HxLoading.Release(global::HxLoading.Common, default(global::haxe.lang.Null<bool>));
 			this.endOut(1, outputParam);
 			this.endOut(2, default(object));
 			this.destory();
@@ -454,7 +454,7 @@ namespace net.sybenex.gc {
 			}
 			else {
 				if ((this.status == 1)) {
-					global::net.sybenex.gc.HxGangPanel.instance().GangPanelOut(new global::haxe.lang.Null<int>(4, true), null);
+					global::HxGangPanel.instance().GangPanelOut(new global::haxe.lang.Null<int>(4, true), null);
 				}
 				else if ((this.status == 2)) {
 					this.escortCarOut(6, null);
@@ -463,18 +463,18 @@ namespace net.sybenex.gc {
 				this.status = 0;
 			}
 			
-			global::net.sybenex.gc.HxLoading.Register(global::net.sybenex.gc.HxLoading.Common, default(global::haxe.lang.Null<bool>));
+			global::HxLoading.Register(global::HxLoading.Common, default(global::haxe.lang.Null<bool>));
 			object outputParam = default(object);
-			outputParam = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (global::net.sybenex.gc.HxWinIds.WIN_EscortCarEnd) )}));
-			global::net.sybenex.gc.HxCreate.Create(outputParam, default(global::haxe.lang.Null<bool>));
+			outputParam = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (global::HxWinIds.WIN_EscortCarEnd) )}));
+			global::HxCreate.Create(outputParam, default(global::haxe.lang.Null<bool>));
 		}
 		
 		
 		public virtual void DrefreshEscortInfo(object _v) {
 			if (global::Reflect.hasField(_v, "state")) {
 				if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "state", 67859985, true), 1)) {
-					global::net.sybenex.gc.HxActivity.instance().setActivityStatus(global::net.sybenex.gc.HxActivity.GANG_ESCORT, global::net.sybenex.gc.HxActivity.STATUS_END);
-					string userId = global::net.sybenex.gc.HxRoleUser.getUserId();
+					global::HxActivity.instance().setActivityStatus(global::HxActivity.GANG_ESCORT, global::HxActivity.STATUS_END);
+					string userId = global::HxRoleUser.getUserId();
 					global::Array<object> tempRanking = ( (global::Array<object>) (( (global::Array) (global::haxe.lang.Runtime.getField(_v, "userRank", 241798551, true)) ).cast<object>()) );
 					{
 						int _g = 0;
@@ -503,11 +503,11 @@ namespace net.sybenex.gc {
 						
 					}
 					
-					global::net.sybenex.gc.HxMessageManager.Notice(global::net.sybenex.gc.HxTEXT.OneString(887), null);
+					global::HxMessageManager.Notice(global::HxTEXT.OneString(887), null);
 					return;
 				}
 				else if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "state", 67859985, true), 0)) {
-					global::net.sybenex.gc.HxActivity.instance().setActivityStatus(global::net.sybenex.gc.HxActivity.GANG_ESCORT, global::net.sybenex.gc.HxActivity.STATUS_OPEN);
+					global::HxActivity.instance().setActivityStatus(global::HxActivity.GANG_ESCORT, global::HxActivity.STATUS_OPEN);
 					return;
 				}
 				
@@ -528,7 +528,7 @@ namespace net.sybenex.gc {
 				this.cooldownTime = ((int) (global::System.Math.Floor(((double) (((double) (global::haxe.lang.Runtime.toDouble(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "userinfo", 497503289, true), "cooldownTime", 763295064, true))) / 1000.0) )) )) );
 				this.refreshRound = ( 60 - ((int) (global::System.Math.Floor(((double) (((double) (global::haxe.lang.Runtime.toDouble(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "userinfo", 497503289, true), "pointTime", 576590973, true))) / 1000.0) )) )) ) );
 				if ((this.cooldownTime > 0)) {
-					global::net.sybenex.gc.HxTimer.Register(this);
+					global::HxTimer.Register(this);
 				}
 				else {
 					this.cooldownTime = -1;
@@ -566,7 +566,7 @@ namespace net.sybenex.gc {
 			if (global::Reflect.hasField(_v, "ganginfo")) {
 				this.masterName = global::haxe.lang.Runtime.@toString(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "ganginfo", 1412469441, true), "master", 991985826, true));
 				this.escortName = global::haxe.lang.Runtime.@toString(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "ganginfo", 1412469441, true), "name", 1224700491, true));
-				if (global::System.String.Equals( global::net.sybenex.gc.HxRoleUser.instance().getgangId(), global::Std.@string( global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "ganginfo", 1412469441, true), "id", 23515, true))) ) {
+				if (global::System.String.Equals( global::HxRoleUser.instance().getgangId(), global::Std.@string( global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "ganginfo", 1412469441, true), "id", 23515, true))) ) {
 					this.identify = 1;
 				}
 				else {
@@ -604,10 +604,10 @@ namespace net.sybenex.gc {
 		
 		
 		public virtual void DdoubleRewards(object _v) {
-			global::net.sybenex.gc.HxLoading.Release(global::net.sybenex.gc.HxLoading.Common, new global::haxe.lang.Null<bool>(false, true));
+			global::HxLoading.Release(global::HxLoading.Common, new global::haxe.lang.Null<bool>(false, true));
 			if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "code", 1103409453, true), 0)) {
-				global::net.sybenex.gc.HxRoleUser.instance().refreshPurse(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "content", 427265337, true), "purse", 1250808991, true));
-				global::net.sybenex.gc.HxMessageManager.Notice(global::net.sybenex.gc.HxTEXT.OneString(917), null);
+				global::HxRoleUser.instance().refreshPurse(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "content", 427265337, true), "purse", 1250808991, true));
+				global::HxMessageManager.Notice(global::HxTEXT.OneString(917), null);
 			}
 			else {
 				this.codeErrorHandle(global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(_v, "code", 1103409453, true)));
@@ -629,10 +629,10 @@ namespace net.sybenex.gc {
 				this.setUserInfo(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "content", 427265337, true), "userinfo", 497503289, true));
 				if ((this.status == 2)) {
 					if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "content", 427265337, true), "oldidentify", 525815987, true), 0)) {
-						global::net.sybenex.gc.HxMessageManager.Notice(global::net.sybenex.gc.HxTEXT.OneString(918), null);
+						global::HxMessageManager.Notice(global::HxTEXT.OneString(918), null);
 					}
 					else {
-						global::net.sybenex.gc.HxMessageManager.Notice(global::net.sybenex.gc.HxTEXT.OneString(919), null);
+						global::HxMessageManager.Notice(global::HxTEXT.OneString(919), null);
 					}
 					
 					this.escortCarOut(1, this.getUserInfo());
@@ -663,7 +663,7 @@ namespace net.sybenex.gc {
 		
 		public virtual void FightEnd(object _v, global::haxe.lang.Null< int > _type) {
 			int type = ( ( _type.hasValue ) ? ( _type.@value ) : 1 );
-			global::net.sybenex.gc.HxFighter.Release(this);
+			global::HxFighter.Release(this);
 			if ((type == 0)) {
 				this.status = 0;
 				this.escortCarOut(6, null);
@@ -672,7 +672,7 @@ namespace net.sybenex.gc {
 				this.refreshMark = 0;
 				this.status = 2;
 			}
-			else if (global::net.sybenex.gc.HxFighter.getFightResult()) {
+			else if (global::HxFighter.getFightResult()) {
 				if ((this.refreshMark == -1)) {
 					this.refreshMark = 0;
 					this.closeEscortcar();
@@ -684,7 +684,7 @@ namespace net.sybenex.gc {
 				this.refreshCheck();
 			}
 			else {
-				global::net.sybenex.gc.HxMessageManager.Notice(global::net.sybenex.gc.HxTEXT.OneString(916), null);
+				global::HxMessageManager.Notice(global::HxTEXT.OneString(916), null);
 				this.closeEscortcar();
 			}
 			
@@ -692,15 +692,15 @@ namespace net.sybenex.gc {
 		
 		
 		public virtual void DescortFight(object _v) {
-			global::net.sybenex.gc.HxLoading.Release(global::net.sybenex.gc.HxLoading.Common, new global::haxe.lang.Null<bool>(false, true));
+			global::HxLoading.Release(global::HxLoading.Common, new global::haxe.lang.Null<bool>(false, true));
 			if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "code", 1103409453, true), 0)) {
 				this.status = 3;
-				global::net.sybenex.gc.HxLoading.RegisterFight(null);
+				global::HxLoading.RegisterFight(null);
 				if (( global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "content", 427265337, true), "userinfo", 497503289, true) != null )) {
 					this.setUserInfo(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "content", 427265337, true), "userinfo", 497503289, true));
 					this.cooldownTime = ((int) (global::System.Math.Floor(((double) (((double) (global::haxe.lang.Runtime.toDouble(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "content", 427265337, true), "userinfo", 497503289, true), "cooldownTime", 763295064, true))) / 1000.0) )) )) );
 					if ((this.cooldownTime > 0)) {
-						global::net.sybenex.gc.HxTimer.Register(this);
+						global::HxTimer.Register(this);
 					}
 					else {
 						this.cooldownTime = -1;
@@ -708,9 +708,9 @@ namespace net.sybenex.gc {
 					
 				}
 				
-				global::net.sybenex.gc.HxFighter.SetReport(global::haxe.lang.Runtime.@toString(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "content", 427265337, true), "battleReport", 2064199692, true)), null, default(global::haxe.lang.Null< int >));
-				global::net.sybenex.gc.HxFighter.Register(this, null);
-				global::net.sybenex.gc.HxFighter.Start();
+				global::HxFighter.SetReport(global::haxe.lang.Runtime.@toString(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "content", 427265337, true), "battleReport", 2064199692, true)), null, default(global::haxe.lang.Null< int >));
+				global::HxFighter.Register(this, null);
+				global::HxFighter.Start();
 			}
 			else {
 				this.codeErrorHandle(global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(_v, "code", 1103409453, true)));
@@ -726,7 +726,7 @@ namespace net.sybenex.gc {
 			object defGangName = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{5343647, 427265337}), new global::Array<object>(new object[]{"$defGangName$", global::haxe.lang.Runtime.getField(postObj, "defGangName", 1551023011, true)}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 			object attGangName = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{5343647, 427265337}), new global::Array<object>(new object[]{"$attGangName$", global::haxe.lang.Runtime.getField(postObj, "attGangName", 661143039, true)}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 			object defName = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{5343647, 427265337}), new global::Array<object>(new object[]{"$defName$", global::haxe.lang.Runtime.getField(postObj, "defName", 254123696, true)}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
-			string qualityText = ( global::net.sybenex.gc.HxConstant.getLabelColorbyIndex(this.carType) + global::Std.@string(global::haxe.lang.Runtime.getField(this.escortcarsample[(this.carType - 1)], "quality", 1145832639, true)) );
+			string qualityText = ( global::HxConstant.getLabelColorbyIndex(this.carType) + global::Std.@string(global::haxe.lang.Runtime.getField(this.escortcarsample[(this.carType - 1)], "quality", 1145832639, true)) );
 			object quality = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{5343647, 427265337}), new global::Array<object>(new object[]{"$quality$", qualityText}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 			object valueObj = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{5343647, 427265337}), new global::Array<object>(new object[]{"$value$", global::haxe.lang.Runtime.getField(postObj, "value", 834174833, true)}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 			object timeObj = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{5343647, 427265337}), new global::Array<object>(new object[]{"$time$", global::haxe.lang.Runtime.getField(postObj, "time", 1291635725, true)}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
@@ -746,11 +746,11 @@ namespace net.sybenex.gc {
 		
 		
 		public virtual void DclearCD(object _v) {
-			global::net.sybenex.gc.HxLoading.Release(global::net.sybenex.gc.HxLoading.Common, new global::haxe.lang.Null<bool>(false, true));
+			global::HxLoading.Release(global::HxLoading.Common, new global::haxe.lang.Null<bool>(false, true));
 			if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "code", 1103409453, true), 0)) {
-				global::net.sybenex.gc.HxRoleUser.instance().refreshPurse(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "content", 427265337, true), "purse", 1250808991, true));
+				global::HxRoleUser.instance().refreshPurse(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "content", 427265337, true), "purse", 1250808991, true));
 				this.cooldownTime = -1;
-				global::net.sybenex.gc.HxMessageManager.Notice(global::net.sybenex.gc.HxTEXT.OneString(148), null);
+				global::HxMessageManager.Notice(global::HxTEXT.OneString(148), null);
 				this.escortCarOut(7, null);
 			}
 			else {
@@ -776,19 +776,19 @@ namespace net.sybenex.gc {
 					this.carType = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_c, "escortinfo", 1795799882, true), "quality", 1145832639, true));
 					this.isBuy = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_c, "userinfo", 497503289, true), "isFirstLogin", 150031267, true));
 					if ((this.remainTime > 0)) {
-						global::net.sybenex.gc.HxTimer.Register(this);
+						global::HxTimer.Register(this);
 					}
 					
 					this.logsStr = ( this.logsStr + this.getLogStr(( (global::Array) (global::haxe.lang.Runtime.getField(_c, "logs", 1203216239, true)) ), "valueWorld") );
 					if (this.Show) {
-						global::net.sybenex.gc.HxGangPanel.instance().initGangBaseInfo();
-						global::net.sybenex.gc.HxGangPanel.instance().UGetGangNotice();
+						global::HxGangPanel.instance().initGangBaseInfo();
+						global::HxGangPanel.instance().UGetGangNotice();
 						object outputParam = default(object);
-						outputParam = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (global::net.sybenex.gc.HxWinIds.WIN_Tong) )}));
-						global::net.sybenex.gc.HxCreate.Create(outputParam, default(global::haxe.lang.Null<bool>));
+						outputParam = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (global::HxWinIds.WIN_Tong) )}));
+						global::HxCreate.Create(outputParam, default(global::haxe.lang.Null<bool>));
 					}
 					else {
-						global::net.sybenex.gc.HxLoading.Release(global::net.sybenex.gc.HxLoading.Gang, default(global::haxe.lang.Null<bool>));
+						global::HxLoading.Release(global::HxLoading.Gang, default(global::haxe.lang.Null<bool>));
 						this.status = 1;
 						this.gangEscortOut(1, this.getInitEscortCarInfo());
 						this.gangEscortOut(3, default(object));
@@ -796,7 +796,7 @@ namespace net.sybenex.gc {
 					
 				}
 				else {
-					global::net.sybenex.gc.HxLoading.Release(global::net.sybenex.gc.HxLoading.Gang, default(global::haxe.lang.Null<bool>));
+					global::HxLoading.Release(global::HxLoading.Gang, default(global::haxe.lang.Null<bool>));
 					this.codeErrorHandle(global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(_v, "code", 1103409453, true)));
 				}
 				
@@ -813,7 +813,7 @@ namespace net.sybenex.gc {
 				while ((global::haxe.lang.Runtime.compare(i, ((int) (global::haxe.lang.Runtime.getField_f(logs, "length", 520590566, true)) )) < 0)) {
 					object t = logs[i];
 					i++;
-					logtemp = this.escortpost[global::net.sybenex.gc.HxArraySort.GetArrayIndex(this.escortpost, global::haxe.lang.Runtime.getField(t, "id", 23515, true), "id")];
+					logtemp = this.escortpost[global::HxArraySort.GetArrayIndex(this.escortpost, global::haxe.lang.Runtime.getField(t, "id", 23515, true), "id")];
 					temp = global::haxe.lang.Runtime.@toString(global::Reflect.field(logtemp, key));
 					if (global::System.String.Equals( temp, "\"\"" )) {
 						continue;
@@ -870,7 +870,7 @@ namespace net.sybenex.gc {
 		
 		
 		public virtual void pushArr(global::Array<object> arr) {
-			int selfGangId = global::Std.parseInt(global::net.sybenex.gc.HxRoleUser.instance().getgangId()).@value;
+			int selfGangId = global::Std.parseInt(global::HxRoleUser.instance().getgangId()).@value;
 			{
 				int _g = 0;
 				int _g1 = arr.length;
@@ -917,7 +917,7 @@ namespace net.sybenex.gc {
 			}
 			else {
 				key = 2;
-				string gangId = global::net.sybenex.gc.HxRoleUser.instance().getgangId();
+				string gangId = global::HxRoleUser.instance().getgangId();
 				{
 					int _g = 0;
 					int _g1 = arr.length;
@@ -976,7 +976,7 @@ namespace net.sybenex.gc {
 		
 		public virtual void DjoinEscortcar(object _v) {
 			if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "code", 1103409453, true), 0)) {
-				global::net.sybenex.gc.HxGangPanel.instance().GangPanelOut(new global::haxe.lang.Null<int>(4, true), null);
+				global::HxGangPanel.instance().GangPanelOut(new global::haxe.lang.Null<int>(4, true), null);
 				object _c = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
 				this.identify = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_c, "userinfo", 497503289, true), "identify", 959396108, true));
 				this.setUserInfo(global::haxe.lang.Runtime.getField(_c, "userinfo", 497503289, true));
@@ -986,7 +986,7 @@ namespace net.sybenex.gc {
 				this.holdTime = ((double) (global::haxe.lang.Runtime.toDouble(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_c, "escortinfo", 1795799882, true), "protectTime", 1671323836, true))) );
 				this.holdRound = 0;
 				if ((this.cooldownTime > 0)) {
-					global::net.sybenex.gc.HxTimer.Register(this);
+					global::HxTimer.Register(this);
 				}
 				else {
 					this.cooldownTime = -1;
@@ -999,19 +999,19 @@ namespace net.sybenex.gc {
 				this.logsStr = "<s:0.042><c:ffffff>";
 				this.logsStr = ( this.logsStr + this.getLogStr(( (global::Array) (global::haxe.lang.Runtime.getField(_c, "logs", 1203216239, true)) ), "valueEscort") );
 				if ((global::haxe.lang.Runtime.getField(_c, "rewardsResult", 1984689697, true) != null)) {
-					global::net.sybenex.gc.HxMessageManager.Notice(global::net.sybenex.gc.HxTEXT.OneString(628), null);
-					global::net.sybenex.gc.HxRewardsResult tempResult = new global::net.sybenex.gc.HxRewardsResult();
+					global::HxMessageManager.Notice(global::HxTEXT.OneString(628), null);
+					global::HxRewardsResult tempResult = new global::HxRewardsResult();
 					tempResult.setRewards(global::haxe.lang.Runtime.getField(_c, "rewardsResult", 1984689697, true));
 					tempResult.Deal(default(global::haxe.lang.Null<int>));
 				}
 				
-				global::net.sybenex.gc.HxRoleUser.instance().refreshPurse(global::haxe.lang.Runtime.getField(_c, "purse", 1250808991, true));
+				global::HxRoleUser.instance().refreshPurse(global::haxe.lang.Runtime.getField(_c, "purse", 1250808991, true));
 				object outputParam = default(object);
-				outputParam = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (global::net.sybenex.gc.HxWinIds.WIN_EscortCar) )}));
-				global::net.sybenex.gc.HxCreate.Create(outputParam, default(global::haxe.lang.Null<bool>));
+				outputParam = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (global::HxWinIds.WIN_EscortCar) )}));
+				global::HxCreate.Create(outputParam, default(global::haxe.lang.Null<bool>));
 			}
 			else {
-				global::net.sybenex.gc.HxLoading.Release(global::net.sybenex.gc.HxLoading.Gang, default(global::haxe.lang.Null<bool>));
+				global::HxLoading.Release(global::HxLoading.Gang, default(global::haxe.lang.Null<bool>));
 				this.codeErrorHandle(global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(_v, "code", 1103409453, true)));
 			}
 			
@@ -1020,74 +1020,74 @@ namespace net.sybenex.gc {
 		
 		public virtual void resetStatus() {
 			this.status = 0;
-			global::net.sybenex.gc.HxTimer.Release(this);
+			global::HxTimer.Release(this);
 		}
 		
 		
 		public virtual void doubleRewards() {
-			global::net.sybenex.gc.HxLoading.Register(global::net.sybenex.gc.HxLoading.Common, new global::haxe.lang.Null<bool>(false, true));
-			global::net.sybenex.gc.HxMessage msg = new global::net.sybenex.gc.HxMessage();
-			msg.code = global::net.sybenex.gc.HxMessageCode.D_ESCORT_DOUBLEGIFT;
+			global::HxLoading.Register(global::HxLoading.Common, new global::haxe.lang.Null<bool>(false, true));
+			global::HxMessage msg = new global::HxMessage();
+			msg.code = global::HxMessageCode.D_ESCORT_DOUBLEGIFT;
 			msg.serverData = ( ( "{\"id\":\"" + this.huodongId ) + "\"}" );
-			global::net.sybenex.gc.HxMessageManager.instance().sendMessage(msg.gcontent(), default(global::haxe.lang.Null<bool>));
+			global::HxMessageManager.instance().sendMessage(msg.gcontent(), default(global::haxe.lang.Null<bool>));
 		}
 		
 		
 		public virtual void hitEscortCar() {
-			global::net.sybenex.gc.HxMessage msg = new global::net.sybenex.gc.HxMessage();
-			msg.code = global::net.sybenex.gc.HxMessageCode.D_HIT_ESCORTCAR;
-			global::net.sybenex.gc.HxMessageManager.instance().sendMessage(msg.gcontent(), default(global::haxe.lang.Null<bool>));
+			global::HxMessage msg = new global::HxMessage();
+			msg.code = global::HxMessageCode.D_HIT_ESCORTCAR;
+			global::HxMessageManager.instance().sendMessage(msg.gcontent(), default(global::haxe.lang.Null<bool>));
 		}
 		
 		
 		public virtual void getEscortInfo() {
-			global::net.sybenex.gc.HxMessage msg = new global::net.sybenex.gc.HxMessage();
-			msg.code = global::net.sybenex.gc.HxMessageCode.D_ESCORT_RANKING;
-			global::net.sybenex.gc.HxMessageManager.instance().sendMessage(msg.gcontent(), default(global::haxe.lang.Null<bool>));
+			global::HxMessage msg = new global::HxMessage();
+			msg.code = global::HxMessageCode.D_ESCORT_RANKING;
+			global::HxMessageManager.instance().sendMessage(msg.gcontent(), default(global::haxe.lang.Null<bool>));
 		}
 		
 		
 		public virtual void fight(int id) {
-			global::net.sybenex.gc.HxMessage msg = new global::net.sybenex.gc.HxMessage();
-			msg.code = global::net.sybenex.gc.HxMessageCode.D_ESCORT_FIGHT;
+			global::HxMessage msg = new global::HxMessage();
+			msg.code = global::HxMessageCode.D_ESCORT_FIGHT;
 			msg.serverData = ( ( "{\"id\":" + global::haxe.lang.Runtime.@toString(id) ) + "}" );
-			global::net.sybenex.gc.HxMessageManager.instance().sendMessage(msg.gcontent(), default(global::haxe.lang.Null<bool>));
+			global::HxMessageManager.instance().sendMessage(msg.gcontent(), default(global::haxe.lang.Null<bool>));
 		}
 		
 		
 		public virtual void clearCD() {
-			global::net.sybenex.gc.HxMessage msg = new global::net.sybenex.gc.HxMessage();
-			msg.code = global::net.sybenex.gc.HxMessageCode.D_CREAR_ESCORT_CD;
-			global::net.sybenex.gc.HxMessageManager.instance().sendMessage(msg.gcontent(), default(global::haxe.lang.Null<bool>));
+			global::HxMessage msg = new global::HxMessage();
+			msg.code = global::HxMessageCode.D_CREAR_ESCORT_CD;
+			global::HxMessageManager.instance().sendMessage(msg.gcontent(), default(global::haxe.lang.Null<bool>));
 		}
 		
 		
 		public virtual void initEscort(bool _s) {
-			if (global::net.sybenex.gc.HxMainMenu.escortOpen) {
+			if (global::HxMainMenu.escortOpen) {
 				this.Show = _s;
-				global::net.sybenex.gc.HxLoading.Register(global::net.sybenex.gc.HxLoading.Gang, default(global::haxe.lang.Null<bool>));
-				global::net.sybenex.gc.HxMessage msg = new global::net.sybenex.gc.HxMessage();
-				msg.code = global::net.sybenex.gc.HxMessageCode.D_INIT_GANGESCORT;
-				global::net.sybenex.gc.HxMessageManager.instance().sendMessage(msg.gcontent(), default(global::haxe.lang.Null<bool>));
+				global::HxLoading.Register(global::HxLoading.Gang, default(global::haxe.lang.Null<bool>));
+				global::HxMessage msg = new global::HxMessage();
+				msg.code = global::HxMessageCode.D_INIT_GANGESCORT;
+				global::HxMessageManager.instance().sendMessage(msg.gcontent(), default(global::haxe.lang.Null<bool>));
 			}
 			else {
-				global::net.sybenex.gc.HxMessageManager.Notice(global::net.sybenex.gc.HxTEXT.OneString(41), null);
+				global::HxMessageManager.Notice(global::HxTEXT.OneString(41), null);
 			}
 			
 		}
 		
 		
 		public virtual void joinEscortcar() {
-			global::net.sybenex.gc.HxLoading.Register(global::net.sybenex.gc.HxLoading.Gang, default(global::haxe.lang.Null<bool>));
-			global::net.sybenex.gc.HxMessage msg = new global::net.sybenex.gc.HxMessage();
-			msg.code = global::net.sybenex.gc.HxMessageCode.D_JOIN_GANGESCORT;
-			global::net.sybenex.gc.HxMessageManager.instance().sendMessage(msg.gcontent(), default(global::haxe.lang.Null<bool>));
+			global::HxLoading.Register(global::HxLoading.Gang, default(global::haxe.lang.Null<bool>));
+			global::HxMessage msg = new global::HxMessage();
+			msg.code = global::HxMessageCode.D_JOIN_GANGESCORT;
+			global::HxMessageManager.instance().sendMessage(msg.gcontent(), default(global::haxe.lang.Null<bool>));
 		}
 		
 		
 		public virtual object getUserInfo() {
 			object userInfo = default(object);
-			int selfLv = ( global::net.sybenex.gc.HxRoleUser.instance().getLevel() * 3 );
+			int selfLv = ( global::HxRoleUser.instance().getLevel() * 3 );
 			userInfo = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{850021664, 1495736647}), new global::Array<object>(new object[]{this.logsStr, this.escortName}), new global::Array<int>(new int[]{12333288, 35928499, 959396108, 1202148084, 1462153171, 1655107244}), new global::Array<double>(new double[]{((double) (this.totalLasting) ), ((double) (this.repPoint) ), ((double) (this.identify) ), ((double) (this.dumPoint) ), ((double) (selfLv) ), ((double) (this.curLasting) )}));
 			return userInfo;
 		}
@@ -1114,21 +1114,21 @@ namespace net.sybenex.gc {
 		
 		
 		public virtual void UICreated(object Mark) {
-			global::net.sybenex.gc.HxLoading.Release(global::net.sybenex.gc.HxLoading.Gang, default(global::haxe.lang.Null<bool>));
-			if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(Mark, "WinId", 1570215671, true), global::net.sybenex.gc.HxWinIds.WIN_Tong)) {
+			global::HxLoading.Release(global::HxLoading.Gang, default(global::haxe.lang.Null<bool>));
+			if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(Mark, "WinId", 1570215671, true), global::HxWinIds.WIN_Tong)) {
 				this.status = 1;
 				this.gangEscortOut(1, this.getInitEscortCarInfo());
-				global::net.sybenex.gc.HxGangPanel.instance().GangPanelOut(new global::haxe.lang.Null<int>(3, true), null);
+				global::HxGangPanel.instance().GangPanelOut(new global::haxe.lang.Null<int>(3, true), null);
 				this.gangEscortOut(3, default(object));
 			}
-			else if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(Mark, "WinId", 1570215671, true), global::net.sybenex.gc.HxWinIds.WIN_EscortCar)) {
+			else if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(Mark, "WinId", 1570215671, true), global::HxWinIds.WIN_EscortCar)) {
 				this.status = 2;
 				this.escortCarOut(1, this.getUserInfo());
 				this.escortCarOut(3, this.rankArr);
 				this.escortCarOut(4, this.playerArr);
 				this.escortCarOut(2, default(object));
 			}
-			else if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(Mark, "WinId", 1570215671, true), global::net.sybenex.gc.HxWinIds.WIN_EscortCarEnd)) {
+			else if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(Mark, "WinId", 1570215671, true), global::HxWinIds.WIN_EscortCarEnd)) {
 				this.endData();
 			}
 			
@@ -1150,16 +1150,16 @@ namespace net.sybenex.gc {
 					}
 					else if (global::haxe.lang.Runtime.eq(tmpstr, "Fight")) {
 						if ((this.cooldownTime > 0)) {
-							global::net.sybenex.gc.HxMessageManager.Notice(global::net.sybenex.gc.HxTEXT.OneString(794), null);
+							global::HxMessageManager.Notice(global::HxTEXT.OneString(794), null);
 						}
 						else {
-							global::net.sybenex.gc.HxLoading.Register(global::net.sybenex.gc.HxLoading.Common, new global::haxe.lang.Null<bool>(false, true));
+							global::HxLoading.Register(global::HxLoading.Common, new global::haxe.lang.Null<bool>(false, true));
 							this.fight(global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)));
 						}
 						
 					}
 					else if (global::haxe.lang.Runtime.eq(tmpstr, "ClearTime")) {
-						global::net.sybenex.gc.HxLoading.Register(global::net.sybenex.gc.HxLoading.Common, new global::haxe.lang.Null<bool>(false, true));
+						global::HxLoading.Register(global::HxLoading.Common, new global::haxe.lang.Null<bool>(false, true));
 						this.clearCD();
 					}
 					else if (global::haxe.lang.Runtime.eq(tmpstr, "HitCar")) {
@@ -1329,8 +1329,8 @@ namespace net.sybenex.gc {
 			this.isBuy = 1;
 			this.isInchat = false;
 			this.refreshRound = 0;
-			global::net.sybenex.gc.HxDataManager.instance().loadEscortcarSample(((global::haxe.lang.DynamicObject) (new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{16379}), new global::Array<double>(new double[]{((double) (global::net.sybenex.gc.HxDataManager.LOAD_Escortcarsample) )})) ) as object));
-			global::net.sybenex.gc.HxDataManager.instance().loadEscortPost(((global::haxe.lang.DynamicObject) (new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{16379}), new global::Array<double>(new double[]{((double) (global::net.sybenex.gc.HxDataManager.LOAD_Escortpost) )})) ) as object));
+			global::HxDataManager.instance().loadEscortcarSample(((global::haxe.lang.DynamicObject) (new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{16379}), new global::Array<double>(new double[]{((double) (global::HxDataManager.LOAD_Escortcarsample) )})) ) as object));
+			global::HxDataManager.instance().loadEscortPost(((global::haxe.lang.DynamicObject) (new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{16379}), new global::Array<double>(new double[]{((double) (global::HxDataManager.LOAD_Escortpost) )})) ) as object));
 		}
 		
 		

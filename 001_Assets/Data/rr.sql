@@ -1,0 +1,1 @@
+-- The game data (sh_* tables) that Sql_SH_Read_Write builds rr.db from.

@@ -1,0 +1,45 @@
+using System;
+using UnityEngine;
+
+// Turns a press and release over this object's collider into on_press / on_release (on_release_outside when
+// released elsewhere) on its GameObject, while the click layer now is this button's layer.
+[Serializable]
+public class GuiButton : MonoBehaviour
+{
+	public int MyClickLayer;
+	public bool IsCanDrag;
+	public Camera cam;
+	private bool pressed;
+
+	public virtual void check_camera()
+	{
+		if (!cam) cam = Camera.main;
+	}
+
+	// Whether the button, held now, may be dragged.
+	public virtual bool is_can_drag()
+	{
+		return IsCanDrag && pressed;
+	}
+
+	private bool is_hit()
+	{
+		check_camera();
+		RaycastHit hit;
+		return cam && Physics.Raycast(cam.ScreenPointToRay(Input.mousePosition), out hit) && hit.collider.gameObject == gameObject;
+	}
+
+	public virtual void Update()
+	{
+		if (Input.GetMouseButtonDown(0) && ClickLayer.NowClickLayer == MyClickLayer && is_hit())
+		{
+			pressed = true;
+			SendMessage("on_press", SendMessageOptions.DontRequireReceiver);
+		}
+		else if (Input.GetMouseButtonUp(0) && pressed)
+		{
+			pressed = false;
+			SendMessage(is_hit() ? "on_release" : "on_release_outside", SendMessageOptions.DontRequireReceiver);
+		}
+	}
+}

@@ -1,0 +1,4 @@
+// A haxe Array of T as the UI names it.
+public class HaxeArray<T> : Array<T>
+{
+}

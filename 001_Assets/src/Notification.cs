@@ -1,0 +1,13 @@
+using System;
+
+// What an observer gets with a notification: the data that was posted.
+[Serializable]
+public class Notification
+{
+	public object data;
+
+	public Notification(object aData)
+	{
+		data = aData;
+	}
+}

@@ -1,0 +1,98 @@
+using System;
+using haxe.lang;
+
+public class HxSweepControl : global::haxe.lang.HxObject
+{
+	public static global::HxSweepControl m_instance;
+	public global::HxSweep sweep;
+	public int initType;
+	public double CDTime;
+	public global::Array mopup;
+	public HxSweepControl()
+	{
+		global::HxSweepControl.__hx_ctor(this);
+	}
+	public static void __hx_ctor(global::HxSweepControl __temp_me)
+	{
+	}
+	public static global::HxSweepControl instance()
+	{
+		if (global::HxSweepControl.m_instance == null)
+		{
+			global::HxSweepControl.m_instance = new global::HxSweepControl();
+		}
+		return global::HxSweepControl.m_instance;
+	}
+	public virtual void init()
+	{
+		global::Array<object> nodes = new global::Array<object>(new object[]{});
+		global::Array gates = global::HxTollgateManager.instance().tollgates;
+		for (int i = 0; i < gates.length; i++)
+		{
+			global::HxTollgate gate = ((global::HxTollgate) (gates[i]) );
+			global::Array<object> levels = new global::Array<object>(new object[]{});
+			if (gate.easyPointPass.length > 0) levels.push(global::HxTollgateType.SERVER_PHASE_EASY);
+			if (gate.normalPointPass.length > 0) levels.push(global::HxTollgateType.SERVER_PHASE_NORMAL);
+			if (gate.hardPointPass.length > 0) levels.push(global::HxTollgateType.SERVER_PHASE_HARD);
+			if (levels.length > 0) nodes.push(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{656559741, 1919096196}), new global::Array<object>(new object[]{gate.id, levels}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{})));
+		}
+		global::HxDataManager.instance().loadMopupConfig(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{16379}), new global::Array<double>(new double[]{((double) (global::HxDataManager.LOAD_MopupConfig_ID) )})), nodes);
+	}
+	public virtual void analyzeMopup(global::Array rows)
+	{
+		this.mopup = rows;
+	}
+	public virtual object getSweepList(int type, object filter)
+	{
+		global::Array<object> list = new global::Array<object>(new object[]{});
+		for (int i = 0; this.mopup != null && i < this.mopup.length; i++)
+		{
+			if (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(this.mopup[i], "type", 1292432058, true)) == type)
+			{
+				list.push(this.mopup[i]);
+			}
+		}
+		return list;
+	}
+	public virtual void initSweepCD()
+	{
+		this.Send(global::HxMessageCode.U_MOPUP_TIME, null);
+	}
+	public virtual void DinitSweepCD(object _v)
+	{
+		this.CDTime = global::haxe.lang.Runtime.toDouble(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "content", 427265337, true), "time", 1291635725, true));
+		this.sweep.sweepOut(new global::haxe.lang.Null<int>(global::HxSweep.Sweep_Init, true), new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{937565914, 687773518}), new global::Array<object>(new object[]{this.initType, this.CDTime}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{})));
+		this.sweep.sweepOut(new global::haxe.lang.Null<int>(global::HxSweep.Sweep_Show, true), null);
+	}
+	public virtual void beginMoupup(object nodeId, int count)
+	{
+		this.Send(global::HxMessageCode.U_REQUEST_MOPUP, "{\"nodeId\":\"" + global::haxe.lang.Runtime.toString(nodeId) + "\",\"count\":" + count + "}");
+	}
+	public virtual void DbeginMoupup(object _v)
+	{
+		object content = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		global::HxRoleUser.instance().refreshPurse(global::haxe.lang.Runtime.getField(content, "purse", 1250808991, true));
+		this.CDTime = global::haxe.lang.Runtime.toDouble(global::haxe.lang.Runtime.getField(content, "time", 1291635725, true));
+		global::HxRewardsResult rewards = new global::HxRewardsResult();
+		rewards.setRewards(global::haxe.lang.Runtime.getField(content, "rewardsResult", 1984689697, true));
+		rewards.Deal(new global::haxe.lang.Null<int>(0, true));
+		this.sweep.sweepOut(new global::haxe.lang.Null<int>(global::HxSweep.Sweep_Result, true), content);
+	}
+	public virtual void clearCD()
+	{
+		this.Send(global::HxMessageCode.U_MOPUP_CLEARCD, null);
+	}
+	public virtual void DclearCD(object _v)
+	{
+		global::HxRoleUser.instance().refreshPurse(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "content", 427265337, true), "purse", 1250808991, true));
+		this.CDTime = 0;
+		this.sweep.sweepOut(new global::haxe.lang.Null<int>(global::HxSweep.Sweep_SweepCool, true), this.CDTime);
+	}
+	public virtual void Send(string code, string serverData)
+	{
+		global::HxMessage message = new global::HxMessage();
+		message.code = code;
+		message.serverData = serverData;
+		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
+	}
+}

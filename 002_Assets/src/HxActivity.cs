@@ -1,0 +1,83 @@
+using System;
+using haxe.lang;
+
+public class HxActivity : global::haxe.lang.HxObject
+{
+	public static global::HxActivity m_instance;
+	public object root;
+	public static string GANG_ESCORT = "GangEscort";
+	public static int STATUS_OPEN = 1;
+	public static int STATUS_END = 0;
+	public object activity;
+	public object pvptoken;
+	public object statuses = new global::haxe.lang.DynamicObject();
+	public bool autoJoin;
+	public HxActivity()
+	{
+		global::HxActivity.__hx_ctor(this);
+	}
+	public static void __hx_ctor(global::HxActivity __temp_me)
+	{
+	}
+	public static global::HxActivity instance()
+	{
+		if (global::HxActivity.m_instance == null)
+		{
+			global::HxActivity.m_instance = new global::HxActivity();
+		}
+		return global::HxActivity.m_instance;
+	}
+	public virtual void initPvptoken()
+	{
+		this.Send(global::HxMessageCode.U_ACTIVITY_INIT, null);
+	}
+	public virtual void DinitPvptoken(object _v)
+	{
+		this.activity = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("Activity", "HxActivity", "Init", this.activity);
+	}
+	public virtual void DrefreshActivity(object _v)
+	{
+		this.activity = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("Activity", "HxActivity", "Init", this.activity);
+	}
+	public virtual void DgetNewActivity(object _v)
+	{
+		this.activity = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("Activity", "HxActivity", "Init", this.activity);
+	}
+	public virtual void DgetPvptoken(object _v)
+	{
+		this.pvptoken = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("Activity", "HxActivity", "Token", this.pvptoken);
+	}
+	public virtual void setActivityStatus(string type, int status)
+	{
+		global::haxe.lang.Runtime.setField(this.statuses, type, global::haxe.lang.FieldLookup.hash(type), status);
+		this.Out("Activity", "HxActivity", "Status", this.statuses);
+	}
+	public virtual void setAutoJoin(bool isAuto)
+	{
+		this.autoJoin = isAuto;
+	}
+	public virtual void MenuOpen()
+	{
+		global::HxCreate.Create(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{global::HxWinIds.WIN_Activity})), default(global::haxe.lang.Null<bool>));
+	}
+	public virtual void UICreated(object Mark)
+	{
+		this.Out("Activity", "HxActivity", "Show", null);
+		this.Out("Activity", "HxActivity", "Init", this.activity);
+	}
+	public virtual void Out(string node, string from, string things, object param)
+	{
+		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
+	}
+	public virtual void Send(string code, string serverData)
+	{
+		global::HxMessage message = new global::HxMessage();
+		message.code = code;
+		message.serverData = serverData;
+		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
+	}
+}

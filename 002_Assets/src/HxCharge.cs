@@ -1,0 +1,60 @@
+using System;
+using haxe.lang;
+
+public class HxCharge : global::haxe.lang.HxObject
+{
+	public static global::HxCharge m_instance;
+	public object root;
+	public object vip;
+	public HxCharge()
+	{
+		global::HxCharge.__hx_ctor(this);
+	}
+	public static void __hx_ctor(global::HxCharge __temp_me)
+	{
+	}
+	public static global::HxCharge instance()
+	{
+		if (global::HxCharge.m_instance == null)
+		{
+			global::HxCharge.m_instance = new global::HxCharge();
+		}
+		return global::HxCharge.m_instance;
+	}
+	public virtual void initVip()
+	{
+		this.Send(global::HxMessageCode.U_INIT_VIP_CHARGE, null);
+	}
+	public virtual void DinitVip(object _v)
+	{
+		this.vip = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+	}
+	public virtual void DRefreshVip(object _v)
+	{
+		this.vip = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("Recharge", "HxRecharge", "Init", this.vip);
+	}
+	public static void CallCharge()
+	{
+		global::HxCharge.instance().MenuOpen();
+	}
+	public virtual void MenuOpen()
+	{
+		global::HxCreate.Create(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{global::HxWinIds.WIN_Recharge})), default(global::haxe.lang.Null<bool>));
+	}
+	public virtual void UICreated(object Mark)
+	{
+		this.Out("Recharge", "HxRecharge", "Show", this.vip);
+	}
+	public virtual void Out(string node, string from, string things, object param)
+	{
+		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
+	}
+	public virtual void Send(string code, string serverData)
+	{
+		global::HxMessage message = new global::HxMessage();
+		message.code = code;
+		message.serverData = serverData;
+		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
+	}
+}

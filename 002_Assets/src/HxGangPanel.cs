@@ -1,0 +1,202 @@
+using System;
+using haxe.lang;
+
+public class HxGangPanel : global::haxe.lang.HxObject
+{
+	public static global::HxGangPanel m_instance;
+	public object root;
+	public global::HxGangDojo Dojo = new global::HxGangDojo();
+	public object config;
+	public object baseInfo;
+	public object personal;
+	public object members;
+	public object askList;
+	public object notice;
+	public object trends;
+	public object muhon;
+	public object renown;
+	public object result;
+	public int m_gangLevl;
+	public HxGangPanel()
+	{
+		global::HxGangPanel.__hx_ctor(this);
+	}
+	public static void __hx_ctor(global::HxGangPanel __temp_me)
+	{
+	}
+	public static global::HxGangPanel instance()
+	{
+		if (global::HxGangPanel.m_instance == null)
+		{
+			global::HxGangPanel.m_instance = new global::HxGangPanel();
+		}
+		return global::HxGangPanel.m_instance;
+	}
+	public virtual void DataReady(object _v)
+	{
+		this.config = global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true);
+	}
+	public virtual void checkGang()
+	{
+		this.Send(global::HxMessageCode.U_CHECK_GANG, null);
+	}
+	public virtual void initGangBaseInfo()
+	{
+		this.Send(global::HxMessageCode.U_PERSONAL_GANG_INFO, null);
+	}
+	public virtual void UGetGangNotice()
+	{
+		this.Send(global::HxMessageCode.U_GANG_NOTICE, null);
+	}
+	public virtual void UInviteGang(string name)
+	{
+		this.Send(global::HxMessageCode.U_INVITE_GANG, "{\"name\":\"" + name + "\"}");
+	}
+	public virtual void getGangRenownByArea(int areaId, global::haxe.lang.Null<int> type)
+	{
+		this.Send(global::HxMessageCode.U_GANG_RENOWN, "{\"areaId\":\"" + areaId + "\"}");
+	}
+	public virtual void DCheckGang(object _v)
+	{
+		this.baseInfo = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.m_gangLevl = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(this.baseInfo, "level", 1919096196, true));
+	}
+	public virtual void DGetGangBaseInfo(object _v)
+	{
+		this.baseInfo = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.m_gangLevl = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(this.baseInfo, "level", 1919096196, true));
+		global::HxCreate.Create(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{global::HxWinIds.WIN_Tong})), default(global::haxe.lang.Null<bool>));
+	}
+	public virtual void UICreated(object Mark)
+	{
+		this.GangPanelOut(new global::haxe.lang.Null<int>(3, true), null);
+		this.Out("TongPanel", "HxGangPanel", "Init", this.baseInfo);
+	}
+	public virtual void GangPanelOut(global::haxe.lang.Null<int> mark, object param)
+	{
+		this.Out("TongPanel", "HxGangPanel", (mark.@value == 3) ? "Show" : "Hide", param);
+	}
+	public virtual void DGetPersonalInfo(object _v)
+	{
+		this.personal = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("TongPanel", "HxGangPanel", "PersonalInfo", this.personal);
+	}
+	public virtual void DGetMemberList(object _v)
+	{
+		this.members = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("TongPanel", "HxGangPanel", "MemberList", this.members);
+	}
+	public virtual void DGetJoinMemberRst(object _v)
+	{
+		this.askList = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("TongPanel", "HxGangPanel", "AskForList", this.askList);
+	}
+	public virtual void DGetAskForList(object _v)
+	{
+		this.askList = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("TongPanel", "HxGangPanel", "AskForList", this.askList);
+	}
+	public virtual void DConfigApplay(object _v)
+	{
+		this.askList = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("TongPanel", "HxGangPanel", "AskForList", this.askList);
+	}
+	public virtual void DOutMemberRes(object _v)
+	{
+		this.members = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("TongPanel", "HxGangPanel", "MemberList", this.members);
+	}
+	public virtual void DChangeLeaderRst(object _v)
+	{
+		this.members = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("TongPanel", "HxGangPanel", "MemberList", this.members);
+	}
+	public virtual void DChangeNotice(object _v)
+	{
+		this.notice = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("TongPanel", "HxGangPanel", "Notice", this.notice);
+	}
+	public virtual void DGetNotice(object _v)
+	{
+		this.notice = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("TongPanel", "HxGangPanel", "Notice", this.notice);
+	}
+	public virtual void DGetGangTrendsInfo(object _v)
+	{
+		this.trends = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("TongPanel", "HxGangPanel", "Trends", this.trends);
+	}
+	public virtual void DGetAddMuhonExpRst(object _v)
+	{
+		this.muhon = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("TongPanel", "HxGangPanel", "Muhon", this.muhon);
+	}
+	public virtual void DGetMuhonInfo(object _v)
+	{
+		this.muhon = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("TongPanel", "HxGangPanel", "Muhon", this.muhon);
+	}
+	public virtual void DGetMuhonRankList(object _v)
+	{
+		this.muhon = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("TongPanel", "HxGangPanel", "MuhonRank", this.muhon);
+	}
+	public virtual void DGetGangRenown(object _v)
+	{
+		this.renown = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("TongPanel", "HxGangPanel", "Renown", this.renown);
+	}
+	public virtual void DActiveRenownRst(object _v)
+	{
+		this.renown = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("TongPanel", "HxGangPanel", "Renown", this.renown);
+	}
+	public virtual void DGetSalaryRst(object _v)
+	{
+		this.result = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("TongPanel", "HxGangPanel", "Salary", this.result);
+	}
+	public virtual void DInviteGangRst(object _v)
+	{
+		this.result = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("TongPanel", "HxGangPanel", "Invite", this.result);
+	}
+	public virtual void DINVITE_IN_CHAT(object _v)
+	{
+		this.result = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("TongPanel", "HxGangPanel", "Invite", this.result);
+	}
+	public virtual void DGetOutGangRst(object _v)
+	{
+		this.baseInfo = null;
+		this.m_gangLevl = 0;
+		this.GangPanelOut(new global::haxe.lang.Null<int>(4, true), null);
+	}
+	public virtual void DDismiss(object _v)
+	{
+		this.baseInfo = null;
+		this.m_gangLevl = 0;
+		this.GangPanelOut(new global::haxe.lang.Null<int>(4, true), null);
+	}
+	public virtual string getGateWeiMing(object tollgate, global::haxe.lang.Null<bool> tips)
+	{
+		object weiming = (this.renown == null) ? null : global::haxe.lang.Runtime.getField(this.renown, "weiming", 1945427120, true);
+		return (weiming == null) ? "" : global::Std.@string(weiming);
+	}
+	public virtual string getGangAddition()
+	{
+		object addition = (this.baseInfo == null) ? null : global::haxe.lang.Runtime.getField(this.baseInfo, "addition", 675245308, true);
+		return (addition == null) ? "" : global::Std.@string(addition);
+	}
+	public virtual void Out(string node, string from, string things, object param)
+	{
+		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
+	}
+	public virtual void Send(string code, string serverData)
+	{
+		global::HxMessage message = new global::HxMessage();
+		message.code = code;
+		message.serverData = serverData;
+		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
+	}
+}

@@ -1,0 +1,36 @@
+using System;
+using haxe.lang;
+
+public class HxLineUp : global::haxe.lang.HxObject
+{
+	public static global::HxLineUp m_instance;
+	public object root;
+	public HxLineUp()
+	{
+		global::HxLineUp.__hx_ctor(this);
+	}
+	public static void __hx_ctor(global::HxLineUp __temp_me)
+	{
+	}
+	public static global::HxLineUp instance()
+	{
+		if (global::HxLineUp.m_instance == null)
+		{
+			global::HxLineUp.m_instance = new global::HxLineUp();
+		}
+		return global::HxLineUp.m_instance;
+	}
+	public virtual void MenuOpen()
+	{
+		global::HxCreate.Create(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{global::HxWinIds.WIN_BattleArray})), default(global::haxe.lang.Null<bool>));
+	}
+	public virtual void UICreated(object Mark)
+	{
+		this.Out("Battle_Array", "HxBattle_Array", "Show", null);
+		this.Out("Battle_Array", "HxBattle_Array", "Init", global::HxLineupControl.instance().lineup);
+	}
+	public virtual void Out(string node, string from, string things, object param)
+	{
+		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
+	}
+}

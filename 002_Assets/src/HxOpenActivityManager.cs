@@ -1,0 +1,100 @@
+using System;
+using haxe.lang;
+
+public class HxOpenActivityManager : global::haxe.lang.HxObject
+{
+	public static global::HxOpenActivityManager m_instance;
+	public object root;
+	public object config;
+	public object activities;
+	public object onlineGift;
+	public object card;
+	public bool chargeFlash;
+	public HxOpenActivityManager()
+	{
+		global::HxOpenActivityManager.__hx_ctor(this);
+	}
+	public static void __hx_ctor(global::HxOpenActivityManager __temp_me)
+	{
+	}
+	public static global::HxOpenActivityManager instance()
+	{
+		if (global::HxOpenActivityManager.m_instance == null)
+		{
+			global::HxOpenActivityManager.m_instance = new global::HxOpenActivityManager();
+		}
+		return global::HxOpenActivityManager.m_instance;
+	}
+	public virtual void DataReady(object _v)
+	{
+		this.config = global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true);
+	}
+	public virtual void initActivity()
+	{
+		this.Send(global::HxMessageCode.U_ACTIVITY_GETCURRENTS, null);
+	}
+	public virtual void onlineGiftTime(bool isCheck)
+	{
+		if (isCheck)
+		{
+			this.Send(global::HxMessageCode.U_ACTIVITY_CHECK_ONLINETIME, null);
+		}
+		else
+		{
+			this.Out("OnlineReward", "HxOnlineReward", "refreshTime", this.onlineGift);
+		}
+	}
+	public virtual void activityFinish(string activityId)
+	{
+		this.Send(global::HxMessageCode.U_ACTIVITY_FINISH, "{\"id\":\"" + activityId + "\"}");
+	}
+	public virtual void setChargeFlash(global::haxe.lang.Null<bool> flash, global::haxe.lang.Null<bool> refresh)
+	{
+		this.chargeFlash = flash.hasValue && flash.@value;
+		this.Out("GameMenu", "HxGameMenuAccept", "ChargeFlash", this.chargeFlash);
+		if (refresh.hasValue && refresh.@value)
+		{
+			this.initActivity();
+		}
+	}
+	public virtual void DinitActivity(object _v)
+	{
+		this.activities = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("ServicePacks", "HxServicePacks", "Init", this.activities);
+	}
+	public virtual void DactivityRefresh(object _v)
+	{
+		this.activities = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("ServicePacks", "HxServicePacks", "Init", this.activities);
+	}
+	public virtual void DactivityFinish(object _v)
+	{
+		object content = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		global::HxRoleUser.instance().refreshPurse(global::haxe.lang.Runtime.getField(content, "purse", 1250808991, true));
+		global::HxRewardsResult rewards = new global::HxRewardsResult();
+		rewards.setRewards(global::haxe.lang.Runtime.getField(content, "rewardsResult", 1984689697, true));
+		rewards.Deal(default(global::haxe.lang.Null<int>));
+		this.initActivity();
+	}
+	public virtual void DonlineGiftRefresh(object _v)
+	{
+		this.onlineGift = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("OnlineReward", "HxOnlineReward", "Init", this.onlineGift);
+	}
+	public virtual void DgetNewCard(object _v)
+	{
+		this.card = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("ServicePacks", "HxServicePacks", "Card", this.card);
+	}
+	public virtual void Out(string node, string from, string things, object param)
+	{
+		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
+	}
+	public virtual void Send(string code, string serverData)
+	{
+		global::HxMessage message = new global::HxMessage();
+		message.code = code;
+		message.serverData = serverData;
+		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
+	}
+}

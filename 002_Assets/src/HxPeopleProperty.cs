@@ -1,0 +1,68 @@
+using System;
+using haxe.lang;
+
+public class HxPeopleProperty : global::haxe.lang.HxObject
+{
+	public static global::HxPeopleProperty m_instance;
+	public object root;
+	public int page;
+	public string heroId;
+	public object result;
+	public HxPeopleProperty()
+	{
+		global::HxPeopleProperty.__hx_ctor(this);
+	}
+	public static void __hx_ctor(global::HxPeopleProperty __temp_me)
+	{
+	}
+	public static global::HxPeopleProperty instance()
+	{
+		if (global::HxPeopleProperty.m_instance == null)
+		{
+			global::HxPeopleProperty.m_instance = new global::HxPeopleProperty();
+		}
+		return global::HxPeopleProperty.m_instance;
+	}
+	public virtual void MenuOpen(global::haxe.lang.Null<int> page)
+	{
+		this.page = page.hasValue ? page.@value : 1;
+		global::HxCreate.Create(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{global::HxWinIds.WIN_PeopleProperty})), default(global::haxe.lang.Null<bool>));
+	}
+	public virtual void UICreated(object Mark)
+	{
+		this.Out("PeopleProperty", "HxPeopleProperty", "Show", this.page);
+	}
+	public virtual void StarUpOpenPanel(string heroId)
+	{
+		this.heroId = heroId;
+		this.Send(global::HxMessageCode.U_UPDATE_STAR, "{\"heroId\":\"" + heroId + "\"}");
+	}
+	public virtual void CallStarUpWindow(string heroId, object from)
+	{
+		this.heroId = heroId;
+		this.Out("PeopleProperty", "HxPeoplePropertyCenter", "StarUp", global::Hx_Hero_HeroManager.instance().getHeroById(heroId));
+	}
+	public virtual void D_CodeQualityUp(object _v)
+	{
+		this.result = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		global::HxRoleUser.instance().refreshPurse(global::haxe.lang.Runtime.getField(this.result, "purse", 1250808991, true));
+		this.Out("PeopleProperty", "HxPeoplePropertyCenter", "QualityUp", this.result);
+	}
+	public virtual void D_CodeStarUp(object _v)
+	{
+		this.result = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		global::HxRoleUser.instance().refreshPurse(global::haxe.lang.Runtime.getField(this.result, "purse", 1250808991, true));
+		this.Out("PeopleProperty", "HxPeoplePropertyCenter", "StarUp", this.result);
+	}
+	public virtual void Out(string node, string from, string things, object param)
+	{
+		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
+	}
+	public virtual void Send(string code, string serverData)
+	{
+		global::HxMessage message = new global::HxMessage();
+		message.code = code;
+		message.serverData = serverData;
+		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
+	}
+}

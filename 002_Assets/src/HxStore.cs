@@ -1,0 +1,61 @@
+using System;
+using haxe.lang;
+
+public class HxStore : global::haxe.lang.HxObject
+{
+	public static global::HxStore m_instance;
+	public static object shopList;
+	public object root;
+	public object bought;
+	public HxStore()
+	{
+		global::HxStore.__hx_ctor(this);
+	}
+	public static void __hx_ctor(global::HxStore __temp_me)
+	{
+	}
+	public static global::HxStore instance()
+	{
+		if (global::HxStore.m_instance == null)
+		{
+			global::HxStore.m_instance = new global::HxStore();
+		}
+		return global::HxStore.m_instance;
+	}
+	public virtual void MenuOpen()
+	{
+		global::HxCreate.Create(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{global::HxWinIds.WIN_Market})), default(global::haxe.lang.Null<bool>));
+	}
+	public virtual void UICreated(object Mark)
+	{
+		this.Out("Market", "HxMarket", "Show", null);
+		this.Out("Market", "HxMarket", "Init", global::HxStore.shopList);
+	}
+	public static void getShopInfo(global::haxe.lang.Null<int> type)
+	{
+		global::HxMessage message = new global::HxMessage();
+		message.code = global::HxMessageCode.U_STORE_LIST;
+		message.serverData = (type.hasValue ? "{\"type\":" + type.@value + "}" : null);
+		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
+	}
+	public static void DgetShopList(object _v)
+	{
+		global::HxStore.shopList = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		global::HxStore.instance().Out("Market", "HxMarket", "Init", global::HxStore.shopList);
+	}
+	public static object getBuyGoods(string goodId, global::haxe.lang.Null<int> price)
+	{
+		return new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{723939446, 1538834025}), new global::Array<object>(new object[]{global::Hx_Goods_GoodsParser.GetGoods(goodId), (price.hasValue ? price.@value : 0)}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
+	}
+	public virtual void DbuyGood(object _v)
+	{
+		this.bought = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		global::HxRoleUser.instance().refreshPurse(global::haxe.lang.Runtime.getField(this.bought, "purse", 1250808991, true));
+		global::HxBagControl.instance().updateBagList(((global::Array) (global::haxe.lang.Runtime.getField(this.bought, "items", 1108126720, true)) ));
+		this.Out("Market", "HxMarketInfo", "Buy", this.bought);
+	}
+	public virtual void Out(string node, string from, string things, object param)
+	{
+		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
+	}
+}

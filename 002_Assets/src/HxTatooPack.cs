@@ -1,0 +1,94 @@
+using System;
+using haxe.lang;
+
+public class HxTatooPack : global::haxe.lang.HxObject
+{
+	public static global::HxTatooPack m_instance;
+	public object root;
+	public object config;
+	public object pack;
+	public global::HxTattooShop TattooShop;
+	public HxTatooPack()
+	{
+		global::HxTatooPack.__hx_ctor(this);
+	}
+	public static void __hx_ctor(global::HxTatooPack __temp_me)
+	{
+		__temp_me.TattooShop = new global::HxTattooShop();
+	}
+	public static global::HxTatooPack instance()
+	{
+		if (global::HxTatooPack.m_instance == null)
+		{
+			global::HxTatooPack.m_instance = new global::HxTatooPack();
+		}
+		return global::HxTatooPack.m_instance;
+	}
+	public virtual void DataReady(object _v)
+	{
+		this.config = global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true);
+	}
+	public virtual void OpenWindow()
+	{
+		global::HxCreate.Create(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{global::HxWinIds.WIN_TattooPack})), default(global::haxe.lang.Null<bool>));
+	}
+	public virtual void UICreated(object Mark)
+	{
+		this.Send(global::HxMessageCode.U_INIT_TATTOO_BAG, null);
+		this.Out("TattooPack", "HxTattooPack", "Show", null);
+	}
+	public virtual void InitHeroTatoo()
+	{
+		this.Send(global::HxMessageCode.U_REFRESH_HERO_TATTOO, null);
+	}
+	public virtual void Exception(int code)
+	{
+		global::HxMessageManager.Notice(global::HxTEXT.OneString(41) + " (" + code + ")", null);
+	}
+	public virtual void D_PackTatoo(object _v)
+	{
+		this.pack = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("TattooPack", "HxTattooFrameAccept", "Init", this.pack);
+	}
+	public virtual void D_HeroTatoo(object _v)
+	{
+		this.pack = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("TattooPack", "HxTattooFrameAccept", "Hero", this.pack);
+	}
+	public virtual void D_WearTattoo(object _v)
+	{
+		this.pack = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("TattooPack", "HxTattooFrameAccept", "Init", this.pack);
+	}
+	public virtual void D_RemoveTattoo(object _v)
+	{
+		this.pack = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("TattooPack", "HxTattooFrameAccept", "Init", this.pack);
+	}
+	public virtual void D_SellTattoo(object _v)
+	{
+		this.pack = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("TattooPack", "HxTattooFrameAccept", "Init", this.pack);
+	}
+	public virtual void D_UpgradeTattoo(object _v)
+	{
+		this.pack = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("TattooPack", "HxTattooFrameAccept", "Upgrade", this.pack);
+	}
+	public virtual void D_ActivateTatoo(object _v)
+	{
+		this.pack = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		this.Out("TattooPack", "HxTattooActivate", "Init", this.pack);
+	}
+	public virtual void Out(string node, string from, string things, object param)
+	{
+		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
+	}
+	public virtual void Send(string code, string serverData)
+	{
+		global::HxMessage message = new global::HxMessage();
+		message.code = code;
+		message.serverData = serverData;
+		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
+	}
+}
