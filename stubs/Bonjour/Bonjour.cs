@@ -19,20 +19,30 @@ public class Bonjour
 	public static bool Get_testflag() => false;
 	public static bool Get_community_f() => false;
 	public static void debugMode() { }
-	public static void SDKInit() { }
+	// The SDK answers through the game's message object, as the device's SDK calls back into Unity.
+	static void CallBack(string method, string data)
+	{
+		GameObject receiver = GameObject.Find("MyMsgObj");
+		if (receiver) receiver.SendMessage(method, data, SendMessageOptions.DontRequireReceiver);
+	}
+
+	public static void SDKInit() => CallBack("anroid_91_U3dNdInitSDK", "Done");
 	public static void checkUpdate(string url) => Debug.Log("Update the game from " + url);
 
-	// Sign-in: the device's own account.
-	public static void login() => logined = true;
+	// Sign-in: the platform account of the player (the setting GAME_PLATFORM_ACCOUNT); without one the SDK's sign-in stays open.
+	public static void login()
+	{
+		logined = getPlayerID() != "null";
+		if (logined) CallBack("anroid_91_U3dNdLogin", "true|" + getPlayerID());
+	}
 	public static void loginOut() => logined = false;
 	public static bool isLogined() => logined;
-	public static string getPlayerID() => SystemInfo.deviceUniqueIdentifier;
+	public static string getPlayerID() => Environment.GetEnvironmentVariable("GAME_PLATFORM_ACCOUNT") is string a && a.Length > 0 ? a : "null";
 	public static void PostRoleInfo(bool created, string userId, string userName, string areaId) => Debug.Log("Role " + userId + " " + userName + " on " + areaId);
 
 	// No payment is made: the order answers unpaid to the game's message object.
 	public static void SavePayOrder(string orderid, string type, string ordername, double price, double saleprice, int nums, string desc, string custom_info, string notify_url, string areaId)
 	{
-		GameObject receiver = GameObject.Find("MyMsgObj");
-		if (receiver) receiver.SendMessage("kNdCPBuyResultNotification", "false|" + orderid, SendMessageOptions.DontRequireReceiver);
+		CallBack("kNdCPBuyResultNotification", "false|" + orderid);
 	}
 }

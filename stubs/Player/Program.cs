@@ -1,0 +1,111 @@
+// Stand-in for the Unity player: starts the server stand-in, loads scene 0, runs frames and plays the commands
+// `click PATH`, `type PATH TEXT`, `key NAME` (a device key, e.g. Escape), `wait SECONDS`, `screen`, `quit`
+// read from a script file or stdin.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+
+public static class Player
+{
+	public static int Main(string[] args)
+	{
+		TextReader input = args.Length > 0 ? new StreamReader(args[0]) : Console.In;
+		return Run(input, Console.Out);
+	}
+
+	public static int Run(TextReader input, TextWriter output)
+	{
+		if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("GAME_SERVER_URL")))
+			Environment.SetEnvironmentVariable("GAME_SERVER_URL", GameServer.Start());
+		System.Reflection.Assembly.Load("Assembly-CSharp");
+		Application.LoadLevel(0);
+		Settle();
+		string line;
+		while (!Engine.QuitRequested && (line = input.ReadLine()) != null)
+		{
+			line = line.Trim();
+			if (line.Length == 0 || line.StartsWith("#")) continue;
+			output.WriteLine("> " + line);
+			string[] parts = line.Split(' ', 2);
+			string arg = parts.Length > 1 ? parts[1].Trim() : "";
+			switch (parts[0])
+			{
+				case "click":
+					if (!Click(arg, output)) break;
+					Settle();
+					break;
+				case "type":
+					int cut = arg.IndexOf(' ');
+					if (!Click(cut < 0 ? arg : arg.Substring(0, cut), output)) break;
+					Engine.Type(cut < 0 ? "" : arg.Substring(cut + 1));
+					Settle();
+					break;
+				case "key":
+					Engine.KeyUp((KeyCode)Enum.Parse(typeof(KeyCode), arg));
+					Settle();
+					break;
+				case "wait":
+					float until = Time.time + float.Parse(arg, System.Globalization.CultureInfo.InvariantCulture);
+					while (Time.time < until) Engine.Frame();
+					Settle();
+					break;
+				case "screen":
+					output.WriteLine("scene: " + Application.loadedLevel);
+					foreach (GameObject root in Engine.Roots) Screen(root, root.name, output);
+					break;
+				case "quit":
+					return 0;
+				default:
+					output.WriteLine("unknown command: " + parts[0]);
+					break;
+			}
+		}
+		return 0;
+	}
+
+	// Runs frames until no request is in flight and the scene has had a few quiet frames.
+	static void Settle()
+	{
+		int quiet = 0;
+		for (int i = 0; i < 2000 && quiet < 5 && !Engine.QuitRequested; i++)
+		{
+			Engine.Frame();
+			quiet = Engine.InFlight == 0 ? quiet + 1 : 0;
+			if (Engine.InFlight > 0) System.Threading.Thread.Sleep(2);
+		}
+	}
+
+	static bool Click(string path, TextWriter output)
+	{
+		GameObject target = Find(path);
+		if (target == null)
+		{
+			output.WriteLine("no active object " + path);
+			return false;
+		}
+		Engine.Press(target);
+		Engine.Frame();
+		Engine.Release();
+		Engine.Frame();
+		return true;
+	}
+
+	static GameObject Find(string path)
+	{
+		string[] names = path.Trim('/').Split('/');
+		GameObject root = Engine.Roots.FirstOrDefault(r => r.name == names[0] && r.active);
+		if (root == null) return null;
+		Transform t = names.Length == 1 ? root.transform : root.transform.Find(string.Join("/", names.Skip(1)));
+		return t != null && t.gameObject.active ? t.gameObject : null;
+	}
+
+	static void Screen(GameObject g, string path, TextWriter output)
+	{
+		if (!g.active) return;
+		TextMesh text = (TextMesh)g.GetComponent(typeof(TextMesh));
+		if (text != null) output.WriteLine(path + ": " + text.text);
+		foreach (Transform child in g.transform) Screen(child.gameObject, path + "/" + child.name, output);
+	}
+}
