@@ -42,8 +42,27 @@ public class HxCharge : global::haxe.lang.HxObject
 	{
 		global::HxCreate.Create(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{global::HxWinIds.WIN_Recharge})), default(global::haxe.lang.Null<bool>));
 	}
+	// The menu's recharge button (Menu/UIRecharge) and VIP button (Vip/UIVip).
+	public virtual void event_in(object _v)
+	{
+		object node = global::haxe.lang.Runtime.getField(_v, "EventNode", 434762524, true);
+		object from = global::haxe.lang.Runtime.getField(_v, "EventFrom", 346197636, true);
+		if (global::haxe.lang.Runtime.eq(node, "Menu") && global::haxe.lang.Runtime.eq(from, "UIRecharge"))
+		{
+			this.MenuOpen();
+		}
+		else if (global::haxe.lang.Runtime.eq(node, "Vip") && global::haxe.lang.Runtime.eq(from, "UIVip"))
+		{
+			global::HxCreate.Create(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{global::HxWinIds.WIN_Vip})), default(global::haxe.lang.Null<bool>));
+		}
+	}
 	public virtual void UICreated(object Mark)
 	{
+		if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(Mark, "WinId", 1570215671, true), global::HxWinIds.WIN_Vip))
+		{
+			this.Out("Vip", "HxVip", "Show", this.vip);
+			return;
+		}
 		this.Out("Recharge", "HxRecharge", "Show", this.vip);
 	}
 	public virtual void Out(string node, string from, string things, object param)

@@ -6,6 +6,7 @@ public class HxLimitActivity : global::haxe.lang.HxObject
 	public static global::HxLimitActivity m_instance;
 	public object root;
 	public object limit;
+	public bool login;
 	public HxLimitActivity()
 	{
 		global::HxLimitActivity.__hx_ctor(this);
@@ -23,11 +24,17 @@ public class HxLimitActivity : global::haxe.lang.HxObject
 	}
 	public virtual void getLimitAct(global::haxe.lang.Null<bool> login)
 	{
+		this.login = login.hasValue && login.@value;
 		this.Send(global::HxMessageCode.U_GET_LIMITACTIVITY, null);
 	}
 	public virtual void DgetLimitActivity(object _v)
 	{
 		this.limit = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		if (this.login)
+		{
+			this.login = false;
+			global::HxMainMenu.instance().pushMenu(1, global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "code", 1103409453, true), 0) ? "LimitActivity,52" : "");
+		}
 	}
 	public virtual void DreceiveLimitActivity(object _v)
 	{

@@ -1,7 +1,97 @@
 // Stand-in for the game's PHP server: the requests of the game itself (the Haxe side's message codes).
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.Json.Nodes;
+
 public static partial class GameServer
 {
 	static void RegisterGame()
 	{
+		codes["3_1"] = RoleInfo;
+		codes["3_3"] = data => { Me()["inGame"] = true; return Ok(null); };
+		codes["2_4"] = data => Reply(new JsonArray());
+		codes["4_3"] = data => Ok(new JsonObject { ["purse"] = Pick(Me(), "gold", "copper", "geste") });
+		codes["4_201"] = data => Ok(Pick(Me(), "pveToken", "pvpToken", "vipLevel", "hpPack"));
+		codes["15_1"] = data => Ok(Pick(Me(), "vipLevel", "charge"));
+		codes["4_103"] = data => Ok(new JsonObject { ["heros"] = new JsonArray() });
+		codes["5_1"] = data => Ok(new JsonObject { ["items"] = Me()["items"].DeepClone() });
+		codes["5_203"] = data => Ok(new JsonObject { ["heroId"] = Str(data["heroId"]), ["equips"] = new JsonArray() });
+		codes["9_1"] = Tasks;
+		codes["89_1"] = data => Ok(new JsonObject { ["huodong"] = new JsonArray(), ["goldPoint"] = (int)Me()["gold"] });
+		codes["67_1"] = data => Ok(new JsonObject { ["intro"] = "", ["treasureInfos"] = new JsonArray() });
+		codes["40_2"] = HangUp;
+		codes["5_304"] = data => Ok(new JsonObject { ["time"] = 0 });
+		codes["48_3"] = data => Ok(new JsonObject { ["colls"] = new JsonArray() });
+		codes["44_8"] = data => Ok(new JsonObject { ["Level"] = 1, ["CurPro"] = 0, ["MaxPro"] = 100, ["CurGemPro"] = 0, ["NextGemPro"] = 0, ["CurTM"] = 0 });
+		codes["64_1"] = data => Fail(-1); // no artifact yet (modules.magical)
+		codes["11_1"] = Tollgates;
+		codes["26_31"] = data => Ok(new JsonObject { ["level"] = 0, ["gangId"] = Str(Me()["gangId"]) });
+		codes["93_1"] = data => Fail(-1); // the diamond table is not open (modules.gemwheel)
+		// Lists the role has none of yet.
+		foreach (string code in new[] { "1_2", "1_3", "12_1", "48_4" })
+			codes[code] = data => Reply(new JsonArray());
+		// Windows whose state starts empty: the handler keeps the content for when the window opens.
+		foreach (string code in new[] { "56_2", "20_1", "44_2", "49_1", "38_4", "14_6", "26_32", "42_1", "6_607", "46_1", "19_1", "48_5", "21_2108", "10_8" })
+			codes[code] = data => Ok(new JsonObject());
+	}
+
+	// The role of the requesting user; fields it lacks are filled from the new-role template.
+	static JsonObject Me()
+	{
+		JsonObject role = Obj("roles").Select(r => (JsonObject)r.Value).First(r => (int)r["user_id"] == userId);
+		foreach (KeyValuePair<string, JsonNode> f in (JsonObject)state["newRole"])
+			if (!role.ContainsKey(f.Key)) role[f.Key] = f.Value.DeepClone();
+		return role;
+	}
+
+	static JsonObject Reply(JsonNode content)
+	{
+		return new JsonObject { ["code"] = 0, ["content"] = content };
+	}
+
+	static JsonObject Pick(JsonObject from, params string[] keys)
+	{
+		JsonObject o = new JsonObject();
+		foreach (string k in keys) o[k] = from[k]?.DeepClone();
+		return o;
+	}
+
+	static JsonObject RoleInfo(JsonObject data)
+	{
+		JsonObject me = Me();
+		JsonObject info = Pick(me, "modules", "storyId", "level", "exp", "campId", "sex", "yellStr", "gangId", "location", "difficultyLevel");
+		info["id"] = (int)me["user_id"];
+		info["name"] = Str(me["nickname"]);
+		info["remainHp"] = (int)me["hpPack"];
+		return Ok(info);
+	}
+
+	// The task panel: the role's current trunk task (HxTaskList.DinitTask reads these beside code).
+	static JsonObject Tasks(JsonObject data)
+	{
+		JsonObject task = (JsonObject)Me()["task"];
+		JsonObject current = new JsonObject { ["id"] = 1, ["taskId"] = Str(task["taskId"]), ["state"] = Str(task["state"]), ["content"] = new JsonObject(), ["keys"] = new JsonArray() };
+		return new JsonObject { ["code"] = 0, ["currents"] = new JsonArray(current), ["finisheds"] = new JsonObject(), ["count"] = 0 };
+	}
+
+	// Hang-up exp grows with the role's level.
+	static JsonObject HangUp(JsonObject data)
+	{
+		int level = (int)Me()["level"];
+		return Ok(new JsonObject { ["maxexp"] = level * 1000, ["currentexp"] = 0, ["exp"] = level * 10, ["maxspeed"] = 3, ["speed"] = 0 });
+	}
+
+	// The stages the role has reached, with the points passed on each difficulty.
+	static JsonObject Tollgates(JsonObject data)
+	{
+		JsonArray gates = new JsonArray();
+		foreach (KeyValuePair<string, JsonNode> g in (JsonObject)Me()["tollgates"])
+		{
+			JsonArray diffs = new JsonArray();
+			foreach (KeyValuePair<string, JsonNode> d in (JsonObject)g.Value)
+				diffs.Add(new JsonObject { ["difficulty"] = d.Key, ["points"] = d.Value.DeepClone() });
+			gates.Add(new JsonObject { ["id"] = g.Key, ["awards"] = new JsonArray(), ["difficulties"] = diffs });
+		}
+		return Ok(new JsonObject { ["tollgates"] = gates });
 	}
 }

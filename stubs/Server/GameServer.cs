@@ -13,7 +13,10 @@ public static partial class GameServer
 {
 	static HttpListener listener;
 	static JsonObject state;
-	static string baseUrl;
+	static string baseUrl, pushHost;
+	static int userId; // the UserId of the request being answered
+	static TcpListener pushListener;
+	static readonly Dictionary<int, TcpClient> sockets = new Dictionary<int, TcpClient>();
 	static readonly object gate = new object();
 	static readonly Dictionary<string, Func<JsonObject, JsonObject>> codes = new Dictionary<string, Func<JsonObject, JsonObject>>();
 
@@ -31,7 +34,30 @@ public static partial class GameServer
 		listener.Prefixes.Add(baseUrl);
 		listener.Start();
 		Task.Run(Loop);
+		pushListener = new TcpListener(IPAddress.Loopback, 0);
+		pushListener.Start();
+		pushHost = "127.0.0.1:" + ((IPEndPoint)pushListener.LocalEndpoint).Port;
+		Task.Run(AcceptPushes);
 		return baseUrl;
+	}
+
+	// The push socket: a client says {"UserId":…} in its first line, then gets one JSON message a line.
+	static async Task AcceptPushes()
+	{
+		while (true)
+		{
+			TcpClient client = await pushListener.AcceptTcpClientAsync();
+			string hello = await new StreamReader(client.GetStream()).ReadLineAsync();
+			lock (gate) sockets[(int)JsonNode.Parse(hello)["UserId"]] = client;
+		}
+	}
+
+	static void Push(int userId, string code, JsonObject serverData)
+	{
+		TcpClient client;
+		if (!sockets.TryGetValue(userId, out client)) return;
+		byte[] line = Encoding.UTF8.GetBytes(new JsonObject { ["Code"] = code, ["ServerData"] = serverData }.ToJsonString() + "\n");
+		try { client.GetStream().Write(line, 0, line.Length); } catch (IOException) { sockets.Remove(userId); }
 	}
 
 	static async Task Loop()
@@ -60,12 +86,15 @@ public static partial class GameServer
 	static string Answer(HttpListenerRequest request)
 	{
 		string body = new StreamReader(request.InputStream, Encoding.UTF8).ReadToEnd();
+		// The picture packages (res/<name>): the art is not shipped, a blank package stands in.
+		if (request.Url.AbsolutePath.StartsWith("/res/")) return "";
 		if (request.Url.AbsolutePath.EndsWith("/user/login/"))
 			return Login(Form(body)).ToJsonString();
 		// A request is the JSON envelope {"Code":…,"ServerData":…}, URL-escaped after the '?v=' of the link (or as the body).
 		string text = WebUtility.UrlDecode(request.Url.Query.Length > 1 ? request.Url.Query : body);
 		text = text.Substring(Math.Max(0, text.IndexOf('{')));
 		JsonObject envelope = (JsonObject)JsonNode.Parse(text);
+		userId = (int?)envelope["UserId"] ?? 0;
 		string code = (string)envelope["Code"];
 		JsonNode data = envelope["ServerData"];
 		if (data is JsonValue && data.GetValue<object>() is System.Text.Json.JsonElement el && el.ValueKind == System.Text.Json.JsonValueKind.String)

@@ -1,6 +1,7 @@
 // Stand-in for the game's PHP server: the sign-in and role side (version check, accounts, server list, roles).
 using System;
 using System.Collections.Generic;
+using System.Net.Sockets;
 using System.Text.Json.Nodes;
 
 public static partial class GameServer
@@ -35,6 +36,14 @@ public static partial class GameServer
 			int id = (int)state["nextId"];
 			state["nextId"] = id + 1;
 			Obj("accounts")[openid] = account = new JsonObject { ["id"] = id, ["openid"] = openid, ["pf"] = pf };
+		}
+		// Signing in again elsewhere forces the session that is in the game down.
+		TcpClient online;
+		if (sockets.TryGetValue((int)account["id"], out online))
+		{
+			Push((int)account["id"], "1001_-1", Ok(null));
+			sockets.Remove((int)account["id"]);
+			online.Close();
 		}
 		account["sessionid"] = Guid.NewGuid().ToString("N");
 		return account;
@@ -71,7 +80,7 @@ public static partial class GameServer
 		return Ok(new JsonObject { ["lastlogin"] = role == null ? null : new JsonObject
 		{
 			["url"] = baseUrl, ["nickname"] = Str(role["nickname"]), ["user_id"] = (int)role["user_id"], ["pf"] = Str(account["pf"]),
-			["openid"] = Str(account["openid"]), ["areaId"] = Str(role["areaId"]), ["host"] = new Uri(baseUrl).Authority
+			["openid"] = Str(account["openid"]), ["areaId"] = Str(role["areaId"]), ["host"] = pushHost
 		} });
 	}
 

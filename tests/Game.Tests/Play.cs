@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 
+// The tests that drive the engine in this process share its scene: one test at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 // Plays a script through the Player in its own process (the game keeps its state in statics), with its own
 // persistent folder, against the server stand-in the Player starts; returns what the Player printed.
 public static class Play

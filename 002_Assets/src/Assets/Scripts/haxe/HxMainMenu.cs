@@ -823,6 +823,7 @@ public class HxMainMenu : haxe.lang.HxObject
 			}
 			
 			this.mainMenuOut(1, this.openArr);
+			global::HxLaucher.instance().GameInitOver(1);
 			{
 				int _g7 = 0;
 				int count = unchecked((int) (global::haxe.lang.Runtime.getField_f(this.flashArr, "length", 520590566, true)) );

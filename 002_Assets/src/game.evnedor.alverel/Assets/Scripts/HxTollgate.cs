@@ -35,7 +35,7 @@ public class HxTollgate : global::haxe.lang.HxObject
 	}
 	public virtual object getTollgateBg()
 	{
-		return new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{21957}), new global::Array<object>(new object[]{global::haxe.lang.Runtime.getField(this.stage, "bg", 21957, true)}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
+		return new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{global::haxe.lang.FieldLookup.hash("ScencePicture"), global::haxe.lang.FieldLookup.hash("ScenceType")}), new global::Array<object>(new object[]{global::haxe.lang.Runtime.getField(this.stage, "bg", 21957, true), 1}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 	}
 	public virtual global::Array<object> getPointIds()
 	{
@@ -49,9 +49,11 @@ public class HxTollgate : global::haxe.lang.HxObject
 	{
 		return this.passStatus;
 	}
+	// The pass reward of each difficulty: 1 while it waits in awards (the difficulties whose reward is not taken), else 0.
 	public virtual object getPassRewardStatus()
 	{
-		return this.awards;
+		global::Array<object> a = (global::Array<object>) this.awards;
+		return new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{1124895746, 1158164203, 812216871}), new global::Array<double>(new double[]{a.indexOf(global::HxTollgateType.SERVER_PHASE_EASY, default(global::haxe.lang.Null<int>)) >= 0 ? 1 : 0, a.indexOf(global::HxTollgateType.SERVER_PHASE_HARD, default(global::haxe.lang.Null<int>)) >= 0 ? 1 : 0, a.indexOf(global::HxTollgateType.SERVER_PHASE_NORMAL, default(global::haxe.lang.Null<int>)) >= 0 ? 1 : 0}));
 	}
 	public virtual void analyze(global::Array<object> awards, global::Array<object> difficulties)
 	{

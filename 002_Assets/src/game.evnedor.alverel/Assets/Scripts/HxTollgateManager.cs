@@ -8,6 +8,7 @@ public class HxTollgateManager : global::haxe.lang.HxObject
 	public global::Array progress;
 	public string currentTollgate;
 	public string currentDiff;
+	public bool sceneFromServer;
 	public HxTollgateManager()
 	{
 		global::HxTollgateManager.__hx_ctor(this);
@@ -46,13 +47,21 @@ public class HxTollgateManager : global::haxe.lang.HxObject
 	}
 	public virtual void DataReady(object _v)
 	{
+		if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "Id", 16379, true), global::HxDataManager.LOAD_PointCharter_ID) && this.sceneFromServer)
+		{
+			this.sceneFromServer = false;
+			global::HxDuplicate.instance().setSceneInfo();
+			global::HxDuplicate.instance().data_init(default(global::haxe.lang.Null<int>));
+		}
 		if (!global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "Id", 16379, true), global::HxDataManager.LOAD_StageConfig_ID))
 		{
 			return;
 		}
 		global::Array rows = ((global::Array) (global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) );
+		global::Array<object> ids = new global::Array<object>(new object[]{});
 		for (int i = 0; i < rows.length; i++)
 		{
+			ids.push(global::haxe.lang.Runtime.getField(rows[i], "id", 23515, true));
 			string id = global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(rows[i], "id", 23515, true));
 			global::HxTollgate gate = this.getTollgateByGateId(id);
 			if (gate == null)
@@ -69,7 +78,7 @@ public class HxTollgateManager : global::haxe.lang.HxObject
 					gate.analyze(((global::Array) (global::haxe.lang.Runtime.getField(this.progress[j], "awards", 230789814, true)) ).cast<object>(), ((global::Array) (global::haxe.lang.Runtime.getField(this.progress[j], "difficulties", 39765849, true)) ).cast<object>());
 				}
 			}
-		}
+		}	global::HxDataManager.instance().loadPointByStage(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{858745901}), new global::Array<object>(new object[]{"Charter"}), new global::Array<int>(new int[]{16379}), new global::Array<double>(new double[]{((double) (global::HxDataManager.LOAD_PointCharter_ID) )})), ids);
 	}
 	public virtual global::HxTollgate getTollgateByGateId(string id)
 	{
@@ -123,6 +132,7 @@ public class HxTollgateManager : global::haxe.lang.HxObject
 	public virtual void setCurrentTollgate(string id, global::haxe.lang.Null<bool> fromServer)
 	{
 		this.currentTollgate = id;
+		this.sceneFromServer = fromServer.hasValue && fromServer.@value;
 	}
 	public virtual string getCurrentDiff()
 	{

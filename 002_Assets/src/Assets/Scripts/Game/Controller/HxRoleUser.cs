@@ -20,6 +20,7 @@ public class HxRoleUser : global::haxe.lang.HxObject
 	public int pvpToken;
 	public int hpPack;
 	public string gangId;
+	public object root;
 	public HxRoleUser()
 	{
 		global::HxRoleUser.__hx_ctor(this);
@@ -80,6 +81,17 @@ public class HxRoleUser : global::haxe.lang.HxObject
 		this.gold = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(purse, "gold", 1147769504, true));
 		this.copper = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(purse, "copper", 1227642649, true));
 		this.geste = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(purse, "geste", 291501382, true));
+		this.InfoOut();
+	}
+	// The main scene's info box: name, level and money.
+	public virtual void InfoOut()
+	{
+		object info = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
+		global::haxe.lang.Runtime.setField(info, "Name", global::haxe.lang.FieldLookup.hash("Name"), this.nickName);
+		global::haxe.lang.Runtime.setField(info, "Level", global::haxe.lang.FieldLookup.hash("Level"), this.level);
+		global::haxe.lang.Runtime.setField(info, "Gold", global::haxe.lang.FieldLookup.hash("Gold"), this.gold);
+		global::haxe.lang.Runtime.setField(info, "Copper", global::haxe.lang.FieldLookup.hash("Copper"), this.copper);
+		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxRoleUser", "Main_Scence_Init", "click", info, "Init"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
 	}
 	public virtual void DataReady(int _levelExp)
 	{
@@ -109,6 +121,7 @@ public class HxRoleUser : global::haxe.lang.HxObject
 	public virtual void setexp(int _exp)
 	{
 		this.exp = _exp;
+		global::HxExp.instance().ExpInit();
 	}
 	public virtual int getsex()
 	{
