@@ -36,8 +36,12 @@ INSERT INTO sh_soulsample VALUES ('XUANWU', 'Xuanwu'), ('ZHUQUE', 'Zhuque'), ('B
 -- Newbie guide nodes (HxGuideTriggerNode): an enter node shows when its actEvent fires with referParams.
 CREATE TABLE sh_guidconfig (id TEXT PRIMARY KEY, enterType INTEGER, actEvent INTEGER, referParams TEXT, nextNodeId TEXT, backId TEXT, backAct INTEGER, backParams TEXT,
   endType TEXT, content TEXT, contentX REAL, contentY REAL, fingerX REAL, fingerY REAL, fingerDir INTEGER, clickAreaX INTEGER, clickAreaY INTEGER, clickAreaW INTEGER, clickAreaH INTEGER, circle TEXT, align TEXT, effUrl TEXT);
-INSERT INTO sh_guidconfig VALUES ('guidTask:1', 1, 1, 'tasktrunk:10', 'guidTask:2', '', 0, '', '0', 'A bandit blocks the road. Tap him to fight!', '', 0, 0, 0, 1, 0, 0, 100, 100, 'true', 'center', '');
-INSERT INTO sh_guidconfig VALUES ('guidTask:2', 0, 3, '101_point:101', '', '', 0, '', '1', 'Put your heroes in line and attack.', '', 0, 0, 0, 1, 0, 0, 100, 100, 'false', 'center', '');
+INSERT INTO sh_guidconfig VALUES ('guidTask:1', 1, 1, 'tasktrunk:10', 'guidTask:2', '', 0, '', '0', 'Tap Become strong to see how your heroes grow.', '', 0, 0, -5, 1, 0, 0, 100, 100, 'true', 'center', '');
+INSERT INTO sh_guidconfig VALUES ('guidTask:2', 0, 3, '101_point:101', '', '', 0, '', '1', 'A bandit blocks the road: put your heroes in line and attack.', '', 0, 0, 0, 1, 0, 0, 100, 100, 'false', 'center', '');
+
+-- The "become strong" window's list (HxBecomeStrong): a title and its advice.
+CREATE TABLE sh_functionstate (id INTEGER PRIMARY KEY, title TEXT, value TEXT);
+INSERT INTO sh_functionstate VALUES (1, 'Line up', 'Put your best heroes in the line-up.'), (2, 'Level up', 'Win fights on the map to gain exp.');
 
 -- The exp a level needs.
 CREATE TABLE sh_playerlevelexp (level INTEGER PRIMARY KEY, exp INTEGER);

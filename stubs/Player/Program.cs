@@ -101,11 +101,15 @@ public static class Player
 		return t != null && t.gameObject.active ? t.gameObject : null;
 	}
 
+	// What the player sees: active texts whose renderer is on and that are not moved off the screen.
 	static void Screen(GameObject g, string path, TextWriter output)
 	{
 		if (!g.active) return;
 		TextMesh text = (TextMesh)g.GetComponent(typeof(TextMesh));
-		if (text != null) output.WriteLine(path + ": " + text.text);
+		Renderer shown = (Renderer)g.GetComponent(typeof(Renderer));
+		Vector3 at = g.transform.position;
+		if (text != null && (shown == null || shown.enabled) && Mathf.Abs(at.x) < 1000 && Mathf.Abs(at.y) < 1000)
+			output.WriteLine(path + ": " + text.text);
 		foreach (Transform child in g.transform) Screen(child.gameObject, path + "/" + child.name, output);
 	}
 }

@@ -74,10 +74,11 @@ public static partial class GameServer
 		return new JsonObject { ["code"] = 0, ["currents"] = new JsonArray(current), ["finisheds"] = new JsonObject(), ["count"] = 0 };
 	}
 
-	// Hang-up exp grows with the role's level.
+	// Hang-up opens at a level; its exp grows with the role's level.
 	static JsonObject HangUp(JsonObject data)
 	{
 		int level = (int)Me()["level"];
+		if (level < (int)state["hangUpLevel"]) return Fail(-400);
 		return Ok(new JsonObject { ["maxexp"] = level * 1000, ["currentexp"] = 0, ["exp"] = level * 10, ["maxspeed"] = 3, ["speed"] = 0 });
 	}
 

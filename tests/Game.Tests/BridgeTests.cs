@@ -15,8 +15,9 @@ public class BridgeTests
 	static HxMain Root()
 	{
 		SHUserInfo.PHP_LINK = server + "?v=";
-		HxMain root = new HxMain(new GameObject("Main").AddComponent<Main_Scence_Boot>());
+		HxMain root = new HxMain(new GameObject("Main").AddComponent<LoadingCreate>());
 		HxMessageManager.instance().root = root;
+		HxRoleUser.instance().root = root;
 		HxMessageManager.instance().init();
 		return root;
 	}

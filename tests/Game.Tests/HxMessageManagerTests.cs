@@ -18,6 +18,7 @@ public class HxMessageManagerTests
 	{
 		Root root = new Root();
 		m.root = root;
+		HxRoleUser.instance().root = root;
 		m.init();
 		return root;
 	}
