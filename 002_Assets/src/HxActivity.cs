@@ -29,32 +29,32 @@ public class HxActivity : global::haxe.lang.HxObject
 	}
 	public virtual void initPvptoken()
 	{
-		this.Send(global::HxMessageCode.U_ACTIVITY_INIT, null);
+		global::HxMessage.send(global::HxMessageCode.U_ACTIVITY_INIT, null);
 	}
 	public virtual void DinitPvptoken(object _v)
 	{
 		this.activity = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("Activity", "HxActivity", "Init", this.activity);
+		global::haxe.root.HxMain.Out(this.root, "Activity", "HxActivity", "Init", this.activity);
 	}
 	public virtual void DrefreshActivity(object _v)
 	{
 		this.activity = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("Activity", "HxActivity", "Init", this.activity);
+		global::haxe.root.HxMain.Out(this.root, "Activity", "HxActivity", "Init", this.activity);
 	}
 	public virtual void DgetNewActivity(object _v)
 	{
 		this.activity = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("Activity", "HxActivity", "Init", this.activity);
+		global::haxe.root.HxMain.Out(this.root, "Activity", "HxActivity", "Init", this.activity);
 	}
 	public virtual void DgetPvptoken(object _v)
 	{
 		this.pvptoken = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("Activity", "HxActivity", "Token", this.pvptoken);
+		global::haxe.root.HxMain.Out(this.root, "Activity", "HxActivity", "Token", this.pvptoken);
 	}
 	public virtual void setActivityStatus(string type, int status)
 	{
 		global::haxe.lang.Runtime.setField(this.statuses, type, global::haxe.lang.FieldLookup.hash(type), status);
-		this.Out("Activity", "HxActivity", "Status", this.statuses);
+		global::haxe.root.HxMain.Out(this.root, "Activity", "HxActivity", "Status", this.statuses);
 	}
 	public virtual void setAutoJoin(bool isAuto)
 	{
@@ -66,18 +66,7 @@ public class HxActivity : global::haxe.lang.HxObject
 	}
 	public virtual void UICreated(object Mark)
 	{
-		this.Out("Activity", "HxActivity", "Show", null);
-		this.Out("Activity", "HxActivity", "Init", this.activity);
-	}
-	public virtual void Out(string node, string from, string things, object param)
-	{
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
-	}
-	public virtual void Send(string code, string serverData)
-	{
-		global::HxMessage message = new global::HxMessage();
-		message.code = code;
-		message.serverData = serverData;
-		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
+		global::haxe.root.HxMain.Out(this.root, "Activity", "HxActivity", "Show", null);
+		global::haxe.root.HxMain.Out(this.root, "Activity", "HxActivity", "Init", this.activity);
 	}
 }

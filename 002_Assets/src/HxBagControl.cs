@@ -34,11 +34,11 @@ public class HxBagControl : global::haxe.lang.HxObject
 	}
 	public virtual void updateBag()
 	{
-		this.Send(global::HxMessageCode.U_REFRESH_BAG_REQUEST, null);
+		global::HxMessage.send(global::HxMessageCode.U_REFRESH_BAG_REQUEST, null);
 	}
 	public virtual void updateBagEquip()
 	{
-		this.Send(global::HxMessageCode.U_GET_HERO_EQU, "{\"heroId\":\"" + global::Std.@string(this.heroId) + "\"}");
+		global::HxMessage.send(global::HxMessageCode.U_GET_HERO_EQU, "{\"heroId\":\"" + global::Std.@string(this.heroId) + "\"}");
 	}
 	public virtual void updateBagList(global::Array list)
 	{
@@ -157,15 +157,15 @@ public class HxBagControl : global::haxe.lang.HxObject
 	}
 	public virtual void DoCenterDrag(object param)
 	{
-		this.Send(global::HxMessageCode.U_WEAR_EQUIP, "{\"heroId\":\"" + global::Std.@string(this.heroId) + "\",\"itemId\":\"" + global::Std.@string(global::haxe.lang.Runtime.getField(param, "Id", 16379, true)) + "\"}");
+		global::HxMessage.send(global::HxMessageCode.U_WEAR_EQUIP, "{\"heroId\":\"" + global::Std.@string(this.heroId) + "\",\"itemId\":\"" + global::Std.@string(global::haxe.lang.Runtime.getField(param, "Id", 16379, true)) + "\"}");
 	}
 	public virtual void DoRightDrag(object param)
 	{
-		this.Send(global::HxMessageCode.U_UN_WEAR_EQU, "{\"heroId\":\"" + global::Std.@string(this.heroId) + "\",\"itemId\":\"" + global::Std.@string(global::haxe.lang.Runtime.getField(param, "Id", 16379, true)) + "\"}");
+		global::HxMessage.send(global::HxMessageCode.U_UN_WEAR_EQU, "{\"heroId\":\"" + global::Std.@string(this.heroId) + "\",\"itemId\":\"" + global::Std.@string(global::haxe.lang.Runtime.getField(param, "Id", 16379, true)) + "\"}");
 	}
 	public virtual void Use(object param)
 	{
-		this.Send(global::HxMessageCode.U_USE_GOODS, "{\"itemId\":\"" + global::Std.@string(global::haxe.lang.Runtime.getField(param, "Id", 16379, true)) + "\"}");
+		global::HxMessage.send(global::HxMessageCode.U_USE_GOODS, "{\"itemId\":\"" + global::Std.@string(global::haxe.lang.Runtime.getField(param, "Id", 16379, true)) + "\"}");
 	}
 	public virtual void sendCodeSell()
 	{
@@ -174,11 +174,11 @@ public class HxBagControl : global::haxe.lang.HxObject
 		{
 			ids = ids + ((i > 0) ? "," : "") + "\"" + global::Std.@string(this.sellList[i]) + "\"";
 		}
-		this.Send(global::HxMessageCode.U_SELL_GOOD, "{\"items\":[" + ids + "]}");
+		global::HxMessage.send(global::HxMessageCode.U_SELL_GOOD, "{\"items\":[" + ids + "]}");
 	}
 	public virtual void sendCodeCombine(object param)
 	{
-		this.Send(global::HxMessageCode.U_COMBINE_GOODS, "{\"sampleId\":\"" + global::Std.@string(global::haxe.lang.Runtime.getField(param, "SampleId", 645151429, true)) + "\"}");
+		global::HxMessage.send(global::HxMessageCode.U_COMBINE_GOODS, "{\"sampleId\":\"" + global::Std.@string(global::haxe.lang.Runtime.getField(param, "SampleId", 645151429, true)) + "\"}");
 	}
 	public virtual void D_get_all_goods(object _v)
 	{
@@ -222,12 +222,5 @@ public class HxBagControl : global::haxe.lang.HxObject
 	{
 		this.updateBagList(((global::Array) (global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "content", 427265337, true), "items", 1108126720, true)) ));
 		this.D_GET_HERO_EQU(_v);
-	}
-	public virtual void Send(string code, string serverData)
-	{
-		global::HxMessage message = new global::HxMessage();
-		message.code = code;
-		message.serverData = serverData;
-		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
 	}
 }

@@ -31,7 +31,7 @@ public class HxBlackShop : global::haxe.lang.HxObject
 	}
 	public virtual void initBlackShop()
 	{
-		this.Send(global::HxMessageCode.U_INIT_HAPPYFOREST, null);
+		global::HxMessage.send(global::HxMessageCode.U_INIT_HAPPYFOREST, null);
 	}
 	public virtual void MenuOpen()
 	{
@@ -39,73 +39,62 @@ public class HxBlackShop : global::haxe.lang.HxObject
 	}
 	public virtual void UICreated(object Mark)
 	{
-		this.Out("BlackShop", "HxBlackShop", "Show", null);
-		this.Out("BlackShop", "HxBlackShopInfo", "Init", this.shop);
+		global::haxe.root.HxMain.Out(this.root, "BlackShop", "HxBlackShop", "Show", null);
+		global::haxe.root.HxMain.Out(this.root, "BlackShop", "HxBlackShopInfo", "Init", this.shop);
 	}
 	public virtual void DinitBlackShop(object _v)
 	{
 		this.shop = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("BlackShop", "HxBlackShopInfo", "Init", this.shop);
+		global::haxe.root.HxMain.Out(this.root, "BlackShop", "HxBlackShopInfo", "Init", this.shop);
 	}
 	public virtual void DgoldRefresh(object _v)
 	{
 		this.shop = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("BlackShop", "HxGoldSales", "Init", this.shop);
+		global::haxe.root.HxMain.Out(this.root, "BlackShop", "HxGoldSales", "Init", this.shop);
 	}
 	public virtual void DinitDomain(object _v)
 	{
 		this.domain = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("BlackShop", "HxBlackShopIndustry", "Init", this.domain);
+		global::haxe.root.HxMain.Out(this.root, "BlackShop", "HxBlackShopIndustry", "Init", this.domain);
 	}
 	public virtual void DbuyLocation(object _v)
 	{
 		this.domain = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("BlackShop", "HxBlackShopIndustry", "Init", this.domain);
+		global::haxe.root.HxMain.Out(this.root, "BlackShop", "HxBlackShopIndustry", "Init", this.domain);
 	}
 	public virtual void DgainDomain(object _v)
 	{
 		this.domain = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("BlackShop", "HxBlackShopIndustry", "Init", this.domain);
+		global::haxe.root.HxMain.Out(this.root, "BlackShop", "HxBlackShopIndustry", "Init", this.domain);
 	}
 	public virtual void DrunDomain(object _v)
 	{
 		this.domain = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("BlackShop", "HxBlackShopIndustry", "Init", this.domain);
+		global::haxe.root.HxMain.Out(this.root, "BlackShop", "HxBlackShopIndustry", "Init", this.domain);
 	}
 	public virtual void DclearCD(object _v)
 	{
 		this.domain = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("BlackShop", "HxBlackShopIndustry", "Init", this.domain);
+		global::haxe.root.HxMain.Out(this.root, "BlackShop", "HxBlackShopIndustry", "Init", this.domain);
 	}
 	public virtual void DgetPlotList(object _v)
 	{
 		this.plot = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("BlackShop", "HxManage", "Init", this.plot);
+		global::haxe.root.HxMain.Out(this.root, "BlackShop", "HxManage", "Init", this.plot);
 	}
 	public virtual void DinitRobList(object _v)
 	{
 		this.rob = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("BlackShop", "HxBlackShopPlunder", "Init", this.rob);
+		global::haxe.root.HxMain.Out(this.root, "BlackShop", "HxBlackShopPlunder", "Init", this.rob);
 	}
 	public virtual void DrefreshRobList(object _v)
 	{
 		this.rob = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("BlackShop", "HxBlackShopPlunder", "Init", this.rob);
+		global::haxe.root.HxMain.Out(this.root, "BlackShop", "HxBlackShopPlunder", "Init", this.rob);
 	}
 	public virtual void DrobOtherDomain(object _v)
 	{
 		this.rob = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("BlackShop", "HxBlackShopPlunder", "Init", this.rob);
-	}
-	public virtual void Out(string node, string from, string things, object param)
-	{
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
-	}
-	public virtual void Send(string code, string serverData)
-	{
-		global::HxMessage message = new global::HxMessage();
-		message.code = code;
-		message.serverData = serverData;
-		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
+		global::haxe.root.HxMain.Out(this.root, "BlackShop", "HxBlackShopPlunder", "Init", this.rob);
 	}
 }

@@ -23,42 +23,31 @@ public class HxBossControl : global::haxe.lang.HxObject
 	}
 	public virtual void bossStart()
 	{
-		this.Send(global::HxMessageCode.U_BOSS_START, null);
+		global::HxMessage.send(global::HxMessageCode.U_BOSS_START, null);
 	}
 	public virtual void DgetBossInfor(object _v)
 	{
 		this.boss = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("BossBattle", "HxBossBattle", "Init", this.boss);
+		global::haxe.root.HxMain.Out(this.root, "BossBattle", "HxBossBattle", "Init", this.boss);
 	}
 	public virtual void DattackBoss(object _v)
 	{
 		this.boss = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("BossBattle", "HxBossBattle", "Init", this.boss);
+		global::haxe.root.HxMain.Out(this.root, "BossBattle", "HxBossBattle", "Init", this.boss);
 	}
 	public virtual void DbossStart(object _v)
 	{
 		this.boss = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("BossBattle", "HxBossBattle", "Init", this.boss);
+		global::haxe.root.HxMain.Out(this.root, "BossBattle", "HxBossBattle", "Init", this.boss);
 	}
 	public virtual void DbossOver(object _v)
 	{
 		this.boss = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("BossBattle", "HxBossBattle", "Init", this.boss);
+		global::haxe.root.HxMain.Out(this.root, "BossBattle", "HxBossBattle", "Init", this.boss);
 	}
 	public virtual void DclearBossColdTime(object _v)
 	{
 		this.boss = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("BossBattle", "HxBossBattle", "RefreshTime", this.boss);
-	}
-	public virtual void Out(string node, string from, string things, object param)
-	{
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
-	}
-	public virtual void Send(string code, string serverData)
-	{
-		global::HxMessage message = new global::HxMessage();
-		message.code = code;
-		message.serverData = serverData;
-		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
+		global::haxe.root.HxMain.Out(this.root, "BossBattle", "HxBossBattle", "RefreshTime", this.boss);
 	}
 }

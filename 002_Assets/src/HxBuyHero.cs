@@ -29,32 +29,32 @@ public class HxBuyHero : global::haxe.lang.HxObject
 	public virtual void DBuyHero(object _v)
 	{
 		this.hero = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("BuyHero", "HxBuyHero", "BuyHero", this.hero);
+		global::haxe.root.HxMain.Out(this.root, "BuyHero", "HxBuyHero", "BuyHero", this.hero);
 	}
 	public virtual void DGetGoldPlayer(object _v)
 	{
 		this.hero = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("BuyHero", "HxBuyHero", "GetGoldPlayer", this.hero);
+		global::haxe.root.HxMain.Out(this.root, "BuyHero", "HxBuyHero", "GetGoldPlayer", this.hero);
 	}
 	public virtual void DGetMessage(object _v)
 	{
 		this.hero = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("BuyHero", "HxBuyHero", "GetMessage", this.hero);
+		global::haxe.root.HxMain.Out(this.root, "BuyHero", "HxBuyHero", "GetMessage", this.hero);
 	}
 	public virtual void DGetGold(object _v)
 	{
 		this.hero = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("BuyHero", "HxBuyHero", "GetGold", this.hero);
+		global::haxe.root.HxMain.Out(this.root, "BuyHero", "HxBuyHero", "GetGold", this.hero);
 	}
 	public virtual void DGetHero(object _v)
 	{
 		this.hero = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("BuyHero", "HxBuyHero", "GetHero", this.hero);
+		global::haxe.root.HxMain.Out(this.root, "BuyHero", "HxBuyHero", "GetHero", this.hero);
 	}
 	public virtual void DActiveHero(object _v)
 	{
 		this.hero = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("BuyHero", "HxBuyHero", "ActiveHero", this.hero);
+		global::haxe.root.HxMain.Out(this.root, "BuyHero", "HxBuyHero", "ActiveHero", this.hero);
 	}
 	public virtual void MenuOpen()
 	{
@@ -62,11 +62,7 @@ public class HxBuyHero : global::haxe.lang.HxObject
 	}
 	public virtual void UICreated(object Mark)
 	{
-		this.Out("BuyHero", "HxBuyHero", "Show", null);
-		this.Out("BuyHero", "HxBuyHero", "Init", this.data);
-	}
-	public virtual void Out(string node, string from, string things, object param)
-	{
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
+		global::haxe.root.HxMain.Out(this.root, "BuyHero", "HxBuyHero", "Show", null);
+		global::haxe.root.HxMain.Out(this.root, "BuyHero", "HxBuyHero", "Init", this.data);
 	}
 }

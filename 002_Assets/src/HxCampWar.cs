@@ -23,57 +23,46 @@ public class HxCampWar : global::haxe.lang.HxObject
 	}
 	public virtual void check_start()
 	{
-		this.Send(global::HxMessageCode.U_CAMP_START, null);
+		global::HxMessage.send(global::HxMessageCode.U_CAMP_START, null);
 	}
 	public virtual void D_check_start(object _v)
 	{
 		this.war = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("WarCamp", "HxWarCamp", "Init", this.war);
+		global::haxe.root.HxMain.Out(this.root, "WarCamp", "HxWarCamp", "Init", this.war);
 	}
 	public virtual void D_JoinFraction(object _v)
 	{
 		this.war = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("WarCamp", "HxWarCamp", "Init", this.war);
+		global::haxe.root.HxMain.Out(this.root, "WarCamp", "HxWarCamp", "Init", this.war);
 	}
 	public virtual void D_Buff(object _v)
 	{
 		this.war = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("WarCamp", "HxWarCamp", "Init", this.war);
+		global::haxe.root.HxMain.Out(this.root, "WarCamp", "HxWarCamp", "Init", this.war);
 	}
 	public virtual void D_Exit(object _v)
 	{
 		this.war = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("WarCamp", "HxWarCamp", "Init", this.war);
+		global::haxe.root.HxMain.Out(this.root, "WarCamp", "HxWarCamp", "Init", this.war);
 	}
 	public virtual void D_look_fight(object _v)
 	{
 		this.war = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("WarCamp", "HxWarCamp", "Init", this.war);
+		global::haxe.root.HxMain.Out(this.root, "WarCamp", "HxWarCamp", "Init", this.war);
 	}
 	public virtual void D_PlayerInOut(object _v)
 	{
 		this.war = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("WarCamp", "HxWarCamp", "Init", this.war);
+		global::haxe.root.HxMain.Out(this.root, "WarCamp", "HxWarCamp", "Init", this.war);
 	}
 	public virtual void D_COMBAT(object _v)
 	{
 		this.war = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("WarCamp", "HxWarCamp", "Init", this.war);
+		global::haxe.root.HxMain.Out(this.root, "WarCamp", "HxWarCamp", "Init", this.war);
 	}
 	public virtual void D_WarSTART(object _v)
 	{
 		this.war = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("WarCamp", "HxWarCamp", "Init", this.war);
-	}
-	public virtual void Out(string node, string from, string things, object param)
-	{
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
-	}
-	public virtual void Send(string code, string serverData)
-	{
-		global::HxMessage message = new global::HxMessage();
-		message.code = code;
-		message.serverData = serverData;
-		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
+		global::haxe.root.HxMain.Out(this.root, "WarCamp", "HxWarCamp", "Init", this.war);
 	}
 }

@@ -23,7 +23,7 @@ public class HxCharge : global::haxe.lang.HxObject
 	}
 	public virtual void initVip()
 	{
-		this.Send(global::HxMessageCode.U_INIT_VIP_CHARGE, null);
+		global::HxMessage.send(global::HxMessageCode.U_INIT_VIP_CHARGE, null);
 	}
 	public virtual void DinitVip(object _v)
 	{
@@ -32,7 +32,7 @@ public class HxCharge : global::haxe.lang.HxObject
 	public virtual void DRefreshVip(object _v)
 	{
 		this.vip = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("Recharge", "HxRecharge", "Init", this.vip);
+		global::haxe.root.HxMain.Out(this.root, "Recharge", "HxRecharge", "Init", this.vip);
 	}
 	public static void CallCharge()
 	{
@@ -60,20 +60,9 @@ public class HxCharge : global::haxe.lang.HxObject
 	{
 		if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(Mark, "WinId", 1570215671, true), global::HxWinIds.WIN_Vip))
 		{
-			this.Out("Vip", "HxVip", "Show", this.vip);
+			global::haxe.root.HxMain.Out(this.root, "Vip", "HxVip", "Show", this.vip);
 			return;
 		}
-		this.Out("Recharge", "HxRecharge", "Show", this.vip);
-	}
-	public virtual void Out(string node, string from, string things, object param)
-	{
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
-	}
-	public virtual void Send(string code, string serverData)
-	{
-		global::HxMessage message = new global::HxMessage();
-		message.code = code;
-		message.serverData = serverData;
-		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
+		global::haxe.root.HxMain.Out(this.root, "Recharge", "HxRecharge", "Show", this.vip);
 	}
 }

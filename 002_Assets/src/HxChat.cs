@@ -33,23 +33,23 @@ public class HxChat : global::haxe.lang.HxObject
 	{
 		if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventNode", 434762524, true), "Chat_Page") && global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "Send_Chat_Content"))
 		{
-			this.Send(global::HxMessageCode.U_SEND_CHAT_MSG, "{\"channel\":" + this.currentChannel + ",\"receiver\":\"" + this.Receiver + "\",\"content\":\"" + global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) + "\"}");
+			global::HxMessage.send(global::HxMessageCode.U_SEND_CHAT_MSG, "{\"channel\":" + this.currentChannel + ",\"receiver\":\"" + this.Receiver + "\",\"content\":\"" + global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) + "\"}");
 		}
 	}
 	public virtual void DReciveChatContent(object _v)
 	{
 		this.chat = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("Chat_Page", "HxChat_Page", "Refresh_Single_Chat_Words", this.chat);
+		global::haxe.root.HxMain.Out(this.root, "Chat_Page", "HxChat_Page", "Refresh_Single_Chat_Words", this.chat);
 	}
 	public virtual void DGetNotice(object _v)
 	{
 		this.chat = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("Chat_Page", "HxChat_Page", "Refresh_Single_Chat_Words", this.chat);
+		global::haxe.root.HxMain.Out(this.root, "Chat_Page", "HxChat_Page", "Refresh_Single_Chat_Words", this.chat);
 	}
 	public virtual void DsendMsg(object _v)
 	{
 		this.chat = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("Chat_Page", "HxChat_Page", "Refresh_Single_Chat_Words", this.chat);
+		global::haxe.root.HxMain.Out(this.root, "Chat_Page", "HxChat_Page", "Refresh_Single_Chat_Words", this.chat);
 	}
 	public virtual void MenuOpen(global::haxe.lang.Null<int> winId)
 	{
@@ -57,17 +57,6 @@ public class HxChat : global::haxe.lang.HxObject
 	}
 	public virtual void UICreated(object Mark)
 	{
-		this.Out("Chat_Page", "HxChat_Page", "Show", new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{1018102095, 19658165}), new global::Array<object>(new object[]{this.Receiver, this.PrivateChatType}), new global::Array<int>(new int[]{438511779}), new global::Array<double>(new double[]{this.currentChannel})));
-	}
-	public virtual void Out(string node, string from, string things, object param)
-	{
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
-	}
-	public virtual void Send(string code, string serverData)
-	{
-		global::HxMessage message = new global::HxMessage();
-		message.code = code;
-		message.serverData = serverData;
-		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
+		global::haxe.root.HxMain.Out(this.root, "Chat_Page", "HxChat_Page", "Show", new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{1018102095, 19658165}), new global::Array<object>(new object[]{this.Receiver, this.PrivateChatType}), new global::Array<int>(new int[]{438511779}), new global::Array<double>(new double[]{this.currentChannel})));
 	}
 }

@@ -23,7 +23,7 @@ public class HxCheckHero : global::haxe.lang.HxObject
 	}
 	public virtual void sendCodeViewEquip(object param)
 	{
-		this.Send(global::HxMessageCode.U_CHECK_ENEMY, "{\"name\":\"" + global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(param, "Name", 869834347, true)) + "\"}");
+		global::HxMessage.send(global::HxMessageCode.U_CHECK_ENEMY, "{\"name\":\"" + global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(param, "Name", 869834347, true)) + "\"}");
 	}
 	public virtual void ViewEquip(object _v)
 	{
@@ -32,18 +32,7 @@ public class HxCheckHero : global::haxe.lang.HxObject
 	}
 	public virtual void UICreated(object Mark)
 	{
-		this.Out("CheckEquip", "HxCheckEquip", "Show", null);
-		this.Out("CheckEquip", "HxCheckEquip", "PropertyInit", this.enemy);
-	}
-	public virtual void Out(string node, string from, string things, object param)
-	{
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
-	}
-	public virtual void Send(string code, string serverData)
-	{
-		global::HxMessage message = new global::HxMessage();
-		message.code = code;
-		message.serverData = serverData;
-		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
+		global::haxe.root.HxMain.Out(this.root, "CheckEquip", "HxCheckEquip", "Show", null);
+		global::haxe.root.HxMain.Out(this.root, "CheckEquip", "HxCheckEquip", "PropertyInit", this.enemy);
 	}
 }

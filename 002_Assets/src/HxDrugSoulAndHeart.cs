@@ -30,7 +30,7 @@ public class HxDrugSoulAndHeart : global::haxe.lang.HxObject
 	public virtual void initDrugHeartAndSoul(int type)
 	{
 		this.openType = type;
-		this.Send(global::HxMessageCode.D_DRUG_HEART_SOUL, null);
+		global::HxMessage.send(global::HxMessageCode.D_DRUG_HEART_SOUL, null);
 	}
 	public virtual void DinitDrugHeartAndSoul(object _v)
 	{
@@ -53,22 +53,11 @@ public class HxDrugSoulAndHeart : global::haxe.lang.HxObject
 	{
 		if (this.openType == 1)
 		{
-			this.Out("Loyalty", "HxLoyalty", "Init", this.drug);
+			global::haxe.root.HxMain.Out(this.root, "Loyalty", "HxLoyalty", "Init", this.drug);
 		}
 		else
 		{
-			this.Out("DanSoul", "HxDanSoul", "Init", this.drug);
+			global::haxe.root.HxMain.Out(this.root, "DanSoul", "HxDanSoul", "Init", this.drug);
 		}
-	}
-	public virtual void Out(string node, string from, string things, object param)
-	{
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
-	}
-	public virtual void Send(string code, string serverData)
-	{
-		global::HxMessage message = new global::HxMessage();
-		message.code = code;
-		message.serverData = serverData;
-		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
 	}
 }

@@ -25,7 +25,7 @@ public class HxFoundGang : global::haxe.lang.HxObject
 	}
 	public virtual void ClickGang()
 	{
-		this.Send(global::HxMessageCode.U_CLICK_GANG, null);
+		global::HxMessage.send(global::HxMessageCode.U_CLICK_GANG, null);
 	}
 	public virtual void DClickGangBtnRst(object _v)
 	{
@@ -36,7 +36,7 @@ public class HxFoundGang : global::haxe.lang.HxObject
 		}
 		else
 		{
-			this.Send(global::HxMessageCode.U_NO_GANG_LIST, null);
+			global::HxMessage.send(global::HxMessageCode.U_NO_GANG_LIST, null);
 		}
 	}
 	public virtual void D_NakeOpenWindow(object _v)
@@ -46,48 +46,37 @@ public class HxFoundGang : global::haxe.lang.HxObject
 	}
 	public virtual void UICreated(object Mark)
 	{
-		this.Out("TongPanel", "HxFoundGang", "Show", null);
-		this.Out("TongPanel", "HxFoundGang", "Init", this.gangList);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxFoundGang", "Show", null);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxFoundGang", "Init", this.gangList);
 	}
 	public virtual void ClosePanel()
 	{
-		this.Out("TongPanel", "HxFoundGang", "Hide", null);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxFoundGang", "Hide", null);
 	}
 	public virtual void D_CreateGang(object _v)
 	{
 		this.gang = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("TongPanel", "HxFoundGang", "CreateGang", this.gang);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxFoundGang", "CreateGang", this.gang);
 	}
 	public virtual void D_ApplyGang(object _v)
 	{
 		this.gang = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("TongPanel", "HxFoundGang", "ApplyGang", this.gang);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxFoundGang", "ApplyGang", this.gang);
 	}
 	public virtual void D_AnswerApplyGang(object _v)
 	{
 		this.invite = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("TongInvite", "HxFoundGang", "Answer", this.invite);
+		global::haxe.root.HxMain.Out(this.root, "TongInvite", "HxFoundGang", "Answer", this.invite);
 	}
 	public virtual void D_RECIVE_INVITE_INFO(object _v)
 	{
 		this.invite = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("TongInvite", "HxFoundGang", "Show", this.invite);
+		global::haxe.root.HxMain.Out(this.root, "TongInvite", "HxFoundGang", "Show", this.invite);
 	}
 	public virtual void D_ENTER_GANG(object _v)
 	{
 		this.gang = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
 		this.ClosePanel();
 		global::HxGangPanel.instance().initGangBaseInfo();
-	}
-	public virtual void Out(string node, string from, string things, object param)
-	{
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
-	}
-	public virtual void Send(string code, string serverData)
-	{
-		global::HxMessage message = new global::HxMessage();
-		message.code = code;
-		message.serverData = serverData;
-		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
 	}
 }

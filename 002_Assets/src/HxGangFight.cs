@@ -24,11 +24,11 @@ public class HxGangFight : global::haxe.lang.HxObject
 	}
 	public virtual void getGangFightStatus()
 	{
-		this.Send(global::HxMessageCode.U_LOGIN_GANGFIGHT_STATUS, null);
+		global::HxMessage.send(global::HxMessageCode.U_LOGIN_GANGFIGHT_STATUS, null);
 	}
 	public virtual void initGangFight()
 	{
-		this.Send(global::HxMessageCode.U_JOIN_GANGFIGHT, null);
+		global::HxMessage.send(global::HxMessageCode.U_JOIN_GANGFIGHT, null);
 	}
 	public virtual void DgetGangFightStatus(object _v)
 	{
@@ -37,82 +37,71 @@ public class HxGangFight : global::haxe.lang.HxObject
 	public virtual void DrefreshGangFightStatus(object _v)
 	{
 		this.status = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("GangFight", "HxGangFight", "Status", this.status);
+		global::haxe.root.HxMain.Out(this.root, "GangFight", "HxGangFight", "Status", this.status);
 	}
 	public virtual void DJoinFight(object _v)
 	{
 		this.fight = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("GangFight", "HxGangFight", "JoinFight", this.fight);
+		global::haxe.root.HxMain.Out(this.root, "GangFight", "HxGangFight", "JoinFight", this.fight);
 	}
 	public virtual void DQuitFight(object _v)
 	{
 		this.fight = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("GangFight", "HxGangFight", "QuitFight", this.fight);
+		global::haxe.root.HxMain.Out(this.root, "GangFight", "HxGangFight", "QuitFight", this.fight);
 	}
 	public virtual void DAttackList(object _v)
 	{
 		this.fight = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("GangFight", "HxGangFight", "AttackList", this.fight);
+		global::haxe.root.HxMain.Out(this.root, "GangFight", "HxGangFight", "AttackList", this.fight);
 	}
 	public virtual void DClearCoolingTime(object _v)
 	{
 		this.fight = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("GangFight", "HxGangFight", "ClearCoolingTime", this.fight);
+		global::haxe.root.HxMain.Out(this.root, "GangFight", "HxGangFight", "ClearCoolingTime", this.fight);
 	}
 	public virtual void DAttackEnemy(object _v)
 	{
 		this.fight = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("GangFight", "HxGangFight", "AttackEnemy", this.fight);
+		global::haxe.root.HxMain.Out(this.root, "GangFight", "HxGangFight", "AttackEnemy", this.fight);
 	}
 	public virtual void DrefreshRanking(object _v)
 	{
 		this.fight = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("GangFight", "HxGangFight", "RefreshRanking", this.fight);
+		global::haxe.root.HxMain.Out(this.root, "GangFight", "HxGangFight", "RefreshRanking", this.fight);
 	}
 	public virtual void DhandOutBox(object _v)
 	{
 		this.fight = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("GangFight", "HxGangFight", "HandOutBox", this.fight);
+		global::haxe.root.HxMain.Out(this.root, "GangFight", "HxGangFight", "HandOutBox", this.fight);
 	}
 	public virtual void DrefreshRecord(object _v)
 	{
 		this.fight = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("GangFight", "HxGangFight", "RefreshRecord", this.fight);
+		global::haxe.root.HxMain.Out(this.root, "GangFight", "HxGangFight", "RefreshRecord", this.fight);
 	}
 	public virtual void DreliveTime(object _v)
 	{
 		this.fight = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("GangFight", "HxGangFight", "ReliveTime", this.fight);
+		global::haxe.root.HxMain.Out(this.root, "GangFight", "HxGangFight", "ReliveTime", this.fight);
 	}
 	public virtual void DaddToFightList(object _v)
 	{
 		this.fight = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("GangFight", "HxGangFight", "AddToFightList", this.fight);
+		global::haxe.root.HxMain.Out(this.root, "GangFight", "HxGangFight", "AddToFightList", this.fight);
 	}
 	public virtual void DremoveFightList(object _v)
 	{
 		this.fight = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("GangFight", "HxGangFight", "RemoveFightList", this.fight);
+		global::haxe.root.HxMain.Out(this.root, "GangFight", "HxGangFight", "RemoveFightList", this.fight);
 	}
 	public virtual void DrefreshWallState(object _v)
 	{
 		this.fight = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("GangFight", "HxGangFight", "RefreshWallState", this.fight);
+		global::haxe.root.HxMain.Out(this.root, "GangFight", "HxGangFight", "RefreshWallState", this.fight);
 	}
 	public virtual void DassortBox(object _v)
 	{
 		this.fight = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("GangFight", "HxGangFight", "AssortBox", this.fight);
-	}
-	public virtual void Out(string node, string from, string things, object param)
-	{
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
-	}
-	public virtual void Send(string code, string serverData)
-	{
-		global::HxMessage message = new global::HxMessage();
-		message.code = code;
-		message.serverData = serverData;
-		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
+		global::haxe.root.HxMain.Out(this.root, "GangFight", "HxGangFight", "AssortBox", this.fight);
 	}
 }

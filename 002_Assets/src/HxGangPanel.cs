@@ -38,23 +38,23 @@ public class HxGangPanel : global::haxe.lang.HxObject
 	}
 	public virtual void checkGang()
 	{
-		this.Send(global::HxMessageCode.U_CHECK_GANG, null);
+		global::HxMessage.send(global::HxMessageCode.U_CHECK_GANG, null);
 	}
 	public virtual void initGangBaseInfo()
 	{
-		this.Send(global::HxMessageCode.U_PERSONAL_GANG_INFO, null);
+		global::HxMessage.send(global::HxMessageCode.U_PERSONAL_GANG_INFO, null);
 	}
 	public virtual void UGetGangNotice()
 	{
-		this.Send(global::HxMessageCode.U_GANG_NOTICE, null);
+		global::HxMessage.send(global::HxMessageCode.U_GANG_NOTICE, null);
 	}
 	public virtual void UInviteGang(string name)
 	{
-		this.Send(global::HxMessageCode.U_INVITE_GANG, "{\"name\":\"" + name + "\"}");
+		global::HxMessage.send(global::HxMessageCode.U_INVITE_GANG, "{\"name\":\"" + name + "\"}");
 	}
 	public virtual void getGangRenownByArea(int areaId, global::haxe.lang.Null<int> type)
 	{
-		this.Send(global::HxMessageCode.U_GANG_RENOWN, "{\"areaId\":\"" + areaId + "\"}");
+		global::HxMessage.send(global::HxMessageCode.U_GANG_RENOWN, "{\"areaId\":\"" + areaId + "\"}");
 	}
 	public virtual void DCheckGang(object _v)
 	{
@@ -70,101 +70,101 @@ public class HxGangPanel : global::haxe.lang.HxObject
 	public virtual void UICreated(object Mark)
 	{
 		this.GangPanelOut(new global::haxe.lang.Null<int>(3, true), null);
-		this.Out("TongPanel", "HxGangPanel", "Init", this.baseInfo);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", "Init", this.baseInfo);
 	}
 	public virtual void GangPanelOut(global::haxe.lang.Null<int> mark, object param)
 	{
-		this.Out("TongPanel", "HxGangPanel", (mark.@value == 3) ? "Show" : "Hide", param);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", (mark.@value == 3) ? "Show" : "Hide", param);
 	}
 	public virtual void DGetPersonalInfo(object _v)
 	{
 		this.personal = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("TongPanel", "HxGangPanel", "PersonalInfo", this.personal);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", "PersonalInfo", this.personal);
 	}
 	public virtual void DGetMemberList(object _v)
 	{
 		this.members = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("TongPanel", "HxGangPanel", "MemberList", this.members);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", "MemberList", this.members);
 	}
 	public virtual void DGetJoinMemberRst(object _v)
 	{
 		this.askList = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("TongPanel", "HxGangPanel", "AskForList", this.askList);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", "AskForList", this.askList);
 	}
 	public virtual void DGetAskForList(object _v)
 	{
 		this.askList = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("TongPanel", "HxGangPanel", "AskForList", this.askList);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", "AskForList", this.askList);
 	}
 	public virtual void DConfigApplay(object _v)
 	{
 		this.askList = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("TongPanel", "HxGangPanel", "AskForList", this.askList);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", "AskForList", this.askList);
 	}
 	public virtual void DOutMemberRes(object _v)
 	{
 		this.members = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("TongPanel", "HxGangPanel", "MemberList", this.members);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", "MemberList", this.members);
 	}
 	public virtual void DChangeLeaderRst(object _v)
 	{
 		this.members = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("TongPanel", "HxGangPanel", "MemberList", this.members);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", "MemberList", this.members);
 	}
 	public virtual void DChangeNotice(object _v)
 	{
 		this.notice = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("TongPanel", "HxGangPanel", "Notice", this.notice);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", "Notice", this.notice);
 	}
 	public virtual void DGetNotice(object _v)
 	{
 		this.notice = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("TongPanel", "HxGangPanel", "Notice", this.notice);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", "Notice", this.notice);
 	}
 	public virtual void DGetGangTrendsInfo(object _v)
 	{
 		this.trends = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("TongPanel", "HxGangPanel", "Trends", this.trends);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", "Trends", this.trends);
 	}
 	public virtual void DGetAddMuhonExpRst(object _v)
 	{
 		this.muhon = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("TongPanel", "HxGangPanel", "Muhon", this.muhon);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", "Muhon", this.muhon);
 	}
 	public virtual void DGetMuhonInfo(object _v)
 	{
 		this.muhon = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("TongPanel", "HxGangPanel", "Muhon", this.muhon);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", "Muhon", this.muhon);
 	}
 	public virtual void DGetMuhonRankList(object _v)
 	{
 		this.muhon = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("TongPanel", "HxGangPanel", "MuhonRank", this.muhon);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", "MuhonRank", this.muhon);
 	}
 	public virtual void DGetGangRenown(object _v)
 	{
 		this.renown = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("TongPanel", "HxGangPanel", "Renown", this.renown);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", "Renown", this.renown);
 	}
 	public virtual void DActiveRenownRst(object _v)
 	{
 		this.renown = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("TongPanel", "HxGangPanel", "Renown", this.renown);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", "Renown", this.renown);
 	}
 	public virtual void DGetSalaryRst(object _v)
 	{
 		this.result = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("TongPanel", "HxGangPanel", "Salary", this.result);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", "Salary", this.result);
 	}
 	public virtual void DInviteGangRst(object _v)
 	{
 		this.result = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("TongPanel", "HxGangPanel", "Invite", this.result);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", "Invite", this.result);
 	}
 	public virtual void DINVITE_IN_CHAT(object _v)
 	{
 		this.result = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("TongPanel", "HxGangPanel", "Invite", this.result);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", "Invite", this.result);
 	}
 	public virtual void DGetOutGangRst(object _v)
 	{
@@ -187,16 +187,5 @@ public class HxGangPanel : global::haxe.lang.HxObject
 	{
 		object addition = (this.baseInfo == null) ? null : global::haxe.lang.Runtime.getField(this.baseInfo, "addition", 675245308, true);
 		return (addition == null) ? "" : global::Std.@string(addition);
-	}
-	public virtual void Out(string node, string from, string things, object param)
-	{
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
-	}
-	public virtual void Send(string code, string serverData)
-	{
-		global::HxMessage message = new global::HxMessage();
-		message.code = code;
-		message.serverData = serverData;
-		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
 	}
 }

@@ -84,7 +84,7 @@ public class HxGatherHeroControl : global::haxe.lang.HxObject
 	}
 	public virtual void sendCodeHeroBuy(string sampleId, global::haxe.lang.Null<int> useGold)
 	{
-		this.Send(global::HxMessageCode.U_BUY_HERO, "{\"sampleId\":\"" + sampleId + "\",\"useGold\":" + (useGold.hasValue ? useGold.@value : 0) + "}");
+		global::HxMessage.send(global::HxMessageCode.U_BUY_HERO, "{\"sampleId\":\"" + sampleId + "\",\"useGold\":" + (useGold.hasValue ? useGold.@value : 0) + "}");
 	}
 	public virtual void D_CodeHeroBuy(object _v)
 	{
@@ -102,12 +102,5 @@ public class HxGatherHeroControl : global::haxe.lang.HxObject
 	{
 		this.result = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
 		this.gatherHero.StrengthenSuccessOut(2, this.result);
-	}
-	public virtual void Send(string code, string serverData)
-	{
-		global::HxMessage message = new global::HxMessage();
-		message.code = code;
-		message.serverData = serverData;
-		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
 	}
 }

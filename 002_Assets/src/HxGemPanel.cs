@@ -29,7 +29,7 @@ public class HxGemPanel : global::haxe.lang.HxObject
 	}
 	public virtual void MainLoad()
 	{
-		this.Send(global::HxMessageCode.U_GET_GEM_BAG, null);
+		global::HxMessage.send(global::HxMessageCode.U_GET_GEM_BAG, null);
 	}
 	public virtual void MenuOpen()
 	{
@@ -37,43 +37,32 @@ public class HxGemPanel : global::haxe.lang.HxObject
 	}
 	public virtual void UICreated(object Mark)
 	{
-		this.Out("GemPanel", "HxGemPanel", "Show", null);
-		this.Send(global::HxMessageCode.U_GET_ALL_GEM, null);
+		global::haxe.root.HxMain.Out(this.root, "GemPanel", "HxGemPanel", "Show", null);
+		global::HxMessage.send(global::HxMessageCode.U_GET_ALL_GEM, null);
 	}
 	public virtual void D_GemEquiped(object _v)
 	{
 		this.equip = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("GemPanel", "HxGemPanel", "GemEquip", this.equip);
+		global::haxe.root.HxMain.Out(this.root, "GemPanel", "HxGemPanel", "GemEquip", this.equip);
 	}
 	public virtual void D_GemPack(object _v)
 	{
 		this.pack = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("GemPanel", "HxGemPanel", "GemPack", this.pack);
+		global::haxe.root.HxMain.Out(this.root, "GemPanel", "HxGemPanel", "GemPack", this.pack);
 	}
 	public virtual void D_WearGem(object _v)
 	{
 		this.equip = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("GemPanel", "HxGemPanel", "GemEquip", this.equip);
+		global::haxe.root.HxMain.Out(this.root, "GemPanel", "HxGemPanel", "GemEquip", this.equip);
 	}
 	public virtual void D_TakeOffGem(object _v)
 	{
 		this.equip = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("GemPanel", "HxGemPanel", "GemEquip", this.equip);
+		global::haxe.root.HxMain.Out(this.root, "GemPanel", "HxGemPanel", "GemEquip", this.equip);
 	}
 	public virtual void D_SellGem(object _v)
 	{
 		this.pack = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("GemPanel", "HxGemSell", "GemPack", this.pack);
-	}
-	public virtual void Out(string node, string from, string things, object param)
-	{
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
-	}
-	public virtual void Send(string code, string serverData)
-	{
-		global::HxMessage message = new global::HxMessage();
-		message.code = code;
-		message.serverData = serverData;
-		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
+		global::haxe.root.HxMain.Out(this.root, "GemPanel", "HxGemSell", "GemPack", this.pack);
 	}
 }

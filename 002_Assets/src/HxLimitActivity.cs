@@ -25,7 +25,7 @@ public class HxLimitActivity : global::haxe.lang.HxObject
 	public virtual void getLimitAct(global::haxe.lang.Null<bool> login)
 	{
 		this.login = login.hasValue && login.@value;
-		this.Send(global::HxMessageCode.U_GET_LIMITACTIVITY, null);
+		global::HxMessage.send(global::HxMessageCode.U_GET_LIMITACTIVITY, null);
 	}
 	public virtual void DgetLimitActivity(object _v)
 	{
@@ -39,12 +39,12 @@ public class HxLimitActivity : global::haxe.lang.HxObject
 	public virtual void DreceiveLimitActivity(object _v)
 	{
 		this.limit = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("LimitActivity", "HxLimitActivity", "refresh", this.limit);
+		global::haxe.root.HxMain.Out(this.root, "LimitActivity", "HxLimitActivity", "refresh", this.limit);
 	}
 	public virtual void DrefreshLimit(object _v)
 	{
 		this.limit = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("LimitActivity", "HxLimitActivity", "refresh", this.limit);
+		global::haxe.root.HxMain.Out(this.root, "LimitActivity", "HxLimitActivity", "refresh", this.limit);
 	}
 	public virtual void MenuOpen()
 	{
@@ -52,18 +52,7 @@ public class HxLimitActivity : global::haxe.lang.HxObject
 	}
 	public virtual void UICreated(object Mark)
 	{
-		this.Out("LimitActivity", "HxLimitActivity", "Show", null);
-		this.Out("LimitActivity", "HxLimitActivity", "init", this.limit);
-	}
-	public virtual void Out(string node, string from, string things, object param)
-	{
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
-	}
-	public virtual void Send(string code, string serverData)
-	{
-		global::HxMessage message = new global::HxMessage();
-		message.code = code;
-		message.serverData = serverData;
-		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
+		global::haxe.root.HxMain.Out(this.root, "LimitActivity", "HxLimitActivity", "Show", null);
+		global::haxe.root.HxMain.Out(this.root, "LimitActivity", "HxLimitActivity", "init", this.limit);
 	}
 }

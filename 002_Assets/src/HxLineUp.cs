@@ -26,11 +26,7 @@ public class HxLineUp : global::haxe.lang.HxObject
 	}
 	public virtual void UICreated(object Mark)
 	{
-		this.Out("Battle_Array", "HxBattle_Array", "Show", null);
-		this.Out("Battle_Array", "HxBattle_Array", "Init", global::HxLineupControl.instance().lineup);
-	}
-	public virtual void Out(string node, string from, string things, object param)
-	{
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
+		global::haxe.root.HxMain.Out(this.root, "Battle_Array", "HxBattle_Array", "Show", null);
+		global::haxe.root.HxMain.Out(this.root, "Battle_Array", "HxBattle_Array", "Init", global::HxLineupControl.instance().lineup);
 	}
 }

@@ -24,17 +24,17 @@ public class HxLineupControl : global::haxe.lang.HxObject
 	}
 	public virtual void UgetLineupData()
 	{
-		this.Send(global::HxMessageCode.U_INIT_LINEUP, null);
+		global::HxMessage.send(global::HxMessageCode.U_INIT_LINEUP, null);
 	}
 	public virtual void DgetLineupData(object _v)
 	{
 		this.lineup = global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "ServerData", 1739910829, true), "content", 427265337, true);
-		this.Out("Battle_Array", "HxBattle_Array", "Init", this.lineup);
+		global::haxe.root.HxMain.Out(this.root, "Battle_Array", "HxBattle_Array", "Init", this.lineup);
 	}
 	public virtual void D_YellWordUp(object _v)
 	{
 		this.yell = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("Battle_Array", "HxBattle_Array", "YellWord", this.yell);
+		global::haxe.root.HxMain.Out(this.root, "Battle_Array", "HxBattle_Array", "YellWord", this.yell);
 	}
 	public virtual string getLineupStr()
 	{
@@ -47,16 +47,5 @@ public class HxLineupControl : global::haxe.lang.HxObject
 			i++;
 		}
 		return str + "]";
-	}
-	public virtual void Out(string node, string from, string things, object param)
-	{
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
-	}
-	public virtual void Send(string code, string serverData)
-	{
-		global::HxMessage message = new global::HxMessage();
-		message.code = code;
-		message.serverData = serverData;
-		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
 	}
 }

@@ -26,61 +26,50 @@ public class HxMailPanel : global::haxe.lang.HxObject
 	}
 	public virtual void GetMailStatus()
 	{
-		this.Send(global::HxMessageCode.U_GET_MAIL_NEW, null);
+		global::HxMessage.send(global::HxMessageCode.U_GET_MAIL_NEW, null);
 	}
 	public virtual void MenuOpen()
 	{
-		this.Send(global::HxMessageCode.U_REQUEST_MAILLIST, null);
+		global::HxMessage.send(global::HxMessageCode.U_REQUEST_MAILLIST, null);
 		global::HxCreate.Create(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{global::HxWinIds.WIN_Mail})), default(global::haxe.lang.Null<bool>));
 	}
 	public virtual void UICreated(object Mark)
 	{
-		this.Out("Mail", "HxMailAccept", "Init", this.mails);
+		global::haxe.root.HxMain.Out(this.root, "Mail", "HxMailAccept", "Init", this.mails);
 	}
 	public virtual void D_RequestMail(object _v)
 	{
 		this.mails = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("Mail", "HxMailAccept", "Init", this.mails);
+		global::haxe.root.HxMain.Out(this.root, "Mail", "HxMailAccept", "Init", this.mails);
 	}
 	public virtual void D_MailDetail(object _v)
 	{
 		this.mail = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("Mail", "HxMailGetAccept", "Init", this.mail);
+		global::haxe.root.HxMain.Out(this.root, "Mail", "HxMailGetAccept", "Init", this.mail);
 	}
 	public virtual void D_SendMail(object _v)
 	{
 		this.sent = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("Mail", "HxMailWriteAccept", "Send", this.sent);
+		global::haxe.root.HxMain.Out(this.root, "Mail", "HxMailWriteAccept", "Send", this.sent);
 	}
 	public virtual void D_DeleteMail(object _v)
 	{
 		this.mails = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("Mail", "HxMailAccept", "Init", this.mails);
+		global::haxe.root.HxMain.Out(this.root, "Mail", "HxMailAccept", "Init", this.mails);
 	}
 	public virtual void D_getRewards(object _v)
 	{
 		this.mail = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("Mail", "HxMailGetAccept", "Reward", this.mail);
+		global::haxe.root.HxMain.Out(this.root, "Mail", "HxMailGetAccept", "Reward", this.mail);
 	}
 	public virtual void D_TipsMail(object _v)
 	{
 		this.newMail = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("GameMenu", "HxGameMenuAccept", "Mail", this.newMail);
+		global::haxe.root.HxMain.Out(this.root, "GameMenu", "HxGameMenuAccept", "Mail", this.newMail);
 	}
 	public virtual void D_TipsMailInGame(object _v)
 	{
 		this.newMail = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("GameMenu", "HxGameMenuAccept", "Mail", this.newMail);
-	}
-	public virtual void Out(string node, string from, string things, object param)
-	{
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
-	}
-	public virtual void Send(string code, string serverData)
-	{
-		global::HxMessage message = new global::HxMessage();
-		message.code = code;
-		message.serverData = serverData;
-		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
+		global::haxe.root.HxMain.Out(this.root, "GameMenu", "HxGameMenuAccept", "Mail", this.newMail);
 	}
 }

@@ -27,29 +27,18 @@ public class HxMoneyTree : global::haxe.lang.HxObject
 	}
 	public virtual void UICreated(object Mark)
 	{
-		this.Send(global::HxMessageCode.U_INIT_MONEYTREE, null);
-		this.Out("MoneyTree", "HxMoneyTree", "Show", null);
+		global::HxMessage.send(global::HxMessageCode.U_INIT_MONEYTREE, null);
+		global::haxe.root.HxMain.Out(this.root, "MoneyTree", "HxMoneyTree", "Show", null);
 	}
 	public virtual void DrefreshMoneyTree(object _v)
 	{
 		this.tree = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("MoneyTree", "HxMoneyTree", "Init", this.tree);
+		global::haxe.root.HxMain.Out(this.root, "MoneyTree", "HxMoneyTree", "Init", this.tree);
 	}
 	public virtual void DbeginMoneyTree(object _v)
 	{
 		this.tree = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
 		global::HxRoleUser.instance().refreshPurse(global::haxe.lang.Runtime.getField(this.tree, "purse", 1250808991, true));
-		this.Out("MoneyTree", "HxMoneyTree", "HangSuccess", this.tree);
-	}
-	public virtual void Out(string node, string from, string things, object param)
-	{
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
-	}
-	public virtual void Send(string code, string serverData)
-	{
-		global::HxMessage message = new global::HxMessage();
-		message.code = code;
-		message.serverData = serverData;
-		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
+		global::haxe.root.HxMain.Out(this.root, "MoneyTree", "HxMoneyTree", "HangSuccess", this.tree);
 	}
 }

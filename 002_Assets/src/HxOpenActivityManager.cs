@@ -31,27 +31,27 @@ public class HxOpenActivityManager : global::haxe.lang.HxObject
 	}
 	public virtual void initActivity()
 	{
-		this.Send(global::HxMessageCode.U_ACTIVITY_GETCURRENTS, null);
+		global::HxMessage.send(global::HxMessageCode.U_ACTIVITY_GETCURRENTS, null);
 	}
 	public virtual void onlineGiftTime(bool isCheck)
 	{
 		if (isCheck)
 		{
-			this.Send(global::HxMessageCode.U_ACTIVITY_CHECK_ONLINETIME, null);
+			global::HxMessage.send(global::HxMessageCode.U_ACTIVITY_CHECK_ONLINETIME, null);
 		}
 		else
 		{
-			this.Out("OnlineReward", "HxOnlineReward", "refreshTime", this.onlineGift);
+			global::haxe.root.HxMain.Out(this.root, "OnlineReward", "HxOnlineReward", "refreshTime", this.onlineGift);
 		}
 	}
 	public virtual void activityFinish(string activityId)
 	{
-		this.Send(global::HxMessageCode.U_ACTIVITY_FINISH, "{\"id\":\"" + activityId + "\"}");
+		global::HxMessage.send(global::HxMessageCode.U_ACTIVITY_FINISH, "{\"id\":\"" + activityId + "\"}");
 	}
 	public virtual void setChargeFlash(global::haxe.lang.Null<bool> flash, global::haxe.lang.Null<bool> refresh)
 	{
 		this.chargeFlash = flash.hasValue && flash.@value;
-		this.Out("GameMenu", "HxGameMenuAccept", "ChargeFlash", this.chargeFlash);
+		global::haxe.root.HxMain.Out(this.root, "GameMenu", "HxGameMenuAccept", "ChargeFlash", this.chargeFlash);
 		if (refresh.hasValue && refresh.@value)
 		{
 			this.initActivity();
@@ -60,12 +60,12 @@ public class HxOpenActivityManager : global::haxe.lang.HxObject
 	public virtual void DinitActivity(object _v)
 	{
 		this.activities = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("ServicePacks", "HxServicePacks", "Init", this.activities);
+		global::haxe.root.HxMain.Out(this.root, "ServicePacks", "HxServicePacks", "Init", this.activities);
 	}
 	public virtual void DactivityRefresh(object _v)
 	{
 		this.activities = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("ServicePacks", "HxServicePacks", "Init", this.activities);
+		global::haxe.root.HxMain.Out(this.root, "ServicePacks", "HxServicePacks", "Init", this.activities);
 	}
 	public virtual void DactivityFinish(object _v)
 	{
@@ -79,22 +79,11 @@ public class HxOpenActivityManager : global::haxe.lang.HxObject
 	public virtual void DonlineGiftRefresh(object _v)
 	{
 		this.onlineGift = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("OnlineReward", "HxOnlineReward", "Init", this.onlineGift);
+		global::haxe.root.HxMain.Out(this.root, "OnlineReward", "HxOnlineReward", "Init", this.onlineGift);
 	}
 	public virtual void DgetNewCard(object _v)
 	{
 		this.card = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("ServicePacks", "HxServicePacks", "Card", this.card);
-	}
-	public virtual void Out(string node, string from, string things, object param)
-	{
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
-	}
-	public virtual void Send(string code, string serverData)
-	{
-		global::HxMessage message = new global::HxMessage();
-		message.code = code;
-		message.serverData = serverData;
-		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
+		global::haxe.root.HxMain.Out(this.root, "ServicePacks", "HxServicePacks", "Card", this.card);
 	}
 }

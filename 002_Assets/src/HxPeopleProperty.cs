@@ -30,39 +30,28 @@ public class HxPeopleProperty : global::haxe.lang.HxObject
 	}
 	public virtual void UICreated(object Mark)
 	{
-		this.Out("PeopleProperty", "HxPeopleProperty", "Show", this.page);
+		global::haxe.root.HxMain.Out(this.root, "PeopleProperty", "HxPeopleProperty", "Show", this.page);
 	}
 	public virtual void StarUpOpenPanel(string heroId)
 	{
 		this.heroId = heroId;
-		this.Send(global::HxMessageCode.U_UPDATE_STAR, "{\"heroId\":\"" + heroId + "\"}");
+		global::HxMessage.send(global::HxMessageCode.U_UPDATE_STAR, "{\"heroId\":\"" + heroId + "\"}");
 	}
 	public virtual void CallStarUpWindow(string heroId, object from)
 	{
 		this.heroId = heroId;
-		this.Out("PeopleProperty", "HxPeoplePropertyCenter", "StarUp", global::Hx_Hero_HeroManager.instance().getHeroById(heroId));
+		global::haxe.root.HxMain.Out(this.root, "PeopleProperty", "HxPeoplePropertyCenter", "StarUp", global::Hx_Hero_HeroManager.instance().getHeroById(heroId));
 	}
 	public virtual void D_CodeQualityUp(object _v)
 	{
 		this.result = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
 		global::HxRoleUser.instance().refreshPurse(global::haxe.lang.Runtime.getField(this.result, "purse", 1250808991, true));
-		this.Out("PeopleProperty", "HxPeoplePropertyCenter", "QualityUp", this.result);
+		global::haxe.root.HxMain.Out(this.root, "PeopleProperty", "HxPeoplePropertyCenter", "QualityUp", this.result);
 	}
 	public virtual void D_CodeStarUp(object _v)
 	{
 		this.result = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
 		global::HxRoleUser.instance().refreshPurse(global::haxe.lang.Runtime.getField(this.result, "purse", 1250808991, true));
-		this.Out("PeopleProperty", "HxPeoplePropertyCenter", "StarUp", this.result);
-	}
-	public virtual void Out(string node, string from, string things, object param)
-	{
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
-	}
-	public virtual void Send(string code, string serverData)
-	{
-		global::HxMessage message = new global::HxMessage();
-		message.code = code;
-		message.serverData = serverData;
-		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
+		global::haxe.root.HxMain.Out(this.root, "PeopleProperty", "HxPeoplePropertyCenter", "StarUp", this.result);
 	}
 }

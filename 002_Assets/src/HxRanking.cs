@@ -27,22 +27,11 @@ public class HxRanking : global::haxe.lang.HxObject
 	}
 	public virtual void UICreated(object Mark)
 	{
-		this.Send(global::HxMessageCode.U_LEVEL_RANK, null);
+		global::HxMessage.send(global::HxMessageCode.U_LEVEL_RANK, null);
 	}
 	public virtual void CodeReceive(object rank)
 	{
 		this.rank = rank;
-		this.Out("Ranking", "HxRankingAceept", global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(rank, "Tag", 4198970, true)), global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(rank, "content", 427265337, true), "content", 427265337, true));
-	}
-	public virtual void Out(string node, string from, string things, object param)
-	{
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
-	}
-	public virtual void Send(string code, string serverData)
-	{
-		global::HxMessage message = new global::HxMessage();
-		message.code = code;
-		message.serverData = serverData;
-		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
+		global::haxe.root.HxMain.Out(this.root, "Ranking", "HxRankingAceept", global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(rank, "Tag", 4198970, true)), global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(rank, "content", 427265337, true), "content", 427265337, true));
 	}
 }

@@ -28,7 +28,7 @@ public class HxSobriquet : global::haxe.lang.HxObject
 	}
 	public virtual void initNickname(global::haxe.lang.Null<bool> isInit)
 	{
-		this.Send(global::HxMessageCode.U_INIT_KNIGHTHOOD, null);
+		global::HxMessage.send(global::HxMessageCode.U_INIT_KNIGHTHOOD, null);
 	}
 	public virtual void MenuOpen()
 	{
@@ -36,33 +36,33 @@ public class HxSobriquet : global::haxe.lang.HxObject
 	}
 	public virtual void UICreated(object Mark)
 	{
-		this.Out("Sobriquet", "HxSobriquet", "Show", null);
-		this.Out("Sobriquet", "HxSobriquet", "Init", this.nickname);
+		global::haxe.root.HxMain.Out(this.root, "Sobriquet", "HxSobriquet", "Show", null);
+		global::haxe.root.HxMain.Out(this.root, "Sobriquet", "HxSobriquet", "Init", this.nickname);
 	}
 	public virtual void DinitNickname(object _v)
 	{
 		this.nickname = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("Sobriquet", "HxSobriquet", "Init", this.nickname);
+		global::haxe.root.HxMain.Out(this.root, "Sobriquet", "HxSobriquet", "Init", this.nickname);
 	}
 	public virtual void DactivityNickname(object _v)
 	{
 		this.nickname = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("Sobriquet", "HxSobriquet", "Init", this.nickname);
+		global::haxe.root.HxMain.Out(this.root, "Sobriquet", "HxSobriquet", "Init", this.nickname);
 	}
 	public virtual void DinheritNickname(object _v)
 	{
 		this.nickname = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("Sobriquet", "HxInherit", "RefreshInfo", this.nickname);
+		global::haxe.root.HxMain.Out(this.root, "Sobriquet", "HxInherit", "RefreshInfo", this.nickname);
 	}
 	public virtual void DupgradeNickname(object _v)
 	{
 		this.nickname = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("Sobriquet", "HxUpgrade", "Init", this.nickname);
+		global::haxe.root.HxMain.Out(this.root, "Sobriquet", "HxUpgrade", "Init", this.nickname);
 	}
 	public virtual void DuseHunmingdan(object _v)
 	{
 		this.nickname = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("Sobriquet", "HxSobriquet", "Init", this.nickname);
+		global::haxe.root.HxMain.Out(this.root, "Sobriquet", "HxSobriquet", "Init", this.nickname);
 	}
 	public static void setHeroAddAttr(object propMap, global::Array<int> attrs)
 	{
@@ -71,16 +71,5 @@ public class HxSobriquet : global::haxe.lang.HxObject
 			object v = global::Reflect.field(propMap, global::Std.@string(i));
 			attrs[i] = (v == null) ? 0 : global::haxe.lang.Runtime.toInt(v);
 		}
-	}
-	public virtual void Out(string node, string from, string things, object param)
-	{
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
-	}
-	public virtual void Send(string code, string serverData)
-	{
-		global::HxMessage message = new global::HxMessage();
-		message.code = code;
-		message.serverData = serverData;
-		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
 	}
 }

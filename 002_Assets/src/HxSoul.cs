@@ -32,28 +32,17 @@ public class HxSoul : global::haxe.lang.HxObject
 	}
 	public virtual void UICreated(object Mark)
 	{
-		this.Send(global::HxMessageCode.U_SOUL, null);
-		this.Out("SoulChange", "HxSoulChange", "Show", null);
+		global::HxMessage.send(global::HxMessageCode.U_SOUL, null);
+		global::haxe.root.HxMain.Out(this.root, "SoulChange", "HxSoulChange", "Show", null);
 	}
 	public virtual void DSoul(object _v)
 	{
 		this.soul = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("SoulChange", "HxSoulChange", "Init", this.soul);
+		global::haxe.root.HxMain.Out(this.root, "SoulChange", "HxSoulChange", "Init", this.soul);
 	}
 	public virtual void DSoulChange(object _v)
 	{
 		this.soul = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("SoulChange", "HxSoulChange", "Init", this.soul);
-	}
-	public virtual void Out(string node, string from, string things, object param)
-	{
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
-	}
-	public virtual void Send(string code, string serverData)
-	{
-		global::HxMessage message = new global::HxMessage();
-		message.code = code;
-		message.serverData = serverData;
-		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
+		global::haxe.root.HxMain.Out(this.root, "SoulChange", "HxSoulChange", "Init", this.soul);
 	}
 }

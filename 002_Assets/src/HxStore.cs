@@ -28,8 +28,8 @@ public class HxStore : global::haxe.lang.HxObject
 	}
 	public virtual void UICreated(object Mark)
 	{
-		this.Out("Market", "HxMarket", "Show", null);
-		this.Out("Market", "HxMarket", "Init", global::HxStore.shopList);
+		global::haxe.root.HxMain.Out(this.root, "Market", "HxMarket", "Show", null);
+		global::haxe.root.HxMain.Out(this.root, "Market", "HxMarket", "Init", global::HxStore.shopList);
 	}
 	public static void getShopInfo(global::haxe.lang.Null<int> type)
 	{
@@ -41,7 +41,7 @@ public class HxStore : global::haxe.lang.HxObject
 	public static void DgetShopList(object _v)
 	{
 		global::HxStore.shopList = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		global::HxStore.instance().Out("Market", "HxMarket", "Init", global::HxStore.shopList);
+		global::haxe.root.HxMain.Out(global::HxStore.instance().root, "Market", "HxMarket", "Init", global::HxStore.shopList);
 	}
 	public static object getBuyGoods(string goodId, global::haxe.lang.Null<int> price)
 	{
@@ -52,10 +52,6 @@ public class HxStore : global::haxe.lang.HxObject
 		this.bought = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
 		global::HxRoleUser.instance().refreshPurse(global::haxe.lang.Runtime.getField(this.bought, "purse", 1250808991, true));
 		global::HxBagControl.instance().updateBagList(((global::Array) (global::haxe.lang.Runtime.getField(this.bought, "items", 1108126720, true)) ));
-		this.Out("Market", "HxMarketInfo", "Buy", this.bought);
-	}
-	public virtual void Out(string node, string from, string things, object param)
-	{
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
+		global::haxe.root.HxMain.Out(this.root, "Market", "HxMarketInfo", "Buy", this.bought);
 	}
 }

@@ -32,33 +32,22 @@ public class HxSuppress : global::haxe.lang.HxObject
 	}
 	public virtual void UICreated(object Mark)
 	{
-		this.Send(global::HxMessageCode.U_SUPPRESS_COMMAND_GET, null);
-		this.Out("Suppress", "HxSuppress", "Show", null);
+		global::HxMessage.send(global::HxMessageCode.U_SUPPRESS_COMMAND_GET, null);
+		global::haxe.root.HxMain.Out(this.root, "Suppress", "HxSuppress", "Show", null);
 	}
 	public virtual void DSuppressGet(object _v)
 	{
 		this.suppress = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("Suppress", "HxSuppress", "Init", this.suppress);
+		global::haxe.root.HxMain.Out(this.root, "Suppress", "HxSuppress", "Init", this.suppress);
 	}
 	public virtual void DSuppressFight(object _v)
 	{
 		this.suppress = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("Suppress", "HxSuppress", "Init", this.suppress);
+		global::haxe.root.HxMain.Out(this.root, "Suppress", "HxSuppress", "Init", this.suppress);
 	}
 	public virtual void DSuppressRefresh(object _v)
 	{
 		this.suppress = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("Suppress", "HxSuppress", "Init", this.suppress);
-	}
-	public virtual void Out(string node, string from, string things, object param)
-	{
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
-	}
-	public virtual void Send(string code, string serverData)
-	{
-		global::HxMessage message = new global::HxMessage();
-		message.code = code;
-		message.serverData = serverData;
-		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
+		global::haxe.root.HxMain.Out(this.root, "Suppress", "HxSuppress", "Init", this.suppress);
 	}
 }

@@ -34,12 +34,12 @@ public class HxTatooPack : global::haxe.lang.HxObject
 	}
 	public virtual void UICreated(object Mark)
 	{
-		this.Send(global::HxMessageCode.U_INIT_TATTOO_BAG, null);
-		this.Out("TattooPack", "HxTattooPack", "Show", null);
+		global::HxMessage.send(global::HxMessageCode.U_INIT_TATTOO_BAG, null);
+		global::haxe.root.HxMain.Out(this.root, "TattooPack", "HxTattooPack", "Show", null);
 	}
 	public virtual void InitHeroTatoo()
 	{
-		this.Send(global::HxMessageCode.U_REFRESH_HERO_TATTOO, null);
+		global::HxMessage.send(global::HxMessageCode.U_REFRESH_HERO_TATTOO, null);
 	}
 	public virtual void Exception(int code)
 	{
@@ -48,47 +48,36 @@ public class HxTatooPack : global::haxe.lang.HxObject
 	public virtual void D_PackTatoo(object _v)
 	{
 		this.pack = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("TattooPack", "HxTattooFrameAccept", "Init", this.pack);
+		global::haxe.root.HxMain.Out(this.root, "TattooPack", "HxTattooFrameAccept", "Init", this.pack);
 	}
 	public virtual void D_HeroTatoo(object _v)
 	{
 		this.pack = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("TattooPack", "HxTattooFrameAccept", "Hero", this.pack);
+		global::haxe.root.HxMain.Out(this.root, "TattooPack", "HxTattooFrameAccept", "Hero", this.pack);
 	}
 	public virtual void D_WearTattoo(object _v)
 	{
 		this.pack = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("TattooPack", "HxTattooFrameAccept", "Init", this.pack);
+		global::haxe.root.HxMain.Out(this.root, "TattooPack", "HxTattooFrameAccept", "Init", this.pack);
 	}
 	public virtual void D_RemoveTattoo(object _v)
 	{
 		this.pack = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("TattooPack", "HxTattooFrameAccept", "Init", this.pack);
+		global::haxe.root.HxMain.Out(this.root, "TattooPack", "HxTattooFrameAccept", "Init", this.pack);
 	}
 	public virtual void D_SellTattoo(object _v)
 	{
 		this.pack = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("TattooPack", "HxTattooFrameAccept", "Init", this.pack);
+		global::haxe.root.HxMain.Out(this.root, "TattooPack", "HxTattooFrameAccept", "Init", this.pack);
 	}
 	public virtual void D_UpgradeTattoo(object _v)
 	{
 		this.pack = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("TattooPack", "HxTattooFrameAccept", "Upgrade", this.pack);
+		global::haxe.root.HxMain.Out(this.root, "TattooPack", "HxTattooFrameAccept", "Upgrade", this.pack);
 	}
 	public virtual void D_ActivateTatoo(object _v)
 	{
 		this.pack = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("TattooPack", "HxTattooActivate", "Init", this.pack);
-	}
-	public virtual void Out(string node, string from, string things, object param)
-	{
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
-	}
-	public virtual void Send(string code, string serverData)
-	{
-		global::HxMessage message = new global::HxMessage();
-		message.code = code;
-		message.serverData = serverData;
-		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
+		global::haxe.root.HxMain.Out(this.root, "TattooPack", "HxTattooActivate", "Init", this.pack);
 	}
 }

@@ -32,29 +32,18 @@ public class HxTattooGo : global::haxe.lang.HxObject
 	}
 	public virtual void UICreated(object Mark)
 	{
-		this.Send(global::HxMessageCode.U_INIT_TATOO_TURNTABLE, null);
-		this.Out("Tattoo", "HxTattooTurn", "Show", null);
+		global::HxMessage.send(global::HxMessageCode.U_INIT_TATOO_TURNTABLE, null);
+		global::haxe.root.HxMain.Out(this.root, "Tattoo", "HxTattooTurn", "Show", null);
 	}
 	public virtual void D_InitTattooTable(object _v)
 	{
 		this.table = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		this.Out("Tattoo", "HxTattooTurnAccept", "Init", this.table);
+		global::haxe.root.HxMain.Out(this.root, "Tattoo", "HxTattooTurnAccept", "Init", this.table);
 	}
 	public virtual void D_TurnTattoo(object _v)
 	{
 		this.table = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
 		global::HxRoleUser.instance().refreshPurse(global::haxe.lang.Runtime.getField(this.table, "purse", 1250808991, true));
-		this.Out("Tattoo", "HxTattooTurnAccept", "Turn", this.table);
-	}
-	public virtual void Out(string node, string from, string things, object param)
-	{
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
-	}
-	public virtual void Send(string code, string serverData)
-	{
-		global::HxMessage message = new global::HxMessage();
-		message.code = code;
-		message.serverData = serverData;
-		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
+		global::haxe.root.HxMain.Out(this.root, "Tattoo", "HxTattooTurnAccept", "Turn", this.table);
 	}
 }

@@ -15,6 +15,6 @@ public class HxTattooShop : global::haxe.lang.HxObject
 	{
 		this.bought = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
 		global::HxRoleUser.instance().refreshPurse(global::haxe.lang.Runtime.getField(this.bought, "purse", 1250808991, true));
-		global::HxTatooPack.instance().Out("TattooShop", "HxTattooShopInfo", "Buy", this.bought);
+		global::haxe.root.HxMain.Out(global::HxTatooPack.instance().root, "TattooShop", "HxTattooShopInfo", "Buy", this.bought);
 	}
 }

@@ -63,6 +63,12 @@ namespace haxe.root
 			NotificationCenter.DefaultCenter().PostNotification(this, "on_event_out", _v);
 		}
 
+		// Answers a window of the UI: event_out of {EventNode, EventFrom, EventThingsName, EventParam} on the given root.
+		public static void Out(object root, string node, string from, string things, object param)
+		{
+			global::haxe.lang.Runtime.callField(root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
+		}
+
 		public virtual void event_out_asyn(object _v)
 		{
 			this.owner.StartCoroutine(NotificationCenter.DefaultCenter().AsynPostNotification(this, "on_event_out", _v));

@@ -56,7 +56,7 @@ public class HxSweepControl : global::haxe.lang.HxObject
 	}
 	public virtual void initSweepCD()
 	{
-		this.Send(global::HxMessageCode.U_MOPUP_TIME, null);
+		global::HxMessage.send(global::HxMessageCode.U_MOPUP_TIME, null);
 	}
 	public virtual void DinitSweepCD(object _v)
 	{
@@ -66,7 +66,7 @@ public class HxSweepControl : global::haxe.lang.HxObject
 	}
 	public virtual void beginMoupup(object nodeId, int count)
 	{
-		this.Send(global::HxMessageCode.U_REQUEST_MOPUP, "{\"nodeId\":\"" + global::haxe.lang.Runtime.toString(nodeId) + "\",\"count\":" + count + "}");
+		global::HxMessage.send(global::HxMessageCode.U_REQUEST_MOPUP, "{\"nodeId\":\"" + global::haxe.lang.Runtime.toString(nodeId) + "\",\"count\":" + count + "}");
 	}
 	public virtual void DbeginMoupup(object _v)
 	{
@@ -80,19 +80,12 @@ public class HxSweepControl : global::haxe.lang.HxObject
 	}
 	public virtual void clearCD()
 	{
-		this.Send(global::HxMessageCode.U_MOPUP_CLEARCD, null);
+		global::HxMessage.send(global::HxMessageCode.U_MOPUP_CLEARCD, null);
 	}
 	public virtual void DclearCD(object _v)
 	{
 		global::HxRoleUser.instance().refreshPurse(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "content", 427265337, true), "purse", 1250808991, true));
 		this.CDTime = 0;
 		this.sweep.sweepOut(new global::haxe.lang.Null<int>(global::HxSweep.Sweep_SweepCool, true), this.CDTime);
-	}
-	public virtual void Send(string code, string serverData)
-	{
-		global::HxMessage message = new global::HxMessage();
-		message.code = code;
-		message.serverData = serverData;
-		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
 	}
 }

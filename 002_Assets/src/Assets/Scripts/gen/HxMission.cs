@@ -31,7 +31,7 @@ public class HxMission : global::haxe.lang.HxObject
 	}
 	public virtual void UICreated(object Mark)
 	{
-		this.Out("Daily", "HxDaily", "Show", null);
+		global::haxe.root.HxMain.Out(this.root, "Daily", "HxDaily", "Show", null);
 		this.dailyMissionOut(default(global::haxe.lang.Null<int>), global::HxTaskList.instance().initDailyMission());
 	}
 	public virtual void dailyMissionOut(global::haxe.lang.Null<int> mark, object data)
@@ -41,15 +41,11 @@ public class HxMission : global::haxe.lang.HxObject
 		else if (mark.hasValue && mark.@value == global::HxMission.GAIN_REWARD) things = "GainReward";
 		else if (mark.hasValue && mark.@value == 7) things = "QuickCompleteRefresh";
 		this.daily = data;
-		this.Out("Daily", "HxDaily", things, data);
+		global::haxe.root.HxMain.Out(this.root, "Daily", "HxDaily", things, data);
 	}
 	public virtual void missionOut(global::haxe.lang.Null<int> mark, object list)
 	{
 		this.tasks = list;
-		this.Out("Mission", "HxMission", "Refresh", list);
-	}
-	public virtual void Out(string node, string from, string things, object param)
-	{
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
+		global::haxe.root.HxMain.Out(this.root, "Mission", "HxMission", "Refresh", list);
 	}
 }

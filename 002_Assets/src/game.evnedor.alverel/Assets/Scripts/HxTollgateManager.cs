@@ -33,7 +33,7 @@ public class HxTollgateManager : global::haxe.lang.HxObject
 	}
 	public virtual void initAllTollgate()
 	{
-		this.Send(global::HxMessageCode.U_REQUEST_ALL_TOLLGATE_PROGRESS, null);
+		global::HxMessage.send(global::HxMessageCode.U_REQUEST_ALL_TOLLGATE_PROGRESS, null);
 	}
 	public virtual void DinitAllTollgate(object _v)
 	{
@@ -141,12 +141,5 @@ public class HxTollgateManager : global::haxe.lang.HxObject
 	public virtual void setCurrentDifficulty(string diff, global::haxe.lang.Null<bool> fromServer)
 	{
 		this.currentDiff = diff;
-	}
-	public virtual void Send(string code, string serverData)
-	{
-		global::HxMessage message = new global::HxMessage();
-		message.code = code;
-		message.serverData = serverData;
-		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
 	}
 }

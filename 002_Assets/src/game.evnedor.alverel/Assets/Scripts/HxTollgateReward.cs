@@ -25,7 +25,7 @@ public class HxTollgateReward : global::haxe.lang.HxObject
 	public virtual void DataReady(object _v)
 	{
 		this.config = global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true);
-		this.Out("GameLevels", "HxGameLevelsReward", "Init", this.config);
+		global::haxe.root.HxMain.Out(this.root, "GameLevels", "HxGameLevelsReward", "Init", this.config);
 	}
 	public virtual void MenuOpen()
 	{
@@ -33,8 +33,8 @@ public class HxTollgateReward : global::haxe.lang.HxObject
 	}
 	public virtual void UICreated(object Mark)
 	{
-		this.Out("GameLevels", "HxGameLevelsReward", "Show", null);
-		this.Out("GameLevels", "HxGameLevelsReward", "Init", this.config);
+		global::haxe.root.HxMain.Out(this.root, "GameLevels", "HxGameLevelsReward", "Show", null);
+		global::haxe.root.HxMain.Out(this.root, "GameLevels", "HxGameLevelsReward", "Init", this.config);
 	}
 	public virtual void DgetTollgateReward(object _v)
 	{
@@ -42,10 +42,6 @@ public class HxTollgateReward : global::haxe.lang.HxObject
 		global::HxRewardsResult rewards = new global::HxRewardsResult();
 		rewards.setRewards(global::haxe.lang.Runtime.getField(this.reward, "rewardsResult", 1984689697, true));
 		rewards.Deal(default(global::haxe.lang.Null<int>));
-		this.Out("GameLevels", "HxGameLevelsReward", "Init", this.reward);
-	}
-	public virtual void Out(string node, string from, string things, object param)
-	{
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
+		global::haxe.root.HxMain.Out(this.root, "GameLevels", "HxGameLevelsReward", "Init", this.reward);
 	}
 }

@@ -45,17 +45,11 @@ public class HxRoleUser : global::haxe.lang.HxObject
 	}
 	public virtual void initUserInfo()
 	{
-		this.Send(global::HxMessageCode.U_INIT_USER_TOKEN);
+		global::HxMessage.send(global::HxMessageCode.U_INIT_USER_TOKEN, null);
 	}
 	public virtual void sendCodeRefreshPurse()
 	{
-		this.Send(global::HxMessageCode.U_ROLE_PURSE);
-	}
-	public virtual void Send(string code)
-	{
-		global::HxMessage message = new global::HxMessage();
-		message.code = code;
-		global::HxMessageManager.instance().sendMessage(message.gcontent(), default(global::haxe.lang.Null<bool>));
+		global::HxMessage.send(global::HxMessageCode.U_ROLE_PURSE, null);
 	}
 	public virtual void DinitUserInfo(object msg)
 	{
