@@ -213,6 +213,7 @@ namespace UnityEngine
 
 		internal static Object Instantiate(Object original, Vector3? position, Quaternion? rotation)
 		{
+			if (original is null) throw new ArgumentException("The Object you want to instantiate is null.");
 			var src = (original as Component)?.gameObject;
 			if (src == null) { var copy = (Object)original.MemberwiseCloneObject(); return copy; }
 			var map = new Dictionary<Object, Object>();
