@@ -37,6 +37,6 @@ public class HxAgainstInfo : global::haxe.lang.HxObject
 	}
 	public virtual void Out(string things, object param)
 	{
-		global::haxe.lang.Runtime.callField(global::HxMessageManager.instance().root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxBattle_Array_Before_Battle_Prepare", "Battle_Array_Before_Battle_Prepare", "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
+		global::haxe.root.HxMain.Out(global::HxMessageManager.instance().root, "Battle_Array_Before_Battle_Prepare", "HxBattle_Array_Before_Battle_Prepare", things, param);
 	}
 }

@@ -104,6 +104,6 @@ public class HxSystemConfigure : global::haxe.lang.HxObject
 	}
 	public virtual void Out(string from, string things, object param)
 	{
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, "SettingPage", "click", param, things}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
+		global::haxe.root.HxMain.Out(this.root, "SettingPage", from, things, param);
 	}
 }

@@ -73,6 +73,6 @@ public class HxLoading : global::haxe.lang.HxObject
 		object param = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 		global::haxe.lang.Runtime.setField(param, "State", 389604849, state);
 		global::haxe.lang.Runtime.setField(param, "Screen", 2079436684, screen);
-		global::haxe.lang.Runtime.callField(global::HxMessageManager.instance().root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, "Loding_Send", "click", param, "Loading"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
+		global::haxe.root.HxMain.Out(global::HxMessageManager.instance().root, "Loding_Send", from, "Loading", param);
 	}
 }

@@ -85,7 +85,7 @@ public class HxRoleUser : global::haxe.lang.HxObject
 		global::haxe.lang.Runtime.setField(info, "Level", global::haxe.lang.FieldLookup.hash("Level"), this.level);
 		global::haxe.lang.Runtime.setField(info, "Gold", global::haxe.lang.FieldLookup.hash("Gold"), this.gold);
 		global::haxe.lang.Runtime.setField(info, "Copper", global::haxe.lang.FieldLookup.hash("Copper"), this.copper);
-		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxRoleUser", "Main_Scence_Init", "click", info, "Init"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
+		global::haxe.root.HxMain.Out(this.root, "Main_Scence_Init", "HxRoleUser", "Init", info);
 	}
 	public virtual void DataReady(int _levelExp)
 	{
