@@ -78,12 +78,6 @@ namespace haxe.lang
 
 		public bool __hx_hasField(int hash) { return values.ContainsKey(hash); }
 
-		public bool __hx_deleteField(string field, int hash)
-		{
-			keys.Remove(hash);
-			return values.Remove(hash);
-		}
-
 		public override object __hx_getField(string field, int hash, bool throwErrors, bool isCheck, bool handleProperties)
 		{
 			object v;
@@ -223,14 +217,6 @@ namespace haxe.lang
 			if (n < 0) n = Math.Max(0, me.Length - pos + n);
 			return me.Substring(pos, Math.Min(n, me.Length - pos));
 		}
-
-		public static string substring(string me, int start, Null<int> end)
-		{
-			int e = end.hasValue ? Math.Min(Math.Max(end.value, 0), me.Length) : me.Length;
-			start = Math.Min(Math.Max(start, 0), me.Length);
-			if (start > e) { int t = start; start = e; e = t; }
-			return me.Substring(start, e - start);
-		}
 	}
 
 	public static class Runtime
@@ -316,11 +302,7 @@ namespace haxe.lang
 					case "charAt": return StringExt.charAt(s, toInt(args[0]));
 					case "charCodeAt": return StringExt.charCodeAt(s, toInt(args[0])).toDynamic();
 					case "substr": return StringExt.substr(s, toInt(args[0]), n > 1 ? Null<int>.ofDynamic<int>(args[1]) : default(Null<int>));
-					case "substring": return StringExt.substring(s, toInt(args[0]), n > 1 ? Null<int>.ofDynamic<int>(args[1]) : default(Null<int>));
 					case "indexOf": return StringExt.indexOf(s, toString(args[0]), n > 1 ? Null<int>.ofDynamic<int>(args[1]) : default(Null<int>));
-					case "toUpperCase": return s.ToUpperInvariant();
-					case "toLowerCase": return s.ToLowerInvariant();
-					case "toString": return s;
 				}
 			}
 			Type t = obj as Type ?? obj.GetType();

@@ -168,11 +168,6 @@ public class Array<T> : Array
 		return string.Join(sep, parts);
 	}
 
-	public void reverse()
-	{
-		System.Array.Reverse(__a, 0, length);
-	}
-
 	public override string ToString()
 	{
 		return "[" + join(",") + "]";
