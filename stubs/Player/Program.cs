@@ -69,7 +69,8 @@ public static class Player
 	static void Settle()
 	{
 		int quiet = 0;
-		for (int i = 0; i < 2000 && quiet < 5 && !Engine.QuitRequested; i++)
+		DateTime deadline = DateTime.Now.AddSeconds(30);
+		while (quiet < 5 && !Engine.QuitRequested && DateTime.Now < deadline)
 		{
 			Engine.Frame();
 			quiet = Engine.InFlight == 0 ? quiet + 1 : 0;

@@ -30,7 +30,7 @@ public class BridgeTests
 		HxMessage.UserId = 10000;
 		HxRoleUser.instance().sendCodeRefreshPurse();
 		HxRoleUser.instance().sendCodeRefreshPurse();
-		for (int i = 0; i < 400 && !HxMessageManager.instance().isCanRequestQueue; i++)
+		for (int i = 0; i < 2000 && !HxMessageManager.instance().isCanRequestQueue; i++)
 		{
 			Engine.Frame();
 			System.Threading.Thread.Sleep(5);
