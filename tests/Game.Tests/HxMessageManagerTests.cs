@@ -63,4 +63,17 @@ public class HxMessageManagerTests
 		m.codeDeliver("{\"Code\":\"4_3\",\"ServerData\":{\"code\":-400}}");
 		Assert.Equal("<s:0.048><c:ffff00>" + HxTEXT.OneString(596), Runtime.getField(root.shown[0], "EventParam", 811699763, true));
 	}
+
+	[Fact]
+	public void UnreadableReplyIsNoticedReportedAndTheQueueMovesOn()
+	{
+		HxMessageManager m = HxMessageManager.instance();
+		Root root = Start(m);
+		m.sendMessage("a", default(Null<bool>));
+		m.sendMessage("b", default(Null<bool>));
+		m.codeDeliver("<html>");
+		Assert.Equal("<s:0.048><c:ffff00>" + HxTEXT.OneString(594), Runtime.getField(root.shown[0], "EventParam", 811699763, true));
+		Assert.Contains("\"Code\":\"" + HxMessageCode.D_PHPERRORBACKUP + "\"", root.sent[1]);
+		Assert.Equal("b", root.sent[2]);
+	}
 }
