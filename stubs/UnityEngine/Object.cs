@@ -148,8 +148,6 @@ namespace UnityEngine
 			if (value != null) value.children.Add(this); else if (gameObject.scene) Scene.roots.Add(gameObject);
 		}
 		public Transform root => _parent == null ? this : _parent.root;
-		public int childCount => children.Count;
-		public Transform GetChild(int index) => children[index];
 		public Transform Find(string name)
 		{
 			var t = this;

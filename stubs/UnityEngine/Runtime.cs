@@ -15,8 +15,6 @@ namespace UnityEngine
 	{
 		public static float time => Engine.frame * 0.05f;
 		public static float deltaTime => 0.05f;
-		public static float realtimeSinceStartup => time;
-		public static int frameCount => Engine.frame;
 	}
 
 	public static class Input
@@ -28,7 +26,6 @@ namespace UnityEngine
 		public static bool GetMouseButtonDown(int button) => button == 0 && down;
 		public static bool GetMouseButtonUp(int button) => button == 0 && up;
 		public static bool GetKeyUp(KeyCode key) => keyUp == key;
-		public static bool GetKeyDown(KeyCode key) => false;
 	}
 
 	// The ray hits what the player points at, when it is active, has an enabled collider and is in the mask.
@@ -50,7 +47,6 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log(object message) => Console.WriteLine(message);
-		public static void LogWarning(object message) => Console.WriteLine("Warning: " + message);
 		public static void LogError(object message) => Console.WriteLine("Error: " + message);
 		public static void LogException(Exception exception) => Console.WriteLine("Exception: " + exception);
 	}
@@ -68,18 +64,6 @@ namespace UnityEngine
 		public static void SetQualityLevel(int index, bool applyExpensiveChanges) => level = index;
 	}
 
-	public static class PlayerPrefs
-	{
-		static readonly Dictionary<string, object> prefs = new Dictionary<string, object>();
-		public static bool HasKey(string key) => prefs.ContainsKey(key);
-		public static void DeleteKey(string key) => prefs.Remove(key);
-		public static string GetString(string key, string defaultValue = "") => prefs.TryGetValue(key, out var v) && v is string s ? s : defaultValue;
-		public static int GetInt(string key, int defaultValue = 0) => prefs.TryGetValue(key, out var v) && v is int i ? i : defaultValue;
-		public static void SetString(string key, string value) => prefs[key] = value;
-		public static void SetInt(string key, int value) => prefs[key] = value;
-		public static void Save() { }
-	}
-
 	public class iPhoneKeyboard
 	{
 		public string text { get; set; }
@@ -94,7 +78,6 @@ namespace UnityEngine
 		static string data;
 		static (string level, bool additive, AsyncOperation op)? pending;
 		public static int loadedLevel { get; private set; } = -1;
-		public static string loadedLevelName { get; private set; } = "";
 		// The 001_Assets folder: GAME_DATA_PATH, or the first folder above the working or program directory that has it.
 		public static string dataPath => data ??= Environment.GetEnvironmentVariable("GAME_DATA_PATH") ?? Up(Directory.GetCurrentDirectory()) ?? Up(AppContext.BaseDirectory);
 		public static string persistentDataPath => Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "game-persistent")).FullName;
@@ -107,10 +90,6 @@ namespace UnityEngine
 		public static void Quit() => Engine.QuitRequested = true;
 		public static void LoadLevel(int index) => Load(index.ToString(), false);
 		public static void LoadLevel(string name) => Load(name, false);
-		public static void LoadLevelAdditive(int index) => Load(index.ToString(), true);
-		public static void LoadLevelAdditive(string name) => Load(name, true);
-		public static AsyncOperation LoadLevelAsync(int index) => Load(index.ToString(), false);
-		public static AsyncOperation LoadLevelAsync(string name) => Load(name, false);
 		public static AsyncOperation LoadLevelAdditiveAsync(int index) => Load(index.ToString(), true);
 		public static AsyncOperation LoadLevelAdditiveAsync(string name) => Load(name, true);
 		static AsyncOperation Load(string level, bool additive) { var op = new AsyncOperation(); pending = (level, additive, op); return op; }
@@ -126,7 +105,6 @@ namespace UnityEngine
 			if (roots == null) Debug.LogError("Level '" + level + "' couldn't be loaded");
 			else foreach (var g in roots) Scene.Enter(g);
 			if (int.TryParse(level, out var n)) loadedLevel = n;
-			loadedLevelName = level;
 			op.isDone = true;
 		}
 	}
