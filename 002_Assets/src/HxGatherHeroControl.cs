@@ -67,16 +67,7 @@ public class HxGatherHeroControl : global::haxe.lang.HxObject
 	}
 	public virtual object getHerosAttr(string sampleId)
 	{
-		global::Array heros = ((global::Array) (this.heros) );
-		for (int i = 0; heros != null && i < heros.length; i++)
-		{
-			if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(heros[i], "id", 23515, true), sampleId))
-			{
-				this.selected = heros[i];
-				return this.selected;
-			}
-		}
-		return null;
+		return this.BuyWindow(sampleId);
 	}
 	public virtual object GetSkillDes()
 	{
