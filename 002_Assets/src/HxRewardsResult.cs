@@ -72,6 +72,13 @@ public class HxRewardsResult : global::haxe.lang.HxObject
 		{
 			return;
 		}
+		// The role gets the money and the exp; the info box and the exp bar show them.
+		global::HxRoleUser user = global::HxRoleUser.instance();
+		user.copper += this.getCopper();
+		user.gold += this.getGold();
+		user.geste += this.getGeste();
+		user.setexp(user.exp + this.getExp());
+		user.InfoOut();
 		this.Notice(43, this.getCopper());
 		this.Notice(45, this.getGold());
 		this.Notice(46, this.getExp());

@@ -51,6 +51,9 @@ public class HxStoryManager : global::haxe.lang.HxObject
 	}
 	public virtual bool checkStory(int condition)
 	{
+		// The fight that begins here: a main task map fight (1) or a hero legend fight (2).
+		if (condition == global::HxStoryManager.CONDITION_OPEN_FIGHT_COMPENT) global::HxStoryManager.fightType = 1;
+		else if (condition == global::HxStoryManager.CONDITION_HERO_LEGEND_START) global::HxStoryManager.fightType = 2;
 		if (this.currentStory == null || global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(this.currentStory, "condition", 2083776923, true)) != condition)
 		{
 			return false;
@@ -60,8 +63,6 @@ public class HxStoryManager : global::haxe.lang.HxObject
 		{
 			return false;
 		}
-		if (condition == global::HxStoryManager.CONDITION_OPEN_FIGHT_COMPENT) global::HxStoryManager.fightType = 1;
-		else if (condition == global::HxStoryManager.CONDITION_HERO_LEGEND_START) global::HxStoryManager.fightType = 2;
 		this.MenuOpen();
 		return true;
 	}

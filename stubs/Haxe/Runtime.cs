@@ -319,7 +319,9 @@ namespace haxe.lang
 					call[i] = i < n ? convert(args[i], ps[i].ParameterType) : ps[i].DefaultValue;
 				try
 				{
-					return m.Invoke(target, call);
+					// A dynamic call hands back a Null<T> (pop, shift) as its value or null.
+					object r = m.Invoke(target, call);
+					return r != null && r.GetType().IsGenericType && r.GetType().GetGenericTypeDefinition() == typeof(Null<>) ? r.GetType().GetMethod("toDynamic").Invoke(r, null) : r;
 				}
 				catch (TargetInvocationException e)
 				{

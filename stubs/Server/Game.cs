@@ -87,12 +87,16 @@ public static partial class GameServer
 	{
 		JsonArray gates = new JsonArray();
 		foreach (KeyValuePair<string, JsonNode> g in (JsonObject)Me()["tollgates"])
-		{
-			JsonArray diffs = new JsonArray();
-			foreach (KeyValuePair<string, JsonNode> d in (JsonObject)g.Value)
-				diffs.Add(new JsonObject { ["difficulty"] = d.Key, ["points"] = d.Value.DeepClone() });
-			gates.Add(new JsonObject { ["id"] = g.Key, ["awards"] = new JsonArray(), ["difficulties"] = diffs });
-		}
+			gates.Add(new JsonObject { ["id"] = g.Key, ["awards"] = new JsonArray(), ["difficulties"] = Difficulties((JsonObject)g.Value) });
 		return Ok(new JsonObject { ["tollgates"] = gates });
+	}
+
+	// A stage's points passed, by difficulty.
+	static JsonArray Difficulties(JsonObject gate)
+	{
+		JsonArray diffs = new JsonArray();
+		foreach (KeyValuePair<string, JsonNode> d in gate)
+			diffs.Add(new JsonObject { ["difficulty"] = d.Key, ["points"] = d.Value.DeepClone() });
+		return diffs;
 	}
 }

@@ -17,6 +17,7 @@ public static partial class GameServer
 		codes["1002_1"] = CreateRole;
 		codes["1002_9"] = data => Ok(new JsonObject { ["matchinfo"] = new JsonObject { ["app"] = "match", ["url"] = baseUrl } });
 		RegisterGame();
+		RegisterFight();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)

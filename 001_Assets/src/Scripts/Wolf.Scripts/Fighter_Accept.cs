@@ -1,0 +1,73 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+// The fight's window. HxFighter hands the fight out step by step as "Fighter" events (EventOut has no route for
+// them, so the window hears on_event_out itself) and waits for the UI to answer each step (UIFighter); the fight's
+// 3-D scene and its animations are not in the game's files, so each step is answered at once. The window shows
+// the result on its TextMesh; a tap closes it, ends the fight and tells the map it was fought on (battle_finish).
+// It is hidden off the screen, as the game hides its windows.
+[Serializable]
+public class Fighter_Accept : MonoBehaviour
+{
+	public string WinText;
+	public string FailText;
+	public int CurPageLayer = 1;
+
+	public virtual void Awake()
+	{
+		NotificationCenter.DefaultCenter().AddObserver(this, "on_event_out");
+		NotificationCenter.DefaultCenter().AddObserver(this, "system_show_battle_loading");
+	}
+
+	// The battle loading is shown: the battle is ready, the fighter may start once its report is in too.
+	public virtual void system_show_battle_loading(Notification e)
+	{
+		if (RuntimeServices.EqualityOperator(Reflect.field(e.data, "State"), "Show")) HxFighter.Start();
+	}
+
+	public virtual void on_event_out(Notification e)
+	{
+		if (!RuntimeServices.EqualityOperator(Reflect.field(e.data, "EventNode"), "Fighter")) return;
+		object things = Reflect.field(e.data, "EventThingsName");
+		if (RuntimeServices.EqualityOperator(things, "data_ready")) send("init");
+		else if (RuntimeServices.EqualityOperator(things, "add_people_to_scence")) send("add_finish");
+		else if (RuntimeServices.EqualityOperator(things, "add_ceji")) send("start_animation");
+		else if (RuntimeServices.EqualityOperator(things, "play_animation")) send("play_finish");
+		else if (RuntimeServices.EqualityOperator(things, "play_all_done")) send("PlayEnd");
+		else if (RuntimeServices.EqualityOperator(things, "ShowWin") || RuntimeServices.EqualityOperator(things, "ShowFail"))
+		{
+			((TextMesh)GetComponent(typeof(TextMesh))).text = RuntimeServices.EqualityOperator(things, "ShowWin") ? WinText : FailText;
+			transform.localPosition = Vector3.zero;
+			ClickLayer.NowClickLayer = CurPageLayer;
+		}
+		else if (RuntimeServices.EqualityOperator(things, "Hide"))
+		{
+			transform.localPosition = new Vector3(-10000, 0, 0);
+			ClickLayer.NowClickLayer = 0;
+		}
+	}
+
+	public virtual void on_release()
+	{
+		send("CloseWindow");
+		post("MainTaskScence", "UIDuplicate", "click", "battle_finish");
+	}
+
+	// Answers HxFighter: UIFighter / animation / the step done.
+	private void send(string things)
+	{
+		post("UIFighter", "UIFighter", "animation", things);
+	}
+
+	private void post(string node, string from, string type, string things)
+	{
+		haxe.lang.DynamicObject e = new haxe.lang.DynamicObject();
+		Reflect.setField(e, "EventNode", node);
+		Reflect.setField(e, "EventType", type);
+		Reflect.setField(e, "EventFrom", from);
+		Reflect.setField(e, "EventThingsName", things);
+		Reflect.setField(e, "EventParam", null);
+		NotificationCenter.DefaultCenter().PostNotification(this, "main_on_event", e);
+	}
+}
