@@ -2,6 +2,7 @@
 // with its battle report (11_2), and the point's gift pushed on its first win (11_-2). Not the real game rules: the
 // role fights alone against the point's enemy (state.json "points"), each hitting in turn until one falls.
 using System;
+using System.Linq;
 using System.Text.Json.Nodes;
 
 public static partial class GameServer
@@ -32,7 +33,7 @@ public static partial class GameServer
 			actions.Add(new JsonObject { ["ACTION_EXECUTE"] = new JsonObject { ["owner"] = ids[a], ["skill"] = "N", ["content"] = new JsonArray(hitOn) } });
 		}
 		bool won = hp[1] <= 0;
-		int lost = 100 * level - hp[0];
+		int lost = (int)role["hp"] - hp[0];
 		me["hpPack"] = Math.Max(0, (int)me["hpPack"] - lost);
 		JsonObject report = new JsonObject { ["content"] = new JsonObject {
 			["result"] = won ? "attacker" : "defender", ["type"] = "NORMAL", ["attacker_losehp"] = -lost,
@@ -47,9 +48,7 @@ public static partial class GameServer
 			me["copper"] = (int)me["copper"] + (int)rewards["copper"];
 			me["exp"] = (int)me["exp"] + (int)rewards["exp"];
 			JsonArray passed = (JsonArray)(gate[diff] ??= new JsonArray());
-			bool first = true;
-			foreach (JsonNode p in passed) first &= Str(p) != node;
-			if (first)
+			if (passed.All(p => Str(p) != node))
 			{
 				passed.Add(node);
 				Obj("firstPass")[node] ??= Str(me["nickname"]);
