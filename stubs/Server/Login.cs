@@ -18,6 +18,7 @@ public static partial class GameServer
 		codes["1002_9"] = data => Ok(new JsonObject { ["matchinfo"] = new JsonObject { ["app"] = "match", ["url"] = baseUrl } });
 		RegisterGame();
 		RegisterFight();
+		RegisterPray();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)

@@ -1,0 +1,28 @@
+using Xunit;
+
+// The windows of luck (issue 10): pray, the activity turntable, the VIP diamonds table, the treasure bowl and the
+// point-hero lottery, through the Player against the server stand-in.
+public class LuckWindowsTests
+{
+	const string Hero = "type Login/sign_in_box1 hero\ntype Login/sign_in_box2 hero123\nclick Login/login_sign_btn\n";
+
+	// Pray: the free refresh is used, a refresh with none left is refused, a prayer asks its price, takes the gold
+	// and draws a good, which shows in the reward box and in the role's log; a good's tip names it.
+	[Fact]
+	public void PrayRefreshesTheWheelAndAPrayerCostsGoldAndLogsTheDrawnGood()
+	{
+		string output = Play.Run(Hero + "click Game/Down/Game_menu_down_NewSystem/Game_menu_pc_h/Game_menu_ns2_Pray\nscreen\n" +
+			"click Pray(Clone)/Refresh\nclick Pray(Clone)/Refresh\nscreen\n" +
+			"click Pray(Clone)/Pray1\nscreen\nclick Pray(Clone)/PrayBox/Buy_pray_Page_Box_Btn_Buy\nwait 6\nscreen\n" +
+			"click Pray(Clone)/Reward/Take\nclick Pray(Clone)/Items/Item0\nscreen\n");
+		string[] screens = output.Split("> screen");
+		Assert.Contains("Pray(Clone)/Count: 1", screens[1]);
+		Assert.Contains("Pray(Clone)/Count: 0", screens[2]);
+		Assert.Contains("GUI/Tip: No refreshes left: buy more.", screens[2]);
+		Assert.Contains("Tip_Times_Left_Value/null: 20", screens[3]);
+		Assert.Contains("Game/Info/Gold: 180", screens[4]);
+		Assert.Matches(@"Reward/qifu_turn_Get_Txt/null: (Healing potion|Iron ore|Silk|Jade)   x \d", screens[4]);
+		Assert.Contains("SelLog/qifu_Get_Txt/null: You got: ", screens[5]);
+		Assert.Matches(@"Des_Instruct/Name: (Healing potion|Iron ore|Silk|Jade)", screens[5]);
+	}
+}
