@@ -41,9 +41,10 @@ public class HxTatooPack : global::haxe.lang.HxObject
 	{
 		global::HxMessage.send(global::HxMessageCode.U_REFRESH_HERO_TATTOO, null);
 	}
+	// A refused request's notice: -1 is too little gold.
 	public virtual void Exception(int code)
 	{
-		global::HxMessageManager.Notice(global::HxTEXT.OneString(41) + " (" + code + ")", null);
+		global::HxMessageManager.Notice((code == -1) ? global::HxTEXT.OneString(131) : global::HxTEXT.OneString(41) + " (" + code + ")", null);
 	}
 	public virtual void D_PackTatoo(object _v)
 	{

@@ -102,14 +102,15 @@ public static class Player
 		return t != null && t.gameObject.active ? t.gameObject : null;
 	}
 
-	// What the player sees: active texts whose renderer is on and that are not moved off the screen.
+	// What the player sees: active texts whose renderer is on and that are not moved off the screen (the camera sees less
+	// than 10 units around the centre; the game puts what it hides at -10, -20, 1000 and further).
 	static void Screen(GameObject g, string path, TextWriter output)
 	{
 		if (!g.active) return;
 		TextMesh text = (TextMesh)g.GetComponent(typeof(TextMesh));
 		Renderer shown = (Renderer)g.GetComponent(typeof(Renderer));
 		Vector3 at = g.transform.position;
-		if (text != null && (shown == null || shown.enabled) && Mathf.Abs(at.x) < 1000 && Mathf.Abs(at.y) < 1000)
+		if (text != null && (shown == null || shown.enabled) && Mathf.Abs(at.x) < 10 && Mathf.Abs(at.y) < 10)
 			output.WriteLine(path + ": " + text.text);
 		foreach (Transform child in g.transform) Screen(child.gameObject, path + "/" + child.name, output);
 	}

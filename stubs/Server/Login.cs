@@ -19,6 +19,7 @@ public static partial class GameServer
 		RegisterGame();
 		RegisterFight();
 		RegisterPray();
+		RegisterTurnTable();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)

@@ -25,4 +25,26 @@ public class LuckWindowsTests
 		Assert.Contains("SelLog/qifu_Get_Txt/null: You got: ", screens[5]);
 		Assert.Matches(@"Des_Instruct/Name: (Healing potion|Iron ore|Silk|Jade)", screens[5]);
 	}
+
+	// Activity turntable: a turn costs gold, shows the wheel turning and names the good it stops on; five turns at
+	// once show the goods in the pop-up; fifty are beyond the role's VIP level; a good's tip names it.
+	[Fact]
+	public void TheTurntableTurnsForGoldAndShowsWhatItWins()
+	{
+		const string Panel = "ActivityTurn(Clone)/Panel/";
+		string output = Play.Run(Hero + "click Game/Down/Game_menu_down_ActivityCenter/Game_menu_pc_h/Game_menu_ac_TurnTable\nscreen\n" +
+			"click " + Panel + "Turn\nscreen\nwait 12\nscreen\n" +
+			"click " + Panel + "Times50\nclick " + Panel + "Turn\nscreen\nclick " + Panel + "Times5\nclick " + Panel + "Turn\nwait 12\nscreen\n" +
+			"click " + Panel + "Get/OK\nclick " + Panel + "Wheel/ActivityTurn_common3/ActivityTurn_common_btn\nscreen\n");
+		string[] screens = output.Split("> screen");
+		Assert.Contains(Panel + "ActivityTurn_Own/null: My gold: 200", screens[1]);
+		Assert.Contains(Panel + "Turning: Turning...", screens[2]);
+		Assert.Contains("Game/Info/Gold: 190", screens[2]);
+		Assert.Matches(@"GUI/Tip: (Healing potion|Iron ore|Silk|Jade)  x\d", screens[3]);
+		Assert.DoesNotContain(Panel + "Turning", screens[3]);
+		Assert.Contains("GUI/Tip: Vip4 is needed to pray 50 times at once.", screens[4]);
+		Assert.Contains("Game/Info/Gold: 140", screens[5]);
+		Assert.Contains(Panel + "Get/ActivityTurn_Get_Txt/null: You won ", screens[5]);
+		Assert.Contains("Des_Instruct/Name: Healing potion", screens[6]);
+	}
 }

@@ -30,7 +30,7 @@ public class Des_Instruct_Aceept : MonoBehaviour
 		else if (RuntimeServices.EqualityOperator(name, "Hide"))
 		{
 			ClickLayer.NowClickLayer = old_layer;
-			transform.localPosition = new Vector3(0, -1000, transform.localPosition.z);
+			transform.localPosition = new Vector3(0, -20, transform.localPosition.z);
 		}
 	}
 }
