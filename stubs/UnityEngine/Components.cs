@@ -86,12 +86,13 @@ namespace UnityEngine
 		public Vector3 center { get; set; }
 	}
 
-	// Screen and world share coordinates: a screen point is the world point's x, y.
 	public class Camera : Behaviour
 	{
 		public static Camera main => (Camera)Scene.All().Where(g => g.active).Select(g => g.GetComponent(typeof(Camera))).FirstOrDefault(c => c != null);
-		internal static Vector3 ToScreen(Vector3 world) => new Vector3(world.x, world.y, 0);
-		public Vector3 ScreenToWorldPoint(Vector3 position) => position;
+		// An orthographic camera of Unity's default size 5 at the world's centre: 64 pixels a unit, the screen's
+		// centre on the world's.
+		internal static Vector3 ToScreen(Vector3 world) => new Vector3(world.x * 64 + Screen.width / 2f, world.y * 64 + Screen.height / 2f, 0);
+		public Vector3 ScreenToWorldPoint(Vector3 position) => new Vector3((position.x - Screen.width / 2f) / 64, (position.y - Screen.height / 2f) / 64, position.z);
 		public Vector3 WorldToScreenPoint(Vector3 position) => ToScreen(position);
 		public Ray ScreenPointToRay(Vector3 position) => new Ray(new Vector3(position.x, position.y, transform.position.z), new Vector3(0, 0, 1));
 	}
