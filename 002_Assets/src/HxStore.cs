@@ -26,6 +26,14 @@ public class HxStore : global::haxe.lang.HxObject
 	{
 		global::HxCreate.Create(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{global::HxWinIds.WIN_Market})), default(global::haxe.lang.Null<bool>));
 	}
+	// The tip of an item that a window shows (Market/UIMarket/CheckInfo with the item's sample id).
+	public virtual void event_in(object _v)
+	{
+		if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventNode", 434762524, true), "Market") && global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventFrom", 346197636, true), "UIMarket") && global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "CheckInfo"))
+		{
+			global::HxDes.CreateTips(global::Hx_Goods_GoodsParser.GetGoods(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)), default(global::haxe.lang.Null<int>), null);
+		}
+	}
 	public virtual void UICreated(object Mark)
 	{
 		global::haxe.root.HxMain.Out(this.root, "Market", "HxMarket", "Show", null);

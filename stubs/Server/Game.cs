@@ -25,7 +25,6 @@ public static partial class GameServer
 		codes["64_1"] = data => Fail(-1); // no artifact yet (modules.magical)
 		codes["11_1"] = Tollgates;
 		codes["26_31"] = data => Ok(new JsonObject { ["level"] = 0, ["gangId"] = Str(Me()["gangId"]) });
-		codes["93_1"] = data => Fail(-1); // the diamond table is not open (modules.gemwheel)
 		// Lists the role has none of yet.
 		foreach (string code in new[] { "1_2", "1_3", "12_1", "48_4" })
 			codes[code] = data => Reply(new JsonArray());

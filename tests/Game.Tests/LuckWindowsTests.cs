@@ -47,4 +47,24 @@ public class LuckWindowsTests
 		Assert.Contains(Panel + "Get/ActivityTurn_Get_Txt/null: You won ", screens[5]);
 		Assert.Contains("Des_Instruct/Name: Healing potion", screens[6]);
 	}
+
+	// VIP diamonds table: its button stands on the menu; a free turn runs the pointer round to the good won, which
+	// the notice names and the gained count and the log show; a good's tip names it; a role below the table's VIP
+	// level is refused.
+	[Fact]
+	public void TheDiamondsTableGivesAFreeTurnToAVipAndRefusesOthers()
+	{
+		const string Table = "DiamondsTable(Clone)/";
+		string output = Play.Run(Hero + "click Game/H/Info_DiamondsTable\nscreen\nclick " + Table + "Turn\nwait 15\nscreen\nclick " + Table + "Reward2\nscreen\n");
+		string[] screens = output.Split("> screen");
+		Assert.Contains(Table + "VipTable_TurnNum_Bg/VipTable_Turn_Time_Text: 免费次数：3", screens[1]);
+		Assert.Contains(Table + "GainTips/null: 0/8", screens[1]);
+		Assert.Matches(@"GUI/Tip: 恭喜你获得(Healing potion|Iron ore|Silk|Jade)", screens[2]);
+		Assert.Contains(Table + "GainTips/null: 1/8", screens[2]);
+		Assert.Contains(Table + "Log/Text/null: Hero won ", screens[2]);
+		Assert.Contains("Des_Instruct/Name: Silk", screens[3]);
+		string refused = Play.Run("type Login/sign_in_box1 newbie\ntype Login/sign_in_box2 pw\nclick Login/login_sign_btn\ntype GUI/Name Brave\nclick GUI/Create_Role\n" +
+			"click Game/H/Info_DiamondsTable\nclick " + Table + "Turn\nscreen\n");
+		Assert.Contains("GUI/Tip: The diamond table opens at VIP 1.", refused);
+	}
 }
