@@ -81,7 +81,8 @@ INSERT INTO sh_enemy VALUES ('enemy:1', 'Bandit', 1, 80, 8), ('enemy:2', 'Wolf',
 -- Goods: name, quality, the picture (goodPoint: JSON {X, Y}) and the text of its tip.
 CREATE TABLE sh_itemsample (id TEXT PRIMARY KEY, name TEXT, quality INTEGER, goodPoint TEXT, des TEXT);
 INSERT INTO sh_itemsample VALUES ('item:1', 'Skip-fight token', 1, '{"X":0,"Y":0}', 'Ends a fight at once.'), ('item:2', 'Healing potion', 1, '{"X":1,"Y":0}', 'Gives back 100 hp.'),
-  ('item:3', 'Iron ore', 1, '{"X":2,"Y":0}', 'Smiths forge it into arms.'), ('item:4', 'Silk', 2, '{"X":3,"Y":0}', 'Tailors sew it into robes.'), ('item:5', 'Jade', 3, '{"X":4,"Y":0}', 'A rare green stone.');
+  ('item:3', 'Iron ore', 1, '{"X":2,"Y":0}', 'Smiths forge it into arms.'), ('item:4', 'Silk', 2, '{"X":3,"Y":0}', 'Tailors sew it into robes.'), ('item:5', 'Jade', 3, '{"X":4,"Y":0}', 'A rare green stone.'),
+  ('item:6', 'Bronze key', 1, '{"X":5,"Y":0}', 'Opens a bronze treasure.'), ('item:7', 'Silver key', 2, '{"X":6,"Y":0}', 'Opens a silver treasure.');
 
 -- Suits and escort cars: none yet (loaded at start by HxEquipSuitManager and HxGangEscort).
 CREATE TABLE sh_suitcompose (ownerSuit TEXT, srcCount INTEGER, srcSampleId TEXT, descSampleId TEXT, consumeMaterial TEXT, consumeScrollSampleId TEXT);

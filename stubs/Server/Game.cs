@@ -17,7 +17,6 @@ public static partial class GameServer
 		codes["5_1"] = data => Ok(new JsonObject { ["items"] = Me()["items"].DeepClone() });
 		codes["5_203"] = data => Ok(new JsonObject { ["heroId"] = Str(data["heroId"]), ["equips"] = new JsonArray() });
 		codes["9_1"] = Tasks;
-		codes["67_1"] = data => Ok(new JsonObject { ["intro"] = "", ["treasureInfos"] = new JsonArray() });
 		codes["40_2"] = HangUp;
 		codes["5_304"] = data => Ok(new JsonObject { ["time"] = 0 });
 		codes["48_3"] = data => Ok(new JsonObject { ["colls"] = new JsonArray() });

@@ -20,6 +20,7 @@ public static partial class GameServer
 		RegisterFight();
 		RegisterPray();
 		RegisterTurnTable();
+		RegisterTreasureBowl();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)

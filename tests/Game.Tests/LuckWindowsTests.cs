@@ -67,4 +67,20 @@ public class LuckWindowsTests
 			"click Game/H/Info_DiamondsTable\nclick " + Table + "Turn\nscreen\n");
 		Assert.Contains("GUI/Tip: The diamond table opens at VIP 1.", refused);
 	}
+
+	// Treasure bowl: a treasure opens with a key from the bag and gives its good, and the list shows the opens left;
+	// a treasure's picture shows the tip of its good.
+	[Fact]
+	public void TheTreasureBowlOpensATreasureWithItsKey()
+	{
+		const string Row = "TreasureBowl(Clone)/Panel/List/listItemInfo_";
+		string output = Play.Run(Hero + "click Game/Down/Game_menu_down_ActivityCenter/Game_menu_pc_h/Game_menu_ac_TreasureBowl\nscreen\n" +
+			"click " + Row + "0/TreasurBowlItem_Reward_Btn\nscreen\nclick " + Row + "1/TreasurBowlItem_Reward_Item_pic\nscreen\n");
+		string[] screens = output.Split("> screen");
+		Assert.Contains("TreasureBowl(Clone)/Panel/Info/Text/null: Bring a key to open its treasure.", screens[1]);
+		Assert.Contains(Row + "0/TreasurBowlItem_reward_text_ColorFont/null:  (3 left)", screens[1]);
+		Assert.Contains("GUI/Tip: You got: Silk", screens[2]);
+		Assert.Contains(Row + "0/TreasurBowlItem_reward_text_ColorFont/null:  (2 left)", screens[2]);
+		Assert.Contains("Des_Instruct/Name: Jade", screens[3]);
+	}
 }
