@@ -89,3 +89,11 @@ CREATE TABLE sh_suitcompose (ownerSuit TEXT, srcCount INTEGER, srcSampleId TEXT,
 CREATE TABLE sh_suitpropery (id TEXT PRIMARY KEY, suitId TEXT, suitPartsNum INTEGER, name TEXT, des TEXT, quality INTEGER, suitItems TEXT);
 CREATE TABLE sh_escortpost (id INTEGER PRIMARY KEY, name TEXT);
 CREATE TABLE sh_escortcarsample (id INTEGER PRIMARY KEY, name TEXT);
+
+-- The point-hero lottery (HxPointHero): the heroes that can be drawn (posX, posY: their picture) and the reward of
+-- each pattern of a draw, from all different (the first) to five alike (the last).
+CREATE TABLE sh_generalsample (id TEXT PRIMARY KEY, name TEXT, posX INTEGER, posY INTEGER);
+INSERT INTO sh_generalsample VALUES ('general:1', 'Guan Yu', 0, 0), ('general:2', 'Zhang Fei', 1, 0), ('general:3', 'Zhao Yun', 2, 0), ('general:4', 'Ma Chao', 3, 0), ('general:5', 'Huang Zhong', 4, 0), ('general:6', 'Zhuge Liang', 5, 0);
+CREATE TABLE sh_generalpatternsample (id TEXT PRIMARY KEY, resName TEXT, desc TEXT, copper INTEGER, geste INTEGER);
+INSERT INTO sh_generalpatternsample VALUES ('pattern:1', 'Scattered', 'All five differ.', 100, 1), ('pattern:2', 'A pair', 'Two heroes alike.', 200, 2),
+  ('pattern:3', 'Three alike', 'Three heroes alike.', 500, 5), ('pattern:4', 'Four alike', 'Four heroes alike.', 1000, 10), ('pattern:5', 'Five alike', 'All five alike.', 5000, 50);

@@ -21,6 +21,7 @@ public static partial class GameServer
 		RegisterPray();
 		RegisterTurnTable();
 		RegisterTreasureBowl();
+		RegisterPointHero();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)

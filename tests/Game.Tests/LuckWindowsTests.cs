@@ -83,4 +83,23 @@ public class LuckWindowsTests
 		Assert.Contains(Row + "0/TreasurBowlItem_reward_text_ColorFont/null:  (2 left)", screens[2]);
 		Assert.Contains("Des_Instruct/Name: Jade", screens[3]);
 	}
+
+	// Point hero: a draw puts a board whose reward shows and uses a draw; changing the picked heroes costs gold;
+	// receiving pays the reward and the board starts again.
+	[Fact]
+	public void PointHeroDrawsChangesAndPaysTheBoardsReward()
+	{
+		const string Win = "PointHero(Clone)/";
+		string output = Play.Run(Hero + "click Game/Down/Game_menu_down_NewSystem/Game_menu_pc_h/Game_menu_ns_PointHero\nscreen\n" +
+			"click " + Win + "Start\nwait 1\nscreen\nclick " + Win + "Hero0\nclick " + Win + "Hero2\nclick " + Win + "Start\nwait 1\nclick " + Win + "Receive\nscreen\n");
+		string[] screens = output.Split("> screen");
+		Assert.Contains(Win + "Residue/CheckHero_righ_button_text_: 3次", screens[1]);
+		Assert.Contains(Win + "Start/CheckHero_righ_button_text: 开始点将", screens[1]);
+		Assert.Contains(Win + "Residue/CheckHero_righ_button_text_: 2次", screens[2]);
+		Assert.Matches(System.Text.RegularExpressions.Regex.Escape(Win) + "Reward/CheckHero_reward_name: (Scattered|A pair|Three alike|Four alike|Five alike)", screens[2]);
+		Assert.Contains(Win + "Cost/CheckHero_righ_cost_gold_: 10", screens[2]);
+		Assert.Contains("Game/Info/Gold: 190", screens[3]);
+		Assert.DoesNotContain("Game/Info/Copper: 5000", screens[3]);
+		Assert.Contains(Win + "Start/CheckHero_righ_button_text: 开始点将", screens[3]);
+	}
 }
