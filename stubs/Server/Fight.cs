@@ -19,27 +19,8 @@ public static partial class GameServer
 		string node = Str(data["node"]), diff = Str(data["difficulty"]);
 		JsonObject point = (JsonObject)Obj("points")[node];
 		if (point == null) return Fail(-1);
-		int level = (int)me["level"];
-		string[] ids = { "role", "enemy" };
-		int[] hp = { 100 * level, (int)point["hp"] }, attack = { 30 * level, (int)point["attack"] };
-		JsonObject role = Fighter(ids[0], Str(me["nickname"]), (int)me["sex"] == 1 ? "nanzhujue" : "nvzhujue", hp[0]);
-		JsonObject enemy = Fighter(ids[1], Str(point["enemy"]), Str(point["model"]), hp[1]);
-		JsonArray actions = new JsonArray();
-		for (int turn = 0; hp[0] > 0 && hp[1] > 0 && turn < 20; turn++)
-		{
-			int a = turn % 2, d = 1 - a, hit = Math.Min(attack[a], hp[d]);
-			hp[d] -= hit;
-			JsonObject hitOn = new JsonObject { ["target"] = ids[d], ["value"] = new JsonObject { ["hp"] = -hit } };
-			actions.Add(new JsonObject { ["ACTION_EXECUTE"] = new JsonObject { ["owner"] = ids[a], ["skill"] = "N", ["content"] = new JsonArray(hitOn) } });
-		}
-		bool won = hp[1] <= 0;
-		int lost = (int)role["hp"] - hp[0];
-		me["hpPack"] = Math.Max(0, (int)me["hpPack"] - lost);
-		JsonObject report = new JsonObject { ["content"] = new JsonObject {
-			["result"] = won ? "attacker" : "defender", ["type"] = "NORMAL", ["attacker_losehp"] = -lost,
-			["attacker"] = new JsonObject { [ids[0]] = role }, ["defender"] = new JsonObject { [ids[1]] = enemy },
-			["attackerAdditions"] = new JsonObject { ["yell"] = "" }, ["defenderAdditions"] = new JsonObject { ["yell"] = "" },
-			["round"] = new JsonArray(new JsonObject { ["content"] = new JsonObject { ["ROUND_SEQUENCE"] = new JsonArray(ids[0], ids[1]), ["action"] = actions } }) } };
+		bool won;
+		JsonObject report = Battle(me, Str(point["enemy"]), Str(point["model"]), (int)point["hp"], (int)point["attack"], out won);
 		JsonObject gate = (JsonObject)((JsonObject)me["tollgates"])[Str(me["location"])];
 		JsonObject rewards = new JsonObject();
 		if (won)
@@ -57,6 +38,33 @@ public static partial class GameServer
 		}
 		JsonObject progress = new JsonObject { ["battleReport"] = report.ToJsonString(), ["deductHp"] = (int)me["hpPack"], ["awards"] = new JsonArray(), ["difficulties"] = Difficulties(gate) };
 		return Ok(new JsonObject { ["progressVO"] = progress, ["rewardsResult"] = rewards });
+	}
+
+	// The role fights alone against one enemy, each hitting in turn until one falls; the hp the role lost comes off
+	// its hp pack. Returns the battle report HxFighter reads.
+	static JsonObject Battle(JsonObject me, string enemyName, string model, int enemyHp, int enemyAttack, out bool won)
+	{
+		int level = (int)me["level"];
+		string[] ids = { "role", "enemy" };
+		int[] hp = { 100 * level, enemyHp }, attack = { 30 * level, enemyAttack };
+		JsonObject role = Fighter(ids[0], Str(me["nickname"]), (int)me["sex"] == 1 ? "nanzhujue" : "nvzhujue", hp[0]);
+		JsonObject enemy = Fighter(ids[1], enemyName, model, hp[1]);
+		JsonArray actions = new JsonArray();
+		for (int turn = 0; hp[0] > 0 && hp[1] > 0 && turn < 20; turn++)
+		{
+			int a = turn % 2, d = 1 - a, hit = Math.Min(attack[a], hp[d]);
+			hp[d] -= hit;
+			JsonObject hitOn = new JsonObject { ["target"] = ids[d], ["value"] = new JsonObject { ["hp"] = -hit } };
+			actions.Add(new JsonObject { ["ACTION_EXECUTE"] = new JsonObject { ["owner"] = ids[a], ["skill"] = "N", ["content"] = new JsonArray(hitOn) } });
+		}
+		won = hp[1] <= 0;
+		int lost = (int)role["hp"] - hp[0];
+		me["hpPack"] = Math.Max(0, (int)me["hpPack"] - lost);
+		return new JsonObject { ["content"] = new JsonObject {
+			["result"] = won ? "attacker" : "defender", ["type"] = "NORMAL", ["attacker_losehp"] = -lost,
+			["attacker"] = new JsonObject { [ids[0]] = role }, ["defender"] = new JsonObject { [ids[1]] = enemy },
+			["attackerAdditions"] = new JsonObject { ["yell"] = "" }, ["defenderAdditions"] = new JsonObject { ["yell"] = "" },
+			["round"] = new JsonArray(new JsonObject { ["content"] = new JsonObject { ["ROUND_SEQUENCE"] = new JsonArray(ids[0], ids[1]), ["action"] = actions } }) } };
 	}
 
 	static JsonObject Fighter(string id, string name, string model, int hp)
