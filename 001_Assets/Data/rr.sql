@@ -42,7 +42,11 @@ INSERT INTO sh_guidconfig VALUES ('guidTask:2', 0, 3, '101_point:101', '', '', 0
 
 -- The "become strong" window's list (HxBecomeStrong): a title and its advice.
 CREATE TABLE sh_functionstate (id INTEGER PRIMARY KEY, title TEXT, value TEXT);
-INSERT INTO sh_functionstate VALUES (1, 'Line up', 'Put your best heroes in the line-up.'), (2, 'Level up', 'Win fights on the map to gain exp.');
+INSERT INTO sh_functionstate VALUES (1, 'Line up', 'Put your best heroes in the line-up.'), (2, 'Level up', 'Win fights on the map to gain exp.'),
+ (3, 'Hero property', 'Raise your heroes'' quality and stars.'), (4, 'Tattoo', 'Turn the tattoo table for tattoos that add strength.'),
+ (5, 'Gem inlaid', 'Set gems into your heroes'' equipment.'), (6, 'Gather hero', 'Gather new heroes to fight beside you.'),
+ (7, 'Pray', 'Pray at the wheel for goods.'), (8, 'Point hero', 'Point a hero in the lottery for its reward.'),
+ (9, 'Treasure bowl', 'Open treasures with keys from the bag.');
 
 -- The exp a level needs.
 CREATE TABLE sh_playerlevelexp (level INTEGER PRIMARY KEY, exp INTEGER);
