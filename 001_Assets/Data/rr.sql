@@ -18,7 +18,7 @@ INSERT INTO sh_activityconfig VALUES ('activity:1', 'Daily activity');
 
 -- Menu buttons opened by a trunk task: id 'menu&<task>', content the "name,menuId" keys, des their texts.
 CREATE TABLE sh_opentaskconfig (id TEXT PRIMARY KEY, content TEXT, des TEXT);
-INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:10', '["lineup,4","bag,7","pray,76","dianjiang,70"]', '["Line up your heroes","Your bag","Pray for goods","Point a hero"]');
+INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:10', '["lineup,4","bag,7","pray,76","dianjiang,70","artifact,69"]', '["Line up your heroes","Your bag","Pray for goods","Point a hero","Grow your artifact"]');
 INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:20', '["fire,6","hang,9"]', '["Fire fighting","Hang up"]');
 
 -- The picture (UV) of each menu button: x, y, w, h and scale.
@@ -26,7 +26,7 @@ CREATE TABLE sh_menu (id INTEGER PRIMARY KEY, x INTEGER, y INTEGER, w INTEGER, h
 INSERT INTO sh_menu VALUES (4, 0, 0, 128, 128, 1, 1), (6, 128, 0, 128, 128, 1, 1), (7, 256, 0, 128, 128, 1, 1), (9, 384, 0, 128, 128, 1, 1),
   (24, 512, 0, 128, 128, 1, 1), (53, 640, 0, 128, 128, 1, 1), (64, 768, 0, 128, 128, 1, 1), (65, 896, 0, 128, 128, 1, 1),
   (52, 256, 128, 128, 128, 1, 1), (72, 0, 128, 128, 128, 1, 1), (74, 128, 128, 128, 128, 1, 1),
-  (70, 384, 128, 128, 128, 1, 1), (71, 512, 128, 128, 128, 1, 1), (76, 640, 128, 128, 128, 1, 1), (77, 768, 128, 128, 128, 1, 1);
+  (70, 384, 128, 128, 128, 1, 1), (71, 512, 128, 128, 128, 1, 1), (76, 640, 128, 128, 128, 1, 1), (77, 768, 128, 128, 128, 1, 1), (69, 896, 128, 128, 128, 1, 1);
 
 CREATE TABLE sh_post (id INTEGER PRIMARY KEY, name TEXT);
 INSERT INTO sh_post VALUES (1, 'Soldier');
@@ -82,7 +82,8 @@ INSERT INTO sh_enemy VALUES ('enemy:1', 'Bandit', 1, 80, 8), ('enemy:2', 'Wolf',
 CREATE TABLE sh_itemsample (id TEXT PRIMARY KEY, name TEXT, quality INTEGER, goodPoint TEXT, des TEXT);
 INSERT INTO sh_itemsample VALUES ('item:1', 'Skip-fight token', 1, '{"X":0,"Y":0}', 'Ends a fight at once.'), ('item:2', 'Healing potion', 1, '{"X":1,"Y":0}', 'Gives back 100 hp.'),
   ('item:3', 'Iron ore', 1, '{"X":2,"Y":0}', 'Smiths forge it into arms.'), ('item:4', 'Silk', 2, '{"X":3,"Y":0}', 'Tailors sew it into robes.'), ('item:5', 'Jade', 3, '{"X":4,"Y":0}', 'A rare green stone.'),
-  ('item:6', 'Bronze key', 1, '{"X":5,"Y":0}', 'Opens a bronze treasure.'), ('item:7', 'Silver key', 2, '{"X":6,"Y":0}', 'Opens a silver treasure.');
+  ('item:6', 'Bronze key', 1, '{"X":5,"Y":0}', 'Opens a bronze treasure.'), ('item:7', 'Silver key', 2, '{"X":6,"Y":0}', 'Opens a silver treasure.'),
+  ('it:shanggushenshi', 'Artifact stone', 2, '{"X":7,"Y":0}', 'Fills the soul of an artifact.'), ('it:shenyuxianshi', 'Holy stone', 4, '{"X":8,"Y":0}', 'Raises an artifact to its top level.');
 
 -- Suits and escort cars: none yet (loaded at start by HxEquipSuitManager and HxGangEscort).
 CREATE TABLE sh_suitcompose (ownerSuit TEXT, srcCount INTEGER, srcSampleId TEXT, descSampleId TEXT, consumeMaterial TEXT, consumeScrollSampleId TEXT);
@@ -97,3 +98,26 @@ INSERT INTO sh_generalsample VALUES ('general:1', 'Guan Yu', 0, 0), ('general:2'
 CREATE TABLE sh_generalpatternsample (id TEXT PRIMARY KEY, resName TEXT, desc TEXT, copper INTEGER, geste INTEGER);
 INSERT INTO sh_generalpatternsample VALUES ('pattern:1', 'Scattered', 'All five differ.', 100, 1), ('pattern:2', 'A pair', 'Two heroes alike.', 200, 2),
   ('pattern:3', 'Three alike', 'Three heroes alike.', 500, 5), ('pattern:4', 'Four alike', 'Four heroes alike.', 1000, 10), ('pattern:5', 'Five alike', 'All five alike.', 5000, 50);
+
+-- The artifact (HxArtifact): each level's phase (six levels a phase, the top level alone in the fourth), name, text,
+-- the soul value that fills it (0 at the top), the stones a try takes and the value it gives, and what it adds (propMap).
+CREATE TABLE sh_magicalweaponsample (level INTEGER PRIMARY KEY, phase INTEGER, name TEXT, desc TEXT, maxValue INTEGER, num INTEGER, gainValue INTEGER, propMap TEXT);
+INSERT INTO sh_magicalweaponsample VALUES (1, 1, 'Bronze sword', 'Its soul wakes stage by stage.', 30, 1, 10, '{"health":20,"attack":4,"armor":3,"speed":1,"uncrit":1,"accuracy":2,"miss":2,"crit":2,"ignore":2,"unignore":1}'),
+  (2, 1, 'Bronze sword', 'Its soul wakes stage by stage.', 30, 1, 10, '{"health":40,"attack":8,"armor":6,"speed":2,"uncrit":2,"accuracy":4,"miss":4,"crit":4,"ignore":4,"unignore":2}'),
+  (3, 1, 'Bronze sword', 'Its soul wakes stage by stage.', 30, 1, 10, '{"health":60,"attack":12,"armor":9,"speed":3,"uncrit":3,"accuracy":6,"miss":6,"crit":6,"ignore":6,"unignore":3}'),
+  (4, 1, 'Bronze sword', 'Its soul wakes stage by stage.', 30, 1, 10, '{"health":80,"attack":16,"armor":12,"speed":4,"uncrit":4,"accuracy":8,"miss":8,"crit":8,"ignore":8,"unignore":4}'),
+  (5, 1, 'Bronze sword', 'Its soul wakes stage by stage.', 30, 1, 10, '{"health":100,"attack":20,"armor":15,"speed":5,"uncrit":5,"accuracy":10,"miss":10,"crit":10,"ignore":10,"unignore":5}'),
+  (6, 1, 'Bronze sword', 'Its soul wakes stage by stage.', 30, 1, 10, '{"health":120,"attack":24,"armor":18,"speed":6,"uncrit":6,"accuracy":12,"miss":12,"crit":12,"ignore":12,"unignore":6}'),
+  (7, 2, 'Jade sword', 'Its edge grows with each stage.', 40, 2, 10, '{"health":140,"attack":28,"armor":21,"speed":7,"uncrit":7,"accuracy":14,"miss":14,"crit":14,"ignore":14,"unignore":7}'),
+  (8, 2, 'Jade sword', 'Its edge grows with each stage.', 40, 2, 10, '{"health":160,"attack":32,"armor":24,"speed":8,"uncrit":8,"accuracy":16,"miss":16,"crit":16,"ignore":16,"unignore":8}'),
+  (9, 2, 'Jade sword', 'Its edge grows with each stage.', 40, 2, 10, '{"health":180,"attack":36,"armor":27,"speed":9,"uncrit":9,"accuracy":18,"miss":18,"crit":18,"ignore":18,"unignore":9}'),
+  (10, 2, 'Jade sword', 'Its edge grows with each stage.', 40, 2, 10, '{"health":200,"attack":40,"armor":30,"speed":10,"uncrit":10,"accuracy":20,"miss":20,"crit":20,"ignore":20,"unignore":10}'),
+  (11, 2, 'Jade sword', 'Its edge grows with each stage.', 40, 2, 10, '{"health":220,"attack":44,"armor":33,"speed":11,"uncrit":11,"accuracy":22,"miss":22,"crit":22,"ignore":22,"unignore":11}'),
+  (12, 2, 'Jade sword', 'Its edge grows with each stage.', 40, 2, 10, '{"health":240,"attack":48,"armor":36,"speed":12,"uncrit":12,"accuracy":24,"miss":24,"crit":24,"ignore":24,"unignore":12}'),
+  (13, 3, 'Sky sword', 'It cuts through clouds.', 60, 3, 15, '{"health":260,"attack":52,"armor":39,"speed":13,"uncrit":13,"accuracy":26,"miss":26,"crit":26,"ignore":26,"unignore":13}'),
+  (14, 3, 'Sky sword', 'It cuts through clouds.', 60, 3, 15, '{"health":280,"attack":56,"armor":42,"speed":14,"uncrit":14,"accuracy":28,"miss":28,"crit":28,"ignore":28,"unignore":14}'),
+  (15, 3, 'Sky sword', 'It cuts through clouds.', 60, 3, 15, '{"health":300,"attack":60,"armor":45,"speed":15,"uncrit":15,"accuracy":30,"miss":30,"crit":30,"ignore":30,"unignore":15}'),
+  (16, 3, 'Sky sword', 'It cuts through clouds.', 60, 3, 15, '{"health":320,"attack":64,"armor":48,"speed":16,"uncrit":16,"accuracy":32,"miss":32,"crit":32,"ignore":32,"unignore":16}'),
+  (17, 3, 'Sky sword', 'It cuts through clouds.', 60, 3, 15, '{"health":340,"attack":68,"armor":51,"speed":17,"uncrit":17,"accuracy":34,"miss":34,"crit":34,"ignore":34,"unignore":17}'),
+  (18, 3, 'Sky sword', 'It cuts through clouds.', 60, 3, 15, '{"health":360,"attack":72,"armor":54,"speed":18,"uncrit":18,"accuracy":36,"miss":36,"crit":36,"ignore":36,"unignore":18}'),
+  (19, 4, 'God sword', 'The top of the old gods.', 0, 0, 0, '{"health":380,"attack":76,"armor":57,"speed":19,"uncrit":19,"accuracy":38,"miss":38,"crit":38,"ignore":38,"unignore":19}');

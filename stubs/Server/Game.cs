@@ -21,7 +21,6 @@ public static partial class GameServer
 		codes["5_304"] = data => Ok(new JsonObject { ["time"] = 0 });
 		codes["48_3"] = data => Ok(new JsonObject { ["colls"] = new JsonArray() });
 		codes["44_8"] = data => Ok(new JsonObject { ["Level"] = 1, ["CurPro"] = 0, ["MaxPro"] = 100, ["CurGemPro"] = 0, ["NextGemPro"] = 0, ["CurTM"] = 0 });
-		codes["64_1"] = data => Fail(-1); // no artifact yet (modules.magical)
 		codes["11_1"] = Tollgates;
 		codes["26_31"] = data => Ok(new JsonObject { ["level"] = 0, ["gangId"] = Str(Me()["gangId"]) });
 		// Lists the role has none of yet.
@@ -32,12 +31,14 @@ public static partial class GameServer
 			codes[code] = data => Ok(new JsonObject());
 	}
 
-	// The role of the requesting user; fields it lacks are filled from the new-role template.
+	// The role of the requesting user; fields it lacks (also within modules) are filled from the new-role template.
 	static JsonObject Me()
 	{
 		JsonObject role = Obj("roles").Select(r => (JsonObject)r.Value).First(r => (int)r["user_id"] == userId);
 		foreach (KeyValuePair<string, JsonNode> f in (JsonObject)state["newRole"])
 			if (!role.ContainsKey(f.Key)) role[f.Key] = f.Value.DeepClone();
+		foreach (KeyValuePair<string, JsonNode> m in (JsonObject)state["newRole"]["modules"])
+			if (!((JsonObject)role["modules"]).ContainsKey(m.Key)) role["modules"][m.Key] = m.Value.DeepClone();
 		return role;
 	}
 
