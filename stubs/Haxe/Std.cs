@@ -265,6 +265,8 @@ public class Reflect
 public class Date
 {
 	public readonly DateTime date;
+	// The device's clock; the host that runs the game may give its own (the Player gives the engine's game time).
+	public static Func<DateTime> clock = () => DateTime.Now;
 
 	public Date(DateTime date)
 	{
@@ -273,7 +275,7 @@ public class Date
 
 	public static Date now()
 	{
-		return new Date(DateTime.Now);
+		return new Date(Date.clock());
 	}
 
 	public double getTime()

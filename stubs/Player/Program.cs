@@ -20,6 +20,9 @@ public static class Player
 		if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("GAME_SERVER_URL")))
 			Environment.SetEnvironmentVariable("GAME_SERVER_URL", GameServer.Start());
 		System.Reflection.Assembly.Load("Assembly-CSharp");
+		// The game's clock runs with the engine's game time, as on a device where each frame takes its time.
+		DateTime started = DateTime.Now;
+		Date.clock = () => started.AddSeconds(Time.time);
 		Application.LoadLevel(0);
 		Settle();
 		string line;
@@ -48,7 +51,7 @@ public static class Player
 					break;
 				case "wait":
 					float until = Time.time + float.Parse(arg, System.Globalization.CultureInfo.InvariantCulture);
-					while (Time.time < until) Engine.Frame();
+					while (Time.time < until && !Engine.QuitRequested) Frame();
 					Settle();
 					break;
 				case "screen":
@@ -65,17 +68,21 @@ public static class Player
 		return 0;
 	}
 
-	// Runs frames until no request is in flight and the scene has had a few quiet frames.
+	// Runs frames until the scene has had a few frames in a row that sent no request.
 	static void Settle()
 	{
-		int quiet = 0;
+		for (int quiet = 0; quiet < 5 && !Engine.QuitRequested; ) quiet = Frame() ? 0 : quiet + 1;
+	}
+
+	// One frame; the requests it sent are answered before the next (the server's time does not count as game time,
+	// so what a script sees does not hang on how fast the server answers). Says whether it sent any.
+	static bool Frame()
+	{
+		Engine.Frame();
+		bool sent = Engine.InFlight > 0;
 		DateTime deadline = DateTime.Now.AddSeconds(30);
-		while (quiet < 5 && !Engine.QuitRequested && DateTime.Now < deadline)
-		{
-			Engine.Frame();
-			quiet = Engine.InFlight == 0 ? quiet + 1 : 0;
-			if (Engine.InFlight > 0) System.Threading.Thread.Sleep(2);
-		}
+		while (Engine.InFlight > 0 && DateTime.Now < deadline) System.Threading.Thread.Sleep(1);
+		return sent;
 	}
 
 	static bool Click(string path, TextWriter output)
@@ -87,9 +94,9 @@ public static class Player
 			return false;
 		}
 		Engine.Press(target);
-		Engine.Frame();
+		Frame();
 		Engine.Release();
-		Engine.Frame();
+		Frame();
 		return true;
 	}
 

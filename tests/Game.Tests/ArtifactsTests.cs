@@ -1,6 +1,3 @@
-using System.Diagnostics;
-using System.IO;
-using System.Threading;
 using Xunit;
 
 // The artifact window (issue 11): opened from the new-systems menu for a role with modules.magical, through the
@@ -43,27 +40,17 @@ public class ArtifactsTests
 		Assert.DoesNotContain(Win, screens[7]);
 	}
 
-	// An auto upgrade that runs short of stones plays its tries one a second, then keeps the soul value reached.
+	// An auto upgrade that runs short of stones plays its tries one a second of game time, then keeps the soul value
+	// reached.
 	[Fact]
 	public void AutoUpgradePlaysItsTriesOneASecond()
 	{
-		var start = new ProcessStartInfo("dotnet", "\"" + typeof(Player).Assembly.Location + "\"") { RedirectStandardInput = true, RedirectStandardOutput = true };
-		start.Environment.Remove("GAME_SERVER_URL");
-		start.Environment["TMPDIR"] = Directory.CreateTempSubdirectory("player").FullName;
-		string seen = "";
-		using (var player = Process.Start(start))
-		{
-			BridgeTests.Say(player, Hero + Open + "click " + Win + "Upgrade\nclick " + Win + "AutoUpgrade\nclick " + Win + "UpgradeTip/Start\n");
-			for (int i = 0; i < 4; i++)
-			{
-				Thread.Sleep(1100);
-				seen += BridgeTests.Say(player, "wait 0.05\nscreen\n");
-			}
-			player.StandardInput.WriteLine("quit");
-		}
-		Assert.Contains(Win + "Soul: 当前上古魂值：20/40", seen);
-		Assert.Contains(Win + "Soul: 当前上古魂值：30/40", seen.Substring(seen.LastIndexOf("> screen")));
-		Assert.Contains(Win + "StoneNum: 1", seen.Substring(seen.LastIndexOf("> screen")));
+		string output = Play.Run(Hero + Open + "click " + Win + "Upgrade\nclick " + Win + "AutoUpgrade\nclick " + Win + "UpgradeTip/Start\n" +
+			"wait 1.1\nscreen\nwait 3\nscreen\n");
+		string[] screens = output.Split("> screen");
+		Assert.Contains(Win + "Soul: 当前上古魂值：20/40", screens[1]);
+		Assert.Contains(Win + "Soul: 当前上古魂值：30/40", screens[2]);
+		Assert.Contains(Win + "StoneNum: 1", screens[2]);
 	}
 
 	// A new role has no artifact yet (modules.magical): the menu button says so.

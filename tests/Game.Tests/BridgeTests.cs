@@ -71,7 +71,7 @@ public class BridgeTests
 	}
 
 	// Sends commands to a Player and reads what it prints up to the echo of a closing `wait 0`.
-	internal static string Say(Process player, string commands)
+	static string Say(Process player, string commands)
 	{
 		player.StandardInput.Write(commands + "wait 0\n");
 		player.StandardInput.Flush();
