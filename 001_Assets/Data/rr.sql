@@ -55,8 +55,13 @@ INSERT INTO sh_taskconfig VALUES ('tasktrunk:20', 'TRUNK', 'Into the woods', 'Be
 CREATE TABLE sh_taskloopconfig (id TEXT PRIMARY KEY, name TEXT, link TEXT, type TEXT, complete INTEGER, mopUpType TEXT, eventType INTEGER);
 CREATE TABLE sh_breakformationtaskconfig (id TEXT PRIMARY KEY, name TEXT, link TEXT, type TEXT, complete INTEGER, mopUpType TEXT, eventType INTEGER);
 
--- Heroes: samples and the base values by level.
-CREATE TABLE sh_herosample (id TEXT PRIMARY KEY, name TEXT);
+-- Heroes: samples (isRole: the role's own hero; quality 1..5 green to gold; career 1..7 warrior to berserker; the
+-- head picture headX, headY; des: the hero's text) and the base values by level.
+CREATE TABLE sh_herosample (id TEXT PRIMARY KEY, name TEXT, isRole INTEGER, quality INTEGER, legendCount INTEGER, career INTEGER, attack INTEGER, armor INTEGER, health INTEGER, speed INTEGER, headX INTEGER, headY INTEGER, des TEXT);
+INSERT INTO sh_herosample VALUES ('herosample:1', 'Wanderer', 1, 1, 0, 1, 30, 10, 100, 10, 0, 0, 'A wanderer who left home with a sword.'),
+  ('herosample:2', 'Guan Yu', 0, 3, 0, 1, 40, 15, 120, 8, 64, 0, 'A warrior of the green dragon blade.'),
+  ('herosample:3', 'Huang Zhong', 0, 2, 0, 2, 35, 8, 90, 12, 128, 0, 'An old archer who never misses.'),
+  ('herosample:4', 'Zhuge Liang', 0, 4, 0, 3, 45, 6, 80, 14, 192, 0, 'A mage who reads the winds.');
 CREATE TABLE sh_growvalue (level INTEGER PRIMARY KEY, hp INTEGER, attack INTEGER, defense INTEGER);
 INSERT INTO sh_growvalue VALUES (1, 100, 10, 10), (2, 120, 12, 12), (3, 140, 14, 14);
 

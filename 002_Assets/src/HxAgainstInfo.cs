@@ -1,7 +1,8 @@
 using System;
 using haxe.lang;
 
-// The before-battle window (WIN_Battle_Prepare): who is fought, who passed first, and the button that starts the fight.
+// The before-battle window (WIN_Battle_Prepare): who is fought, who passed first, both sides' heroes and power, and the
+// button that starts the fight.
 // HxDuplicate (Control) and HxGhostlands (Agains) open it through this one.
 public class HxAgainstInfo : global::haxe.lang.HxObject
 {
@@ -10,6 +11,7 @@ public class HxAgainstInfo : global::haxe.lang.HxObject
 	public object report;
 	public object against;
 	public object chapter;
+	public global::Array<object> enemies;
 	public HxAgainstInfo()
 	{
 		global::HxAgainstInfo.__hx_ctor(this);
@@ -55,20 +57,64 @@ public class HxAgainstInfo : global::haxe.lang.HxObject
 		this.chapter = chapter;
 		global::HxCreate.Create(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{global::HxWinIds.WIN_Battle_Prepare})), default(global::haxe.lang.Null<bool>));
 	}
-	// The window is made. The hero tables are native arrays, as the window reads them; they stay empty until the
-	// line-up fills them. Without chapter info the window shows the ghost-land page.
+	// The window is made: the role's line-up on the left, a map point's enemies (rr.sql sh_enemygroup, sh_enemy) on the
+	// right, as native arrays, the way the window reads them, and both sides' power. Without chapter info the window
+	// shows the ghost-land page.
 	public virtual void UICreated(object Mark)
 	{
-		object info = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{global::haxe.lang.FieldLookup.hash("MyHeroInfo"), global::haxe.lang.FieldLookup.hash("EnemyHeroInfo"), global::haxe.lang.FieldLookup.hash("MyPower"), global::haxe.lang.FieldLookup.hash("EnemyPower"), global::haxe.lang.FieldLookup.hash("ChapterInfo")}), new global::Array<object>(new object[]{new object[]{}, new object[]{}, "", "", this.chapter}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
+		this.enemies = new global::Array<object>();
+		object point = global::Reflect.field(this.against, "point");
+		if (point != null)
+		{
+			global::HxDataManager.instance().loadEnemyGroupById(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{16379}), new global::Array<double>(new double[]{global::HxDataManager.LOAD_EnemyGroup_ID})), global::Std.@string(point));
+			this.enemies = ((global::Array) (global::HxEnemyManager.instance().enemies)).cast<object>();
+		}
+		object[] enemyTable = new object[this.enemies.length];
+		int enemyPower = 0;
+		for (int i = 0; i < this.enemies.length; i++)
+		{
+			object enemy = this.getEnemyInfo(this.enemies[i]);
+			enemyTable[i] = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{global::haxe.lang.FieldLookup.hash("TableId"), global::haxe.lang.FieldLookup.hash("EquipHeroInfo")}), new global::Array<object>(new object[]{i + 1, enemy}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
+			enemyPower += global::haxe.lang.Runtime.toInt(global::Reflect.field(this.enemies[i], "hp")) + global::haxe.lang.Runtime.toInt(global::Reflect.field(this.enemies[i], "attack"));
+		}
+		object info = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{global::haxe.lang.FieldLookup.hash("MyHeroInfo"), global::haxe.lang.FieldLookup.hash("EnemyHeroInfo"), global::haxe.lang.FieldLookup.hash("MyPower"), global::haxe.lang.FieldLookup.hash("EnemyPower"), global::haxe.lang.FieldLookup.hash("ChapterInfo")}), new global::Array<object>(new object[]{global::HxLineupControl.instance().getTableInfo(), enemyTable, global::Std.@string(global::HxRoleUser.instance().getSumFightPower(default(global::haxe.lang.Null<bool>))), global::Std.@string(enemyPower), this.chapter}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 		this.Out("Show", null);
 		this.Out("Before_Battle_Prepare_PageInfoInit", info);
 	}
+	// What a head map and the enemy info page show of an enemy: its name, level, health and attack.
+	public virtual object getEnemyInfo(object enemy)
+	{
+		string text = global::Std.@string(global::Reflect.field(enemy, "name")) + "<n>" + global::HxTEXT.OneString(53) + ": " + global::Std.@string(global::Reflect.field(enemy, "hp")) + "<n>" + global::HxTEXT.OneString(51) + ": " + global::Std.@string(global::Reflect.field(enemy, "attack"));
+		object head = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{88, 89}), new global::Array<object>(new object[]{0, 0}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
+		return new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{global::haxe.lang.FieldLookup.hash("HeroId"), global::haxe.lang.FieldLookup.hash("HeroName"), global::haxe.lang.FieldLookup.hash("HeroType"), global::haxe.lang.FieldLookup.hash("HeadMap"), global::haxe.lang.FieldLookup.hash("Color"), global::haxe.lang.FieldLookup.hash("info")}), new global::Array<object>(new object[]{global::Reflect.field(enemy, "id"), global::Reflect.field(enemy, "name"), "Enemy", head, "Red", text}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
+	}
+	// The Fight button starts the fight; a head map tapped shows that hero's or enemy's info (HxLineupControl takes
+	// the heroes moved on the role's table).
 	public virtual void event_in(object _v)
 	{
-		if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventNode", 434762524, true), "Battle_Array_Before_Battle_Prepare") && global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "DuplicateFight"))
+		if (!global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventNode", 434762524, true), "Battle_Array_Before_Battle_Prepare"))
+		{
+			return;
+		}
+		object things = global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true);
+		object param = global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true);
+		if (global::haxe.lang.Runtime.eq(things, "DuplicateFight"))
 		{
 			this.Out("Hide", null);
 			global::HxDuplicate.instance().duplicateFight(this.against);
+		}
+		else if (global::haxe.lang.Runtime.eq(things, "GetHeroInfo") && global::haxe.lang.Runtime.eq(global::Reflect.field(param, "HeroType"), "Me"))
+		{
+			this.Out("GetHeroInfo", global::HxLineupControl.instance().getHeroInfo(global::Hx_Hero_HeroManager.instance().getHeroById(global::Std.@string(global::Reflect.field(param, "HeroId")))));
+		}
+		else if (global::haxe.lang.Runtime.eq(things, "GetHeroInfo"))
+		{
+			int i = 0;
+			while (!global::haxe.lang.Runtime.eq(global::Reflect.field(this.enemies[i], "id"), global::Reflect.field(param, "HeroId")))
+			{
+				i++;
+			}
+			this.Out("GetHeroInfo", this.getEnemyInfo(this.enemies[i]));
 		}
 	}
 	public virtual void Out(string things, object param)

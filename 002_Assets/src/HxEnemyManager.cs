@@ -25,6 +25,7 @@ public class HxEnemyManager : global::haxe.lang.HxObject
 	public virtual void getEnemyGroup(global::Array enemies)
 	{
 		this.enemyGroup = enemies;
+		global::HxDataManager.instance().loadEnemyById(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{16379}), new global::Array<double>(new double[]{global::HxDataManager.LOAD_Enemy_ID})), enemies.cast<object>());
 	}
 	public virtual void DataReady(object _v)
 	{

@@ -1,6 +1,7 @@
 using System;
 using haxe.lang;
 
+// The battle-array window (WIN_BattleArray): opens from the menu with the line-up's page (HxLineupControl) and closes.
 public class HxLineUp : global::haxe.lang.HxObject
 {
 	public static global::HxLineUp m_instance;
@@ -27,6 +28,13 @@ public class HxLineUp : global::haxe.lang.HxObject
 	public virtual void UICreated(object Mark)
 	{
 		global::haxe.root.HxMain.Out(this.root, "Battle_Array", "HxBattle_Array", "Show", null);
-		global::haxe.root.HxMain.Out(this.root, "Battle_Array", "HxBattle_Array", "Init", global::HxLineupControl.instance().lineup);
+		global::haxe.root.HxMain.Out(this.root, "Battle_Array", "HxBattle_Array", "Init", global::HxLineupControl.instance().getPageInfo());
+	}
+	public virtual void event_in(object _v)
+	{
+		if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventNode", 434762524, true), "Battle_Array") && global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "Hide"))
+		{
+			global::haxe.root.HxMain.Out(this.root, "Battle_Array", "HxBattle_Array", "Hide", null);
+		}
 	}
 }

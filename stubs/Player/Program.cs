@@ -1,5 +1,5 @@
 // Stand-in for the Unity player: starts the server stand-in, loads scene 0, runs frames and plays the commands
-// `click PATH`, `type PATH TEXT`, `key NAME` (a device key, e.g. Escape), `wait SECONDS`, `screen`, `quit`
+// `click PATH`, `drag FROM TO`, `type PATH TEXT`, `key NAME` (a device key, e.g. Escape), `wait SECONDS`, `screen`, `quit`
 // read from a script file or stdin.
 using System;
 using System.Collections.Generic;
@@ -34,6 +34,11 @@ public static class Player
 			{
 				case "click":
 					if (!Click(arg, output)) break;
+					Settle();
+					break;
+				case "drag":
+					string[] ends = arg.Split(' ', 2);
+					if (!Drag(ends[0], ends.Length > 1 ? ends[1].Trim() : "", output)) break;
 					Settle();
 					break;
 				case "type":
@@ -88,6 +93,25 @@ public static class Player
 		}
 		Engine.Press(target);
 		Engine.Frame();
+		Engine.Release();
+		Engine.Frame();
+		return true;
+	}
+
+	// Presses FROM, holds it a second, moves the pointer onto TO, holds there a moment and lets go.
+	static bool Drag(string from, string to, TextWriter output)
+	{
+		GameObject source = Find(from), target = Find(to);
+		if (source == null || target == null)
+		{
+			output.WriteLine("no active object " + (source == null ? from : to));
+			return false;
+		}
+		Engine.Press(source);
+		float until = Time.time + 1;
+		while (Time.time < until) Engine.Frame();
+		Engine.Point(target);
+		for (int i = 0; i < 5; i++) Engine.Frame();
 		Engine.Release();
 		Engine.Frame();
 		return true;

@@ -9,11 +9,9 @@ public static partial class GameServer
 	{
 		codes["3_1"] = RoleInfo;
 		codes["3_3"] = data => { Me()["inGame"] = true; return Ok(null); };
-		codes["2_4"] = data => Reply(new JsonArray());
 		codes["4_3"] = data => Ok(new JsonObject { ["purse"] = Pick(Me(), "gold", "copper", "geste") });
 		codes["4_201"] = data => Ok(Pick(Me(), "pveToken", "pvpToken", "vipLevel", "hpPack"));
 		codes["15_1"] = data => Ok(Pick(Me(), "vipLevel", "charge"));
-		codes["4_103"] = data => Ok(new JsonObject { ["heros"] = new JsonArray() });
 		codes["5_1"] = data => Ok(new JsonObject { ["items"] = Me()["items"].DeepClone() });
 		codes["5_203"] = data => Ok(new JsonObject { ["heroId"] = Str(data["heroId"]), ["equips"] = new JsonArray() });
 		codes["9_1"] = Tasks;

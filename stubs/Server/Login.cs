@@ -22,6 +22,7 @@ public static partial class GameServer
 		RegisterTurnTable();
 		RegisterTreasureBowl();
 		RegisterPointHero();
+		RegisterLineUp();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)

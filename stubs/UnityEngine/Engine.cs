@@ -26,6 +26,8 @@ namespace UnityEngine
 
 		public static void Press(GameObject target) { pointed = target; pressQ = true; }
 		public static void Release() => releaseQ = true;
+		// Moves the held pointer onto another object (a drag).
+		public static void Point(GameObject target) => pointed = target;
 		public static void KeyUp(KeyCode key) => keyQ = key;
 		public static void Type(string text) { if (keyboard != null) { keyboard.text = text; keyboard.done = true; keyboard.active = false; } }
 

@@ -2,7 +2,8 @@ using System;
 using UnityEngine;
 
 // Turns a press and release over this object's collider into on_press / on_release (on_release_outside when
-// released elsewhere) on its GameObject, while the click layer now is this button's layer.
+// released elsewhere) on its GameObject, while the click layer now is this button's layer. Held while it may be
+// dragged (IsCanDrag), it follows the pointer.
 [Serializable]
 public class GuiButton : MonoBehaviour
 {
@@ -35,6 +36,11 @@ public class GuiButton : MonoBehaviour
 		{
 			pressed = true;
 			SendMessage("on_press", SendMessageOptions.DontRequireReceiver);
+		}
+		else if (pressed && IsCanDrag && Input.GetMouseButton(0))
+		{
+			Vector3 at = cam.ScreenToWorldPoint(Input.mousePosition);
+			transform.position = new Vector3(at.x, at.y, transform.position.z);
 		}
 		else if (Input.GetMouseButtonUp(0) && pressed)
 		{
