@@ -117,14 +117,19 @@ public static class Player
 		return true;
 	}
 
+	// Of the children of one name, the one the player sees is the one tapped.
 	static GameObject Find(string path)
 	{
 		string[] names = path.Trim('/').Split('/');
 		GameObject root = Engine.Roots.FirstOrDefault(r => r.name == names[0] && r.active);
-		if (root == null) return null;
-		Transform t = names.Length == 1 ? root.transform : root.transform.Find(string.Join("/", names.Skip(1)));
-		return t != null && t.gameObject.active ? t.gameObject : null;
+		if (root == null || names.Length == 1) return root;
+		Transform parent = names.Length == 2 ? root.transform : root.transform.Find(string.Join("/", names.Skip(1).Take(names.Length - 2)));
+		if (parent == null || !parent.gameObject.active) return null;
+		List<Transform> same = parent.Cast<Transform>().Where(c => c.name == names[names.Length - 1] && c.gameObject.active).ToList();
+		return (same.FirstOrDefault(c => Seen(c.position)) ?? same.FirstOrDefault())?.gameObject;
 	}
+
+	static bool Seen(Vector3 at) => Mathf.Abs(at.x) < 10 && Mathf.Abs(at.y) < 10;
 
 	// What the player sees: active texts whose renderer is on and that are not moved off the screen (the camera sees less
 	// than 10 units around the centre; the game puts what it hides at -10, -20, 1000 and further).
@@ -134,7 +139,7 @@ public static class Player
 		TextMesh text = (TextMesh)g.GetComponent(typeof(TextMesh));
 		Renderer shown = (Renderer)g.GetComponent(typeof(Renderer));
 		Vector3 at = g.transform.position;
-		if (text != null && (shown == null || shown.enabled) && Mathf.Abs(at.x) < 10 && Mathf.Abs(at.y) < 10)
+		if (text != null && (shown == null || shown.enabled) && Seen(at))
 			output.WriteLine(path + ": " + text.text);
 		foreach (Transform child in g.transform) Screen(child.gameObject, path + "/" + child.name, output);
 	}
