@@ -1,5 +1,5 @@
 // Stand-in for the Unity player: starts the server stand-in, loads scene 0, runs frames and plays the commands
-// `click PATH`, `type PATH TEXT`, `key NAME` (a device key, e.g. Escape), `wait SECONDS`, `screen`, `quit`
+// `click PATH`, `drag FROM TO`, `type PATH TEXT`, `key NAME` (a device key, e.g. Escape), `wait SECONDS`, `screen`, `quit`
 // read from a script file or stdin.
 using System;
 using System.Collections.Generic;
@@ -37,6 +37,11 @@ public static class Player
 			{
 				case "click":
 					if (!Click(arg, output)) break;
+					Settle();
+					break;
+				case "drag":
+					string[] ends = arg.Split(' ', 2);
+					if (!Drag(ends[0], ends.Length > 1 ? ends[1].Trim() : "", output)) break;
 					Settle();
 					break;
 				case "type":
@@ -100,14 +105,38 @@ public static class Player
 		return true;
 	}
 
+	// Presses FROM, holds it a second, moves the pointer onto TO, holds there a moment and lets go.
+	static bool Drag(string from, string to, TextWriter output)
+	{
+		GameObject source = Find(from), target = Find(to);
+		if (source == null || target == null)
+		{
+			output.WriteLine("no active object " + (source == null ? from : to));
+			return false;
+		}
+		Engine.Press(source);
+		float until = Time.time + 1;
+		while (Time.time < until) Frame();
+		Engine.Point(target);
+		for (int i = 0; i < 5; i++) Frame();
+		Engine.Release();
+		Frame();
+		return true;
+	}
+
+	// Of the children of one name, the one the player sees is the one tapped.
 	static GameObject Find(string path)
 	{
 		string[] names = path.Trim('/').Split('/');
 		GameObject root = Engine.Roots.FirstOrDefault(r => r.name == names[0] && r.active);
-		if (root == null) return null;
-		Transform t = names.Length == 1 ? root.transform : root.transform.Find(string.Join("/", names.Skip(1)));
-		return t != null && t.gameObject.active ? t.gameObject : null;
+		if (root == null || names.Length == 1) return root;
+		Transform parent = names.Length == 2 ? root.transform : root.transform.Find(string.Join("/", names.Skip(1).Take(names.Length - 2)));
+		if (parent == null || !parent.gameObject.active) return null;
+		List<Transform> same = parent.Cast<Transform>().Where(c => c.name == names[names.Length - 1] && c.gameObject.active).ToList();
+		return (same.FirstOrDefault(c => Seen(c.position)) ?? same.FirstOrDefault())?.gameObject;
 	}
+
+	static bool Seen(Vector3 at) => Mathf.Abs(at.x) < 10 && Mathf.Abs(at.y) < 10;
 
 	// What the player sees: active texts whose renderer is on and that are not moved off the screen (the camera sees less
 	// than 10 units around the centre; the game puts what it hides at -10, -20, 1000 and further).
@@ -117,7 +146,7 @@ public static class Player
 		TextMesh text = (TextMesh)g.GetComponent(typeof(TextMesh));
 		Renderer shown = (Renderer)g.GetComponent(typeof(Renderer));
 		Vector3 at = g.transform.position;
-		if (text != null && (shown == null || shown.enabled) && Mathf.Abs(at.x) < 10 && Mathf.Abs(at.y) < 10)
+		if (text != null && (shown == null || shown.enabled) && Seen(at))
 			output.WriteLine(path + ": " + text.text);
 		foreach (Transform child in g.transform) Screen(child.gameObject, path + "/" + child.name, output);
 	}

@@ -23,6 +23,7 @@ public static partial class GameServer
 		RegisterTreasureBowl();
 		RegisterPointHero();
 		RegisterArtifact();
+		RegisterLineUp();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)
