@@ -18,7 +18,7 @@ INSERT INTO sh_activityconfig VALUES ('activity:1', 'Daily activity');
 
 -- Menu buttons opened by a trunk task: id 'menu&<task>', content the "name,menuId" keys, des their texts.
 CREATE TABLE sh_opentaskconfig (id TEXT PRIMARY KEY, content TEXT, des TEXT);
-INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:10', '["lineup,4","bag,7","pray,76","dianjiang,70"]', '["Line up your heroes","Your bag","Pray for goods","Point a hero"]');
+INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:10', '["lineup,4","bag,7","pray,76","dianjiang,70","map,21"]', '["Line up your heroes","Your bag","Pray for goods","Point a hero","The world map"]');
 INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:20', '["fire,6","hang,9"]', '["Fire fighting","Hang up"]');
 
 -- The picture (UV) of each menu button: x, y, w, h and scale.
@@ -26,7 +26,7 @@ CREATE TABLE sh_menu (id INTEGER PRIMARY KEY, x INTEGER, y INTEGER, w INTEGER, h
 INSERT INTO sh_menu VALUES (4, 0, 0, 128, 128, 1, 1), (6, 128, 0, 128, 128, 1, 1), (7, 256, 0, 128, 128, 1, 1), (9, 384, 0, 128, 128, 1, 1),
   (24, 512, 0, 128, 128, 1, 1), (53, 640, 0, 128, 128, 1, 1), (64, 768, 0, 128, 128, 1, 1), (65, 896, 0, 128, 128, 1, 1),
   (52, 256, 128, 128, 128, 1, 1), (72, 0, 128, 128, 128, 1, 1), (74, 128, 128, 128, 128, 1, 1),
-  (70, 384, 128, 128, 128, 1, 1), (71, 512, 128, 128, 128, 1, 1), (76, 640, 128, 128, 128, 1, 1), (77, 768, 128, 128, 128, 1, 1);
+  (70, 384, 128, 128, 128, 1, 1), (71, 512, 128, 128, 128, 1, 1), (76, 640, 128, 128, 128, 1, 1), (77, 768, 128, 128, 128, 1, 1), (21, 896, 128, 128, 128, 1, 1);
 
 CREATE TABLE sh_post (id INTEGER PRIMARY KEY, name TEXT);
 INSERT INTO sh_post VALUES (1, 'Soldier');
@@ -65,13 +65,19 @@ CREATE TABLE sh_storyconfig (id TEXT PRIMARY KEY, name TEXT, condition INTEGER, 
 INSERT INTO sh_storyconfig VALUES ('story:1', 'On the road', 0, '', 'point:101', 'story:2');
 INSERT INTO sh_storyconfig VALUES ('story:2', 'The woods', 0, '', 'point:102', 'story:3');
 
--- The main task map: a stage (tollgate) with its points (people on the map, with their names and places).
-CREATE TABLE sh_stageconfig (id TEXT PRIMARY KEY, name TEXT, areaId INTEGER, "index" INTEGER, bg TEXT, points TEXT);
-INSERT INTO sh_stageconfig VALUES ('stage:1', 'Village road', 1, 1, 'scene_P1', '["point:101","point:102","point:103"]');
+-- The main task map: a stage (tollgate) with its points (people on the map, with their names and places); on the world
+-- map it is a gate of the chapter areaId, with its map piece (item) and place (posX, posY), and the goods its
+-- difficulties give when all their points are passed (rewards: EASY, NORMAL, HARD).
+CREATE TABLE sh_stageconfig (id TEXT PRIMARY KEY, name TEXT, areaId INTEGER, "index" INTEGER, bg TEXT, points TEXT, item INTEGER, posX REAL, posY REAL, rewards TEXT);
+INSERT INTO sh_stageconfig VALUES ('stage:1', 'Village road', 1, 1, 'scene_P1', '["point:101","point:102","point:103"]', 1, -2, 1, '["item:3","item:4","item:5"]');
+INSERT INTO sh_stageconfig VALUES ('stage:2', 'Mountain pass', 2, 2, 'scene_P2', '["point:201"]', 1, 2, 1, '["item:4","item:5","item:7"]');
 CREATE TABLE sh_pointconfig (id TEXT PRIMARY KEY, owner TEXT, name TEXT, url TEXT, rotY REAL, posX REAL, posY REAL, posZ REAL, cost INTEGER, unlock INTEGER, randoms TEXT);
 INSERT INTO sh_pointconfig VALUES ('point:101', 'stage:1', 'Bandit', '{"EASY":"bandit_1","NORMAL":"bandit_1","HARD":"bandit_1"}', 180, -2, 0, 3, 1, 1, '[]');
 INSERT INTO sh_pointconfig VALUES ('point:102', 'stage:1', 'Wolf', '{"EASY":"wolf_1","NORMAL":"wolf_1","HARD":"wolf_1"}', 180, 0, 0, 5, 1, 1, '[]');
 INSERT INTO sh_pointconfig VALUES ('point:103', 'stage:1', 'Bandit Chief', '{"EASY":"chief_1","NORMAL":"chief_1","HARD":"chief_1"}', 180, 2, 0, 7, 2, 2, '[]');
+INSERT INTO sh_pointconfig VALUES ('point:201', 'stage:2', 'Mountain wolf', '{"EASY":"wolf_1","NORMAL":"wolf_1","HARD":"wolf_1"}', 180, 0, 0, 5, 1, 1, '[]');
+-- What sweeping a passed point drops, by point and difficulty (dropId an item sample): nothing yet.
+CREATE TABLE sh_mopupconfig (nodeId TEXT, level TEXT, dropId TEXT);
 -- The enemies a point's fight brings (enemies: JSON list of sh_enemy ids).
 CREATE TABLE sh_enemygroup (id TEXT PRIMARY KEY, enemies TEXT);
 INSERT INTO sh_enemygroup VALUES ('point:101', '["enemy:1"]'), ('point:102', '["enemy:2"]'), ('point:103', '["enemy:1","enemy:3"]');

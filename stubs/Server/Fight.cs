@@ -21,7 +21,7 @@ public static partial class GameServer
 		if (point == null) return Fail(-1);
 		bool won;
 		JsonObject report = Battle(me, Str(point["enemy"]), Str(point["model"]), (int)point["hp"], (int)point["attack"], out won);
-		JsonObject gate = (JsonObject)((JsonObject)me["tollgates"])[Str(me["location"])];
+		JsonObject gate = (JsonObject)((JsonObject)me["tollgates"])[StageOf(node)];
 		JsonObject rewards = new JsonObject();
 		if (won)
 		{

@@ -41,6 +41,11 @@ public class HxTollgate : global::haxe.lang.HxObject
 	{
 		return ((global::Array) (global::haxe.Json.parse(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(this.stage, "points", 1999508003, true)))) ).cast<object>();
 	}
+	// The goods the pass of each difficulty gives: EASY, NORMAL, HARD.
+	public virtual global::Array<object> getRewards()
+	{
+		return ((global::Array) (global::haxe.Json.parse(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(this.stage, "rewards", 733865508, true)))) ).cast<object>();
+	}
 	public virtual int getPointCount()
 	{
 		return this.getPointIds().length;
