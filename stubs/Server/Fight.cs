@@ -36,7 +36,7 @@ public static partial class GameServer
 				if (point["gift"] != null) PointGift(me, Str(point["gift"]));
 			}
 		}
-		JsonObject progress = new JsonObject { ["battleReport"] = report.ToJsonString(), ["deductHp"] = (int)me["hpPack"], ["awards"] = new JsonArray(), ["difficulties"] = Difficulties(gate) };
+		JsonObject progress = new JsonObject { ["battleReport"] = report.ToJsonString(), ["deductHp"] = (int)me["hpPack"], ["awards"] = Awards(me, StageOf(node)), ["difficulties"] = Difficulties(gate) };
 		return Ok(new JsonObject { ["progressVO"] = progress, ["rewardsResult"] = rewards });
 	}
 

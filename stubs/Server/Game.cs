@@ -83,8 +83,9 @@ public static partial class GameServer
 	static JsonObject Tollgates(JsonObject data)
 	{
 		JsonArray gates = new JsonArray();
-		foreach (KeyValuePair<string, JsonNode> g in (JsonObject)Me()["tollgates"])
-			gates.Add(new JsonObject { ["id"] = g.Key, ["awards"] = new JsonArray(), ["difficulties"] = Difficulties((JsonObject)g.Value) });
+		JsonObject me = Me();
+		foreach (KeyValuePair<string, JsonNode> g in (JsonObject)me["tollgates"])
+			gates.Add(new JsonObject { ["id"] = g.Key, ["awards"] = Awards(me, g.Key), ["difficulties"] = Difficulties((JsonObject)g.Value) });
 		return Ok(new JsonObject { ["tollgates"] = gates });
 	}
 

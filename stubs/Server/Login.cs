@@ -22,6 +22,7 @@ public static partial class GameServer
 		RegisterTurnTable();
 		RegisterTreasureBowl();
 		RegisterPointHero();
+		RegisterLevels();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)
