@@ -21,7 +21,7 @@ public static partial class GameServer
 		if (point == null) return Fail(-1);
 		bool won;
 		JsonObject report = Battle(me, Str(point["enemy"]), Str(point["model"]), (int)point["hp"], (int)point["attack"], out won);
-		JsonObject gate = (JsonObject)((JsonObject)me["tollgates"])[Str(me["location"])];
+		JsonObject gate = (JsonObject)((JsonObject)me["tollgates"])[StageOf(node)];
 		JsonObject rewards = new JsonObject();
 		if (won)
 		{
@@ -36,7 +36,7 @@ public static partial class GameServer
 				if (point["gift"] != null) PointGift(me, Str(point["gift"]));
 			}
 		}
-		JsonObject progress = new JsonObject { ["battleReport"] = report.ToJsonString(), ["deductHp"] = (int)me["hpPack"], ["awards"] = new JsonArray(), ["difficulties"] = Difficulties(gate) };
+		JsonObject progress = new JsonObject { ["battleReport"] = report.ToJsonString(), ["deductHp"] = (int)me["hpPack"], ["awards"] = Awards(me, StageOf(node)), ["difficulties"] = Difficulties(gate) };
 		return Ok(new JsonObject { ["progressVO"] = progress, ["rewardsResult"] = rewards });
 	}
 

@@ -24,6 +24,7 @@ public static partial class GameServer
 		RegisterPointHero();
 		RegisterArtifact();
 		RegisterLineUp();
+		RegisterLevels();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)
