@@ -18,7 +18,7 @@ INSERT INTO sh_activityconfig VALUES ('activity:1', 'Daily activity');
 
 -- Menu buttons opened by a trunk task: id 'menu&<task>', content the "name,menuId" keys, des their texts.
 CREATE TABLE sh_opentaskconfig (id TEXT PRIMARY KEY, content TEXT, des TEXT);
-INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:10', '["lineup,4","bag,7","pray,76","dianjiang,70"]', '["Line up your heroes","Your bag","Pray for goods","Point a hero"]');
+INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:10', '["lineup,4","bag,7","pray,76","dianjiang,70","ghostland,73"]', '["Line up your heroes","Your bag","Pray for goods","Point a hero","The ghost lands"]');
 INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:20', '["fire,6","hang,9"]', '["Fire fighting","Hang up"]');
 
 -- The picture (UV) of each menu button: x, y, w, h and scale.
@@ -26,7 +26,7 @@ CREATE TABLE sh_menu (id INTEGER PRIMARY KEY, x INTEGER, y INTEGER, w INTEGER, h
 INSERT INTO sh_menu VALUES (4, 0, 0, 128, 128, 1, 1), (6, 128, 0, 128, 128, 1, 1), (7, 256, 0, 128, 128, 1, 1), (9, 384, 0, 128, 128, 1, 1),
   (24, 512, 0, 128, 128, 1, 1), (53, 640, 0, 128, 128, 1, 1), (64, 768, 0, 128, 128, 1, 1), (65, 896, 0, 128, 128, 1, 1),
   (52, 256, 128, 128, 128, 1, 1), (72, 0, 128, 128, 128, 1, 1), (74, 128, 128, 128, 128, 1, 1),
-  (70, 384, 128, 128, 128, 1, 1), (71, 512, 128, 128, 128, 1, 1), (76, 640, 128, 128, 128, 1, 1), (77, 768, 128, 128, 128, 1, 1);
+  (70, 384, 128, 128, 128, 1, 1), (71, 512, 128, 128, 128, 1, 1), (76, 640, 128, 128, 128, 1, 1), (77, 768, 128, 128, 128, 1, 1), (73, 896, 128, 128, 128, 1, 1);
 
 CREATE TABLE sh_post (id INTEGER PRIMARY KEY, name TEXT);
 INSERT INTO sh_post VALUES (1, 'Soldier');
@@ -97,3 +97,20 @@ INSERT INTO sh_generalsample VALUES ('general:1', 'Guan Yu', 0, 0), ('general:2'
 CREATE TABLE sh_generalpatternsample (id TEXT PRIMARY KEY, resName TEXT, desc TEXT, copper INTEGER, geste INTEGER);
 INSERT INTO sh_generalpatternsample VALUES ('pattern:1', 'Scattered', 'All five differ.', 100, 1), ('pattern:2', 'A pair', 'Two heroes alike.', 200, 2),
   ('pattern:3', 'Three alike', 'Three heroes alike.', 500, 5), ('pattern:4', 'Four alike', 'Four heroes alike.', 1000, 10), ('pattern:5', 'Five alike', 'All five alike.', 5000, 50);
+
+-- The ghost lands (HxGhostlands): the gates of each layer, eight a layer in idx order; the five ghosts of a gate
+-- (url: the model, enemyGroups: the enemies of each star level, posX/posZ/rotY: where they stand in the scene); the
+-- text of each layer's reward.
+CREATE TABLE sh_ghostspacepassconfig (id TEXT PRIMARY KEY, idx INTEGER, name TEXT);
+INSERT INTO sh_ghostspacepassconfig VALUES ('ghostpass:1', 1, 'Misty gate'), ('ghostpass:2', 2, 'Bone bridge'), ('ghostpass:3', 3, 'Weeping well'), ('ghostpass:4', 4, 'Lantern road'),
+  ('ghostpass:5', 5, 'Shade grove'), ('ghostpass:6', 6, 'Cold hall'), ('ghostpass:7', 7, 'Hollow tomb'), ('ghostpass:8', 8, 'Ghost king''s seat'),
+  ('ghostpass:9', 9, 'Ashen gate'), ('ghostpass:10', 10, 'Raven cliff'), ('ghostpass:11', 11, 'Black pond'), ('ghostpass:12', 12, 'Howling pass'),
+  ('ghostpass:13', 13, 'Dead market'), ('ghostpass:14', 14, 'Iron cage'), ('ghostpass:15', 15, 'Blood moon tower'), ('ghostpass:16', 16, 'Abyss throne');
+CREATE TABLE sh_ghostspacenodeconfig (id TEXT PRIMARY KEY, idx INTEGER, name TEXT, url TEXT, posX REAL, posZ REAL, rotY REAL, enemyGroups TEXT);
+INSERT INTO sh_ghostspacenodeconfig VALUES ('ghostnode:1', 1, 'Wandering ghost', '{"EASY":"ghost_1"}', -4, 3, 180, '{"EASY":"ghostnode:1","NORMAL":"ghostnode:1","HARD":"ghostnode:1","DIFFICULT":"ghostnode:1","NIGHTMARE":"ghostnode:1"}'),
+  ('ghostnode:2', 2, 'Shadow wolf', '{"EASY":"wolf_1"}', -2, 5, 180, '{"EASY":"ghostnode:2","NORMAL":"ghostnode:2","HARD":"ghostnode:2","DIFFICULT":"ghostnode:2","NIGHTMARE":"ghostnode:2"}'),
+  ('ghostnode:3', 3, 'Bone bandit', '{"EASY":"bandit_1"}', 0, 3, 180, '{"EASY":"ghostnode:3","NORMAL":"ghostnode:3","HARD":"ghostnode:3","DIFFICULT":"ghostnode:3","NIGHTMARE":"ghostnode:3"}'),
+  ('ghostnode:4', 4, 'Skeleton guard', '{"EASY":"skeleton_1"}', 2, 5, 180, '{"EASY":"ghostnode:4","NORMAL":"ghostnode:4","HARD":"ghostnode:4","DIFFICULT":"ghostnode:4","NIGHTMARE":"ghostnode:4"}'),
+  ('ghostnode:5', 5, 'Ghost chief', '{"EASY":"chief_1"}', 4, 3, 180, '{"EASY":"ghostnode:5","NORMAL":"ghostnode:5","HARD":"ghostnode:5","DIFFICULT":"ghostnode:5","NIGHTMARE":"ghostnode:5"}');
+CREATE TABLE sh_chapterrewardconfig (id TEXT PRIMARY KEY, content TEXT);
+INSERT INTO sh_chapterrewardconfig VALUES ('chapter:1', 'Pass the eight gates of layer 1 for 500 copper and a jade.'), ('chapter:2', 'Pass the eight gates of layer 2 for 50 gold and two jades.');

@@ -68,7 +68,8 @@ public class HxAgainstInfo : global::haxe.lang.HxObject
 		if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventNode", 434762524, true), "Battle_Array_Before_Battle_Prepare") && global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "DuplicateFight"))
 		{
 			this.Out("Hide", null);
-			global::HxDuplicate.instance().duplicateFight(this.against);
+			if (global::HxDuplicate.instance().isDuplicate == 2) global::HxGhostlands.instance().fightEnemy(this.against);
+			else global::HxDuplicate.instance().duplicateFight(this.against);
 		}
 	}
 	public virtual void Out(string things, object param)

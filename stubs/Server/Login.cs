@@ -22,6 +22,7 @@ public static partial class GameServer
 		RegisterTurnTable();
 		RegisterTreasureBowl();
 		RegisterPointHero();
+		RegisterGhostlands();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)
