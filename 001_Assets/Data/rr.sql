@@ -18,16 +18,16 @@ INSERT INTO sh_activityconfig VALUES ('activity:1', 'Daily activity');
 
 -- Menu buttons opened by a trunk task: id 'menu&<task>', content the "name,menuId" keys, des their texts.
 CREATE TABLE sh_opentaskconfig (id TEXT PRIMARY KEY, content TEXT, des TEXT);
-INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:10', '["lineup,4","bag,7","pray,76","dianjiang,70","artifact,69","map,21"]', '["Line up your heroes","Your bag","Pray for goods","Point a hero","Grow your artifact","The world map"]');
+INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:10', '["lineup,4","bag,7","pray,76","dianjiang,70","artifact,69","map,21","ghostland,73"]', '["Line up your heroes","Your bag","Pray for goods","Point a hero","Grow your artifact","The world map","The ghost lands"]');
 INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:20', '["fire,6","hang,9"]', '["Fire fighting","Hang up"]');
 
 -- The picture (UV) of each menu button: x, y, w, h and scale.
 CREATE TABLE sh_menu (id INTEGER PRIMARY KEY, x INTEGER, y INTEGER, w INTEGER, h INTEGER, scalseX REAL, scalseY REAL);
 INSERT INTO sh_menu VALUES (4, 0, 0, 128, 128, 1, 1), (6, 128, 0, 128, 128, 1, 1), (7, 256, 0, 128, 128, 1, 1), (9, 384, 0, 128, 128, 1, 1),
   (24, 512, 0, 128, 128, 1, 1), (53, 640, 0, 128, 128, 1, 1), (64, 768, 0, 128, 128, 1, 1), (65, 896, 0, 128, 128, 1, 1),
-  (52, 256, 128, 128, 128, 1, 1), (72, 0, 128, 128, 128, 1, 1), (74, 128, 128, 128, 128, 1, 1),
-  (70, 384, 128, 128, 128, 1, 1), (71, 512, 128, 128, 128, 1, 1), (76, 640, 128, 128, 128, 1, 1), (77, 768, 128, 128, 128, 1, 1), (69, 896, 128, 128, 128, 1, 1),
-  (21, 0, 256, 128, 128, 1, 1);
+  (52, 256, 128, 128, 128, 1, 1), (72, 0, 128, 128, 128, 1, 1), (74, 128, 128, 128, 128, 1, 1), (70, 384, 128, 128, 128, 1, 1),
+  (71, 512, 128, 128, 128, 1, 1), (76, 640, 128, 128, 128, 1, 1), (77, 768, 128, 128, 128, 1, 1), (69, 896, 128, 128, 128, 1, 1),
+  (21, 0, 256, 128, 128, 1, 1), (73, 896, 128, 128, 128, 1, 1);
 
 CREATE TABLE sh_post (id INTEGER PRIMARY KEY, name TEXT);
 INSERT INTO sh_post VALUES (1, 'Soldier');
@@ -137,3 +137,19 @@ INSERT INTO sh_magicalweaponsample VALUES (1, 1, 'Bronze sword', 'Its soul wakes
   (17, 3, 'Sky sword', 'It cuts through clouds.', 60, 3, 15, '{"health":340,"attack":68,"armor":51,"speed":17,"uncrit":17,"accuracy":34,"miss":34,"crit":34,"ignore":34,"unignore":17}'),
   (18, 3, 'Sky sword', 'It cuts through clouds.', 60, 3, 15, '{"health":360,"attack":72,"armor":54,"speed":18,"uncrit":18,"accuracy":36,"miss":36,"crit":36,"ignore":36,"unignore":18}'),
   (19, 4, 'God sword', 'The top of the old gods.', 0, 0, 0, '{"health":380,"attack":76,"armor":57,"speed":19,"uncrit":19,"accuracy":38,"miss":38,"crit":38,"ignore":38,"unignore":19}');
+-- The ghost lands (HxGhostlands): the gates of each layer, eight a layer in idx order; the five ghosts of a gate
+-- (url: the model, enemyGroups: the enemies of each star level, posX/posZ/rotY: where they stand in the scene); the
+-- text of each layer's reward.
+CREATE TABLE sh_ghostspacepassconfig (id TEXT PRIMARY KEY, idx INTEGER, name TEXT);
+INSERT INTO sh_ghostspacepassconfig VALUES ('ghostpass:1', 1, 'Misty gate'), ('ghostpass:2', 2, 'Bone bridge'), ('ghostpass:3', 3, 'Weeping well'), ('ghostpass:4', 4, 'Lantern road'),
+  ('ghostpass:5', 5, 'Shade grove'), ('ghostpass:6', 6, 'Cold hall'), ('ghostpass:7', 7, 'Hollow tomb'), ('ghostpass:8', 8, 'Ghost king''s seat'),
+  ('ghostpass:9', 9, 'Ashen gate'), ('ghostpass:10', 10, 'Raven cliff'), ('ghostpass:11', 11, 'Black pond'), ('ghostpass:12', 12, 'Howling pass'),
+  ('ghostpass:13', 13, 'Dead market'), ('ghostpass:14', 14, 'Iron cage'), ('ghostpass:15', 15, 'Blood moon tower'), ('ghostpass:16', 16, 'Abyss throne');
+CREATE TABLE sh_ghostspacenodeconfig (id TEXT PRIMARY KEY, idx INTEGER, name TEXT, url TEXT, posX REAL, posZ REAL, rotY REAL, enemyGroups TEXT);
+INSERT INTO sh_ghostspacenodeconfig VALUES ('ghostnode:1', 1, 'Wandering ghost', '{"EASY":"ghost_1"}', -4, 3, 180, '{"EASY":"ghostnode:1","NORMAL":"ghostnode:1","HARD":"ghostnode:1","DIFFICULT":"ghostnode:1","NIGHTMARE":"ghostnode:1"}'),
+  ('ghostnode:2', 2, 'Shadow wolf', '{"EASY":"wolf_1"}', -2, 5, 180, '{"EASY":"ghostnode:2","NORMAL":"ghostnode:2","HARD":"ghostnode:2","DIFFICULT":"ghostnode:2","NIGHTMARE":"ghostnode:2"}'),
+  ('ghostnode:3', 3, 'Bone bandit', '{"EASY":"bandit_1"}', 0, 3, 180, '{"EASY":"ghostnode:3","NORMAL":"ghostnode:3","HARD":"ghostnode:3","DIFFICULT":"ghostnode:3","NIGHTMARE":"ghostnode:3"}'),
+  ('ghostnode:4', 4, 'Skeleton guard', '{"EASY":"skeleton_1"}', 2, 5, 180, '{"EASY":"ghostnode:4","NORMAL":"ghostnode:4","HARD":"ghostnode:4","DIFFICULT":"ghostnode:4","NIGHTMARE":"ghostnode:4"}'),
+  ('ghostnode:5', 5, 'Ghost chief', '{"EASY":"chief_1"}', 4, 3, 180, '{"EASY":"ghostnode:5","NORMAL":"ghostnode:5","HARD":"ghostnode:5","DIFFICULT":"ghostnode:5","NIGHTMARE":"ghostnode:5"}');
+CREATE TABLE sh_chapterrewardconfig (id TEXT PRIMARY KEY, content TEXT);
+INSERT INTO sh_chapterrewardconfig VALUES ('chapter:1', 'Pass the eight gates of layer 1 for 500 copper and a jade.'), ('chapter:2', 'Pass the eight gates of layer 2 for 50 gold and two jades.');

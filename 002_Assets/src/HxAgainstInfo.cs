@@ -101,7 +101,8 @@ public class HxAgainstInfo : global::haxe.lang.HxObject
 		if (global::haxe.lang.Runtime.eq(things, "DuplicateFight"))
 		{
 			this.Out("Hide", null);
-			global::HxDuplicate.instance().duplicateFight(this.against);
+			if (global::HxDuplicate.instance().isDuplicate == 2) global::HxGhostlands.instance().fightEnemy(this.against);
+			else global::HxDuplicate.instance().duplicateFight(this.against);
 		}
 		else if (global::haxe.lang.Runtime.eq(things, "GetHeroInfo") && global::haxe.lang.Runtime.eq(global::Reflect.field(param, "HeroType"), "Me"))
 		{

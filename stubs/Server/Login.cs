@@ -25,6 +25,7 @@ public static partial class GameServer
 		RegisterArtifact();
 		RegisterLineUp();
 		RegisterLevels();
+		RegisterGhostlands();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)
