@@ -41,17 +41,17 @@ public class HxRewardsResult : global::haxe.lang.HxObject
 	}
 	public virtual global::Array getGoods()
 	{
-		global::Array list = ((global::Array) (global::haxe.lang.Runtime.getField(this.rewards, "goods", 402194582, true)) );
+		global::Array list = ((global::Array) (global::haxe.lang.Runtime.getField(this.rewards, "goods", 402194582, false)) );
 		return (list == null) ? new global::Array<object>(new object[]{}) : list;
 	}
 	public virtual global::Array getGems()
 	{
-		global::Array list = ((global::Array) (global::haxe.lang.Runtime.getField(this.rewards, "gems", 1147272452, true)) );
+		global::Array list = ((global::Array) (global::haxe.lang.Runtime.getField(this.rewards, "gems", 1147272452, false)) );
 		return (list == null) ? new global::Array<object>(new object[]{}) : list;
 	}
 	public virtual global::Array getTattoos()
 	{
-		global::Array list = ((global::Array) (global::haxe.lang.Runtime.getField(this.rewards, "tattoos", 936670534, true)) );
+		global::Array list = ((global::Array) (global::haxe.lang.Runtime.getField(this.rewards, "tattoos", 936670534, false)) );
 		return (list == null) ? new global::Array<object>(new object[]{}) : list;
 	}
 	public virtual object GetRewardSample()

@@ -22,6 +22,7 @@ public static partial class GameServer
 		RegisterTurnTable();
 		RegisterTreasureBowl();
 		RegisterPointHero();
+		RegisterMaze();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)

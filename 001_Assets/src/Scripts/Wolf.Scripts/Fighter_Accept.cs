@@ -4,8 +4,9 @@ using UnityEngine;
 
 // The fight's window. HxFighter hands the fight out step by step as "Fighter" events (EventOut has no route for
 // them, so the window hears on_event_out itself) and waits for the UI to answer each step (UIFighter); the fight's
-// 3-D scene and its animations are not in the game's files, so each step is answered at once. The window shows
-// the result on its TextMesh; a tap closes it, ends the fight and tells the map it was fought on (battle_finish).
+// 3-D scene and its animations are not in the game's files, so each step is answered at once (the last on the next
+// frame). The window shows the result on its TextMesh; a tap closes it, gives back the click layer it found, ends the
+// fight and tells the map it was fought on (battle_finish).
 // It is hidden off the screen, as the game hides its windows.
 [Serializable]
 public class Fighter_Accept : MonoBehaviour
@@ -13,6 +14,7 @@ public class Fighter_Accept : MonoBehaviour
 	public string WinText;
 	public string FailText;
 	public int CurPageLayer = 1;
+	private int backLayer;
 
 	public virtual void Awake()
 	{
@@ -34,18 +36,25 @@ public class Fighter_Accept : MonoBehaviour
 		else if (RuntimeServices.EqualityOperator(things, "add_people_to_scence")) send("add_finish");
 		else if (RuntimeServices.EqualityOperator(things, "add_ceji")) send("start_animation");
 		else if (RuntimeServices.EqualityOperator(things, "play_animation")) send("play_finish");
-		else if (RuntimeServices.EqualityOperator(things, "play_all_done")) send("PlayEnd");
+		else if (RuntimeServices.EqualityOperator(things, "play_all_done")) Invoke("PlayEnd", 0f);
 		else if (RuntimeServices.EqualityOperator(things, "ShowWin") || RuntimeServices.EqualityOperator(things, "ShowFail"))
 		{
 			((TextMesh)GetComponent(typeof(TextMesh))).text = RuntimeServices.EqualityOperator(things, "ShowWin") ? WinText : FailText;
 			transform.localPosition = Vector3.zero;
+			backLayer = ClickLayer.NowClickLayer;
 			ClickLayer.NowClickLayer = CurPageLayer;
 		}
 		else if (RuntimeServices.EqualityOperator(things, "Hide"))
 		{
 			transform.localPosition = new Vector3(-10000, 0, 0);
-			ClickLayer.NowClickLayer = 0;
+			ClickLayer.NowClickLayer = backLayer;
 		}
+	}
+
+	// The fight is played: its result shows on the next frame, once the feature that started it is done with its reply.
+	public virtual void PlayEnd()
+	{
+		send("PlayEnd");
 	}
 
 	public virtual void on_release()

@@ -406,6 +406,7 @@ public class HxMaze : global::haxe.lang.HxObject
 		}
 		else
 		{
+			this.isCanRefreshMap = true;
 			object a2 = global::haxe.lang.Runtime.getField(_v, "code", 1103409453, true);
 			if (global::haxe.lang.Runtime.eq(a2, ( - 1 )))
 			{
