@@ -26,6 +26,7 @@ public static partial class GameServer
 		RegisterLineUp();
 		RegisterLevels();
 		RegisterGhostlands();
+		RegisterMaze();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)
