@@ -51,9 +51,12 @@ public class HxStore : global::haxe.lang.HxObject
 		global::HxStore.shopList = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
 		global::haxe.root.HxMain.Out(global::HxStore.instance().root, "Market", "HxMarket", "Init", global::HxStore.shopList);
 	}
+	// The buy page of a good: its picture, its name and text, and its price.
 	public static object getBuyGoods(string goodId, global::haxe.lang.Null<int> price)
 	{
-		return new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{723939446, 1538834025}), new global::Array<object>(new object[]{global::Hx_Goods_GoodsParser.GetGoods(goodId), (price.hasValue ? price.@value : 0)}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
+		global::Hx_Goods_Goods goods = (global::Hx_Goods_Goods)global::Hx_Goods_GoodsParser.GetGoods(goodId);
+		string content = "<s:0.042><c:ffffff>" + goods.getName() + ": " + global::haxe.lang.Runtime.getField(goods.sample, "des", 4995538, true);
+		return new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{768072515, 1183822928, 1724429593}), new global::Array<object>(new object[]{(price.hasValue ? price.@value : 0), goods.getPoint(), content}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 	}
 	public virtual void DbuyGood(object _v)
 	{

@@ -1,0 +1,44 @@
+using Xunit;
+
+// The discount store, the recharge window and the recharge package (issue 13), through the Player against the server
+// stand-in.
+public class ShopTests
+{
+	const string Hero = "type Login/sign_in_box1 hero\ntype Login/sign_in_box2 hero123\nclick Login/login_sign_btn\n";
+
+	// Discount store: the buy page counts up and down and the buy takes the gold; a good's picture shows its tip; the
+	// exchange tab lists the exchanges, whose tips tell the cost, and an exchange takes the goods it costs; a buy
+	// beyond the role's gold says so; close.
+	[Fact]
+	public void TheDiscountStoreSellsForGoldAndExchangesGoods()
+	{
+		const string W = "DiscountStores(Clone)/DiscountStores/", L = W + "DiscountStores_frame_cut_bg/DiscountStores_frame_cut_thing/Discount_cut_item";
+		const string Info = "DiscountStores(Clone)/DiscountStores_Item_Info/DiscountStores_Item_Info_", Ex = "DiscountStores(Clone)/DiscountStores_ExChange_Info/DiscountStores_ExChange_Info_";
+		string output = Play.Run(Hero + "click Game/Down/Game_menu_down_DiscountStores\nclick " + L + "1/DiscountItembuy_btn\n" +
+			"click " + Info + "Plus\nclick " + Info + "Plus\nclick " + Info + "Reduction\nscreen\nclick " + Info + "sure\nscreen\n" +
+			"click " + L + "3/DiscountItem_Item_pic\nscreen\nclick Des_Instruct/Hide\n" +
+			"click " + W + "Exchange\nclick " + L + "0/DiscountItembuy_btn\nscreen\nclick " + Ex + "sure\nscreen\n" +
+			"click " + L + "1/DiscountItembuy_btn\nclick " + Ex + "sure\nscreen\n" +
+			"click " + W + "Discount\nclick " + L + "3/DiscountItembuy_btn\nclick " + Info + "Plus\nclick " + Info + "sure\nscreen\n" +
+			"click " + W + "Close\nscreen\n");
+		string[] screens = output.Split("> screen");
+		Assert.Contains(W + "DiscountItem_own_gold_num_text: 200", screens[1]);
+		Assert.Contains(L + "1/DiscountItem_item_name_text: Iron ore", screens[1]);
+		Assert.Contains("DiscountStores_Item_Info_ColorFont/null: Iron ore: Smiths forge it into arms.", screens[1]);
+		Assert.Contains(Info + "nums_text: 2", screens[1]);
+		Assert.Contains(Info + "prices_text: 16", screens[1]);
+		Assert.Contains("GUI/Tip: Bought.", screens[2]);
+		Assert.Contains(W + "DiscountItem_own_gold_num_text: 184", screens[2]);
+		Assert.Contains(L + "1/DiscountItem_num_text: 18", screens[2]);
+		Assert.Contains("Des_Instruct/Name: Jade", screens[3]);
+		Assert.Contains(L + "0/DiscountItem_item_name_text: Silver key", screens[4]);
+		Assert.Contains(L + "0/DiscountItembuy_btn/DiscountItem_buy_text: 兑换", screens[4]);
+		Assert.Contains("ExChange_Info_ColorFont/null: Two bronze keys make a silver key.", screens[4]);
+		Assert.Contains("GUI/Tip: Exchanged.", screens[5]);
+		Assert.Contains(L + "0/DiscountItem_num_text: 0", screens[5]);
+		Assert.Contains("GUI/Tip: Not enough goods for the exchange.", screens[6]);
+		Assert.Contains("GUI/Tip: Not enough gold: recharge for more.", screens[7]);
+		Assert.Contains("Game/Info/Gold: 184", screens[7]);
+		Assert.DoesNotContain("DiscountStores(Clone)", screens[8]);
+	}
+}
