@@ -42,7 +42,8 @@ public class HxCharge : global::haxe.lang.HxObject
 	{
 		global::HxCreate.Create(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{global::HxWinIds.WIN_Recharge})), default(global::haxe.lang.Null<bool>));
 	}
-	// The menu's recharge button (Menu/UIRecharge) and VIP button (Vip/UIVip).
+	// The menu's recharge button (Menu/UIRecharge), VIP button (Vip/UIVip) and the recharge window's amounts and close
+	// (Recharge/UIRecharge: the window makes the order itself).
 	public virtual void event_in(object _v)
 	{
 		object node = global::haxe.lang.Runtime.getField(_v, "EventNode", 434762524, true);
@@ -50,6 +51,12 @@ public class HxCharge : global::haxe.lang.HxObject
 		if (global::haxe.lang.Runtime.eq(node, "Menu") && global::haxe.lang.Runtime.eq(from, "UIRecharge"))
 		{
 			this.MenuOpen();
+		}
+		else if (global::haxe.lang.Runtime.eq(node, "Recharge") && global::haxe.lang.Runtime.eq(from, "UIRecharge"))
+		{
+			object things = global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true);
+			object param = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{937565914}), new global::Array<object>(new object[]{global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
+			global::haxe.root.HxMain.Out(this.root, "Recharge", "HxRecharge", global::haxe.lang.Runtime.toString(things), global::haxe.lang.Runtime.eq(things, "Recharge") ? param : null);
 		}
 		else if (global::haxe.lang.Runtime.eq(node, "Vip") && global::haxe.lang.Runtime.eq(from, "UIVip"))
 		{

@@ -23,6 +23,7 @@ public static partial class GameServer
 		RegisterTreasureBowl();
 		RegisterPointHero();
 		RegisterDiscountShop();
+		RegisterRecharge();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)

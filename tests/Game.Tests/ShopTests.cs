@@ -8,7 +8,7 @@ public class ShopTests
 
 	// Discount store: the buy page counts up and down and the buy takes the gold; a good's picture shows its tip; the
 	// exchange tab lists the exchanges, whose tips tell the cost, and an exchange takes the goods it costs; a buy
-	// beyond the role's gold says so; close.
+	// beyond the role's gold says so and opens the recharge window; close.
 	[Fact]
 	public void TheDiscountStoreSellsForGoldAndExchangesGoods()
 	{
@@ -20,7 +20,7 @@ public class ShopTests
 			"click " + W + "Exchange\nclick " + L + "0/DiscountItembuy_btn\nscreen\nclick " + Ex + "sure\nscreen\n" +
 			"click " + L + "1/DiscountItembuy_btn\nclick " + Ex + "sure\nscreen\n" +
 			"click " + W + "Discount\nclick " + L + "3/DiscountItembuy_btn\nclick " + Info + "Plus\nclick " + Info + "sure\nscreen\n" +
-			"click " + W + "Close\nscreen\n");
+			"click Recharge(Clone)/Close\nclick " + W + "Close\nscreen\n");
 		string[] screens = output.Split("> screen");
 		Assert.Contains(W + "DiscountItem_own_gold_num_text: 200", screens[1]);
 		Assert.Contains(L + "1/DiscountItem_item_name_text: Iron ore", screens[1]);
@@ -39,6 +39,19 @@ public class ShopTests
 		Assert.Contains("GUI/Tip: Not enough goods for the exchange.", screens[6]);
 		Assert.Contains("GUI/Tip: Not enough gold: recharge for more.", screens[7]);
 		Assert.Contains("Game/Info/Gold: 184", screens[7]);
+		Assert.Contains("Recharge(Clone)/Title: Recharge", screens[7]);
 		Assert.DoesNotContain("DiscountStores(Clone)", screens[8]);
+	}
+
+	// Recharge: the VIP diamonds table's button opens it; an amount asks the server for its signed order and hands it
+	// to the platform, which answers unpaid; the game then leaves for the recharge scene (4), which is not in the game.
+	[Fact]
+	public void AnAmountMakesASignedOrderAndLeavesForTheRechargeScene()
+	{
+		string output = Play.Run(Hero + "click Game/H/Info_DiamondsTable\nclick DiamondsTable(Clone)/Recharge\nscreen\nclick Recharge(Clone)/Amount2\nscreen\n");
+		string[] screens = output.Split("> screen");
+		Assert.Contains("Recharge(Clone)/Amount2: 300 gold", screens[1]);
+		Assert.Contains("scene: 4", screens[2]);
+		Assert.DoesNotContain("GUI/Tip", screens[2]);
 	}
 }
