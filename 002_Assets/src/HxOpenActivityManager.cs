@@ -60,6 +60,7 @@ public class HxOpenActivityManager : global::haxe.lang.HxObject
 	public virtual void DinitActivity(object _v)
 	{
 		this.activities = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		global::HxChargeGift.instance().setGift(global::haxe.lang.Runtime.getField(this.activities, "chargeGift", 1157894276, true));
 		global::haxe.root.HxMain.Out(this.root, "ServicePacks", "HxServicePacks", "Init", this.activities);
 	}
 	public virtual void DactivityRefresh(object _v)

@@ -24,6 +24,7 @@ public static partial class GameServer
 		RegisterPointHero();
 		RegisterDiscountShop();
 		RegisterRecharge();
+		RegisterChargeGift();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)

@@ -54,4 +54,24 @@ public class ShopTests
 		Assert.Contains("scene: 4", screens[2]);
 		Assert.DoesNotContain("GUI/Tip", screens[2]);
 	}
+
+	// Recharge package: its button stands by the role's info; the role has recharged enough for the first package,
+	// whose rewards show their counts and tips and whose button receives it; the next (gold) package is not complete
+	// yet, so its button goes to recharge instead.
+	[Fact]
+	public void ACompletePackageIsReceivedAndTheNextGoesToRecharge()
+	{
+		const string W = "RechargePackage(Clone)/";
+		string output = Play.Run(Hero + "click Game/Info/Info_RechargePackage\nclick " + W + "RechargePackage/Pic0\nscreen\nclick Des_Instruct/Hide\n" +
+			"click " + W + "RechargePackage/RechargePackage_Button\nscreen\nclick Game/Info/Info_RechargePackage\nclick " + W + "GoldPackage/GoldPackage_Button\nscreen\n");
+		string[] screens = output.Split("> screen");
+		Assert.Contains(W + "RechargePackage/Title: First recharge package", screens[1]);
+		Assert.Contains(W + "RechargePackage/Pic1/Count: 5", screens[1]);
+		Assert.Contains("Des_Instruct/Name: Silk", screens[1]);
+		Assert.Contains("GUI/Tip: Item: Iron ore x3", screens[2]);
+		Assert.DoesNotContain(W + "Close: Close", screens[2]);
+		Assert.Contains(W + "GoldPackage/Title: Gold package", screens[3]);
+		Assert.DoesNotContain(W + "RechargePackage/Title", screens[3]);
+		Assert.Contains("Recharge(Clone)/Title: Recharge", screens[3]);
+	}
 }
