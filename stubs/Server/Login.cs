@@ -27,6 +27,9 @@ public static partial class GameServer
 		RegisterLevels();
 		RegisterGhostlands();
 		RegisterMaze();
+		RegisterDiscountShop();
+		RegisterRecharge();
+		RegisterChargeGift();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)
