@@ -22,6 +22,7 @@ public static partial class GameServer
 		RegisterTurnTable();
 		RegisterTreasureBowl();
 		RegisterPointHero();
+		RegisterArtOfWar();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)
