@@ -30,6 +30,7 @@ public static partial class GameServer
 		RegisterDiscountShop();
 		RegisterRecharge();
 		RegisterChargeGift();
+		RegisterArtOfWar();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)
