@@ -99,7 +99,9 @@ CREATE TABLE sh_itemsample (id TEXT PRIMARY KEY, name TEXT, quality INTEGER, goo
 INSERT INTO sh_itemsample VALUES ('item:1', 'Skip-fight token', 1, '{"X":0,"Y":0}', 'Ends a fight at once.'), ('item:2', 'Healing potion', 1, '{"X":1,"Y":0}', 'Gives back 100 hp.'),
   ('item:3', 'Iron ore', 1, '{"X":2,"Y":0}', 'Smiths forge it into arms.'), ('item:4', 'Silk', 2, '{"X":3,"Y":0}', 'Tailors sew it into robes.'), ('item:5', 'Jade', 3, '{"X":4,"Y":0}', 'A rare green stone.'),
   ('item:6', 'Bronze key', 1, '{"X":5,"Y":0}', 'Opens a bronze treasure.'), ('item:7', 'Silver key', 2, '{"X":6,"Y":0}', 'Opens a silver treasure.'),
-  ('it:shanggushenshi', 'Artifact stone', 2, '{"X":7,"Y":0}', 'Fills the soul of an artifact.'), ('it:shenyuxianshi', 'Holy stone', 4, '{"X":8,"Y":0}', 'Raises an artifact to its top level.');
+  ('it:shanggushenshi', 'Artifact stone', 2, '{"X":7,"Y":0}', 'Fills the soul of an artifact.'), ('it:shenyuxianshi', 'Holy stone', 4, '{"X":8,"Y":0}', 'Raises an artifact to its top level.'),
+  ('it:10Wjingyanbx', 'Matrix stone', 2, '{"X":9,"Y":0}', 'Activates and upgrades the matrix method of a place.'), ('it:zhenfa1', 'Matrix I', 1, '{"X":10,"Y":0}', 'A first matrix.'),
+  ('it:zhenfa2', 'Matrix II', 2, '{"X":11,"Y":0}', 'A second matrix.'), ('it:zhenfa3', 'Matrix III', 3, '{"X":12,"Y":0}', 'The top matrix.');
 
 -- Suits and escort cars: none yet (loaded at start by HxEquipSuitManager and HxGangEscort).
 CREATE TABLE sh_suitcompose (ownerSuit TEXT, srcCount INTEGER, srcSampleId TEXT, descSampleId TEXT, consumeMaterial TEXT, consumeScrollSampleId TEXT);

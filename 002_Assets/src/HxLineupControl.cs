@@ -156,7 +156,8 @@ public class HxLineupControl : global::haxe.lang.HxObject
 		}
 		return new global::haxe.lang.DynamicObject(new global::Array<int>(hashes), new global::Array<object>(fields), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 	}
-	// The battle-array page: all heroes of the role, the places, how many may stand, and the yell words.
+	// The battle-array page: all heroes of the role, whether the matrix method is open (modules.bfpoint), the places, how
+	// many may stand, and the yell words.
 	public virtual object getPageInfo()
 	{
 		global::Array<object> heros = global::Hx_Hero_HeroManager.instance().getAllHero();
@@ -166,7 +167,7 @@ public class HxLineupControl : global::haxe.lang.HxObject
 			all[i] = this.getHeroInfo((global::Hx_Hero_Hero) (heros[i]));
 		}
 		string[] names = new string[]{"AllHeroInfo", "artOfWarOpen", "HeroTableInfo", "HeroTotalNum", "MaxEquipHeroNum", "UserYellWords"};
-		object[] fields = new object[]{all, false, this.getTableInfo(), global::HxDataManager.instance().herosample.length, global::haxe.lang.Runtime.getField(this.lineup, "open", 1236534218, true), global::HxRoleUser.instance().sign};
+		object[] fields = new object[]{all, global::HxMainMenu.instance().artOfWarOpen, this.getTableInfo(), global::HxDataManager.instance().herosample.length, global::haxe.lang.Runtime.getField(this.lineup, "open", 1236534218, true), global::HxRoleUser.instance().sign};
 		int[] hashes = new int[names.Length];
 		for (int i = 0; i < names.Length; i++)
 		{
