@@ -31,6 +31,7 @@ public static partial class GameServer
 		RegisterRecharge();
 		RegisterChargeGift();
 		RegisterArtOfWar();
+		RegisterMatrixMethod();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)
