@@ -617,6 +617,9 @@ public class HxMainMenu : haxe.lang.HxObject
 				this.mainMenuOut(2, this.openArr);
 				this.mainMenuOut(3, default(object));
 			}
+			else if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(Mark, "WinId", 1570215671, true), global::HxWinIds.WIN_SignActivity)) {
+				global::HxDailLoginGifts.instance().sendCodeDailLoginGiftsInit();
+			}
 			
 		}
 	}

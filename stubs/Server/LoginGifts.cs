@@ -1,0 +1,31 @@
+// Stand-in for the game's PHP server: the daily login gifts (92_*). The role has signed in on its "loginDays" days:
+// each day's gift up to them, and the 3- and 7-day gifts once it has that many, are taken once. Not the real game rules.
+using System.Linq;
+using System.Text.Json.Nodes;
+
+public static partial class GameServer
+{
+	static void RegisterLoginGifts()
+	{
+		codes["92_2"] = data => new JsonObject { ["code"] = 1, ["content"] = new JsonObject { ["dailyLogin"] = Cfg("dailyLogin")["days"].DeepClone(), ["extLogin"] = Cfg("dailyLogin")["ext"].DeepClone() } };
+		codes["92_1"] = ReceiveDailyGift;
+	}
+
+	// Day 1 to 7 is that day's gift; day 8 the 3-day gift, day 9 the 7-day gift.
+	static JsonObject ReceiveDailyGift(JsonObject data)
+	{
+		JsonObject me = Me();
+		int day = (int)data["day"];
+		JsonArray taken = (JsonArray)me["dailyGiftsTaken"];
+		if (taken.Any(d => (int)d == day)) return Fail(-1);
+		if ((int)me["loginDays"] < (day == 8 ? 3 : day == 9 ? 7 : day)) return Fail(-2);
+		taken.Add(day);
+		JsonObject reward = new JsonObject { ["goods"] = new JsonArray() };
+		foreach (JsonNode g in (JsonArray)(day <= 7 ? Cfg("dailyLogin")["days"][day - 1] : Cfg("dailyLogin")["ext"]["dlreward0" + day]))
+			if (Str(g["type"]) == "ITEM") ((JsonArray)reward["goods"]).Add(new JsonObject { ["id"] = Str(g["code"]), ["num"] = (int)g["amount"] });
+			else reward[(int)g["code"] == 4 ? "gold" : "copper"] = (int)g["amount"];
+		JsonObject result = GhostReward(me, reward);
+		JsonArray vos = new JsonArray(((JsonArray)me["items"]).Where(i => result["goods"].AsArray().Any(x => Str(x["id"]) == Str(i["sampleId"]))).Select(i => i.DeepClone()).ToArray());
+		return Ok(new JsonObject { ["vos"] = vos, ["dailyReward"] = new JsonObject { ["content"] = result } });
+	}
+}
