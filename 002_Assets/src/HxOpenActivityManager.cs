@@ -41,7 +41,7 @@ public class HxOpenActivityManager : global::haxe.lang.HxObject
 		}
 		else
 		{
-			global::haxe.root.HxMain.Out(this.root, "OnlineReward", "HxOnlineReward", "refreshTime", this.onlineGift);
+			global::haxe.root.HxMain.Out(this.root, "OnlineReward", "HxOnlineReward", "refreshTime", global::HxTEXT.OneString(260));
 		}
 	}
 	public virtual void activityFinish(string activityId)
@@ -70,16 +70,28 @@ public class HxOpenActivityManager : global::haxe.lang.HxObject
 	public virtual void DactivityFinish(object _v)
 	{
 		object content = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		global::HxRoleUser.instance().refreshPurse(global::haxe.lang.Runtime.getField(content, "purse", 1250808991, true));
 		global::HxRewardsResult rewards = new global::HxRewardsResult();
 		rewards.setRewards(global::haxe.lang.Runtime.getField(content, "rewardsResult", 1984689697, true));
 		rewards.Deal(default(global::haxe.lang.Null<int>));
+		global::HxRoleUser.instance().refreshPurse(global::haxe.lang.Runtime.getField(content, "purse", 1250808991, true));
 		this.initActivity();
+		if (global::haxe.root.HxOnlineGift.instance().isOpen)
+		{
+			this.onlineGiftTime(true);
+		}
 	}
 	public virtual void DonlineGiftRefresh(object _v)
 	{
 		this.onlineGift = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		global::haxe.root.HxMain.Out(this.root, "OnlineReward", "HxOnlineReward", "Init", this.onlineGift);
+		global::HxLoading.Release(global::HxLoading.OnlineGift, default(global::haxe.lang.Null<bool>));
+		global::haxe.root.HxOnlineGift gift = global::haxe.root.HxOnlineGift.instance();
+		gift.onlineGiftOut(1, this.onlineGift);
+		gift.onlineGiftOut(2, null);
+		gift.checkTime(global::haxe.lang.Runtime.toDouble(global::haxe.lang.Runtime.getField(this.onlineGift, "time", 1291635725, true)));
+		if (gift.refreshTime <= 0)
+		{
+			this.onlineGiftTime(false);
+		}
 	}
 	public virtual void DgetNewCard(object _v)
 	{

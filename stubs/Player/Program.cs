@@ -23,6 +23,7 @@ public static class Player
 		// The game's clock runs with the engine's game time, as on a device where each frame takes its time.
 		DateTime started = DateTime.Now;
 		Date.clock = () => started.AddSeconds(Time.time);
+		GameServer.Now = () => new DateTimeOffset(Date.clock()).ToUnixTimeMilliseconds();
 		Application.LoadLevel(0);
 		Settle();
 		string line;

@@ -25,7 +25,8 @@ public static partial class GameServer
 		codes["63_14"] = MazeGoldClearance;
 	}
 
-	static long Now() => DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+	// The server's clock (ms); the Player that runs the server gives it the game's clock.
+	public static Func<long> Now = () => DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
 
 	static long MazeLeft(JsonObject m, string end) => Math.Max(0, (long)m[end] - Now());
 

@@ -1,6 +1,6 @@
 using Xunit;
 
-// The daily login gifts (issue 13), through the Player against the server stand-in.
+// The daily login gifts and the online reward (issue 13), through the Player against the server stand-in.
 public class GiftsTests
 {
 	const string Hero = "type Login/sign_in_box1 hero\ntype Login/sign_in_box2 hero123\nclick Login/login_sign_btn\n";
@@ -25,5 +25,23 @@ public class GiftsTests
 		Assert.Contains("GUI/Tip: Not signed in enough days.", screens[4]);
 		Assert.Contains("Game/Info/Gold: 210", screens[5]);
 		Assert.Contains("Game/Info/Copper: 5500", screens[5]);
+	}
+
+	// The online reward counts down the gift's wait; gaining it early is refused; once the wait is over the gift pays
+	// into the purse and the next gift's wait starts.
+	[Fact]
+	public void TheOnlineRewardIsGainedWhenItsWaitIsOver()
+	{
+		const string Win = "OnlineReward(Clone)/";
+		string output = Play.Run(Hero + "click Game/Down/Game_menu_down_OnLinePackage\nwait 2\nscreen\nclick " + Win + "Gain\nscreen\n" +
+			"wait 300\nscreen\nclick " + Win + "Gain\nwait 1\nscreen\n");
+		string[] screens = output.Split("> screen");
+		Assert.Contains(Win + "Reward: 100 copper and a Healing potion", screens[1]);
+		Assert.Matches(@"Time: 00:04:5\d until the next gift", screens[1]);
+		Assert.Contains("GUI/Tip: The request was refused.", screens[2]);
+		Assert.Contains(Win + "Time: The gift can be gained now.", screens[3]);
+		Assert.Contains("Game/Info/Copper: 5100", screens[4]);
+		Assert.Contains(Win + "Reward: 10 gold", screens[4]);
+		Assert.Matches(@"Time: 00:09:5\d until the next gift", screens[4]);
 	}
 }
