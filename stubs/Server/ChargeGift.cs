@@ -10,7 +10,8 @@ public static partial class GameServer
 	static void RegisterChargeGift()
 	{
 		codes["19_1"] = data => Ok(new JsonObject { ["chargeGift"] = ChargeGift() });
-		codes["19_2"] = ReceiveChargeGift;
+		// Finishing an activity: a recharge package, else the online gift (LoginGifts.cs).
+		codes["19_2"] = data => (Str(data["id"]) ?? "").StartsWith("chargegift:") ? ReceiveChargeGift(data) : GainOnlineGift(data);
 	}
 
 	// The package the role stands at, or none when all are received.

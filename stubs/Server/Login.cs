@@ -32,6 +32,7 @@ public static partial class GameServer
 		RegisterChargeGift();
 		RegisterArtOfWar();
 		RegisterMatrixMethod();
+		RegisterLoginGifts();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)
