@@ -18,7 +18,7 @@ INSERT INTO sh_activityconfig VALUES ('activity:1', 'Daily activity');
 
 -- Menu buttons opened by a trunk task: id 'menu&<task>', content the "name,menuId" keys, des their texts.
 CREATE TABLE sh_opentaskconfig (id TEXT PRIMARY KEY, content TEXT, des TEXT);
-INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:10', '["lineup,4","bag,7","pray,76","dianjiang,70","artifact,69","map,21","ghostland,73","maze,57"]', '["Line up your heroes","Your bag","Pray for goods","Point a hero","Grow your artifact","The world map","The ghost lands","Walk the maze"]');
+INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:10', '["lineup,4","bag,7","pray,76","dianjiang,70","artifact,69","map,21","ghostland,73","maze,57","everyday,22"]', '["Line up your heroes","Your bag","Pray for goods","Point a hero","Grow your artifact","The world map","The ghost lands","Walk the maze","Daily tasks"]');
 INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:20', '["fire,6","hang,9"]', '["Fire fighting","Hang up"]');
 
 -- The picture (UV) of each menu button: x, y, w, h and scale.
@@ -27,7 +27,7 @@ INSERT INTO sh_menu VALUES (4, 0, 0, 128, 128, 1, 1), (6, 128, 0, 128, 128, 1, 1
   (24, 512, 0, 128, 128, 1, 1), (53, 640, 0, 128, 128, 1, 1), (64, 768, 0, 128, 128, 1, 1), (65, 896, 0, 128, 128, 1, 1),
   (52, 256, 128, 128, 128, 1, 1), (72, 0, 128, 128, 128, 1, 1), (74, 128, 128, 128, 128, 1, 1), (70, 384, 128, 128, 128, 1, 1),
   (71, 512, 128, 128, 128, 1, 1), (76, 640, 128, 128, 128, 1, 1), (77, 768, 128, 128, 128, 1, 1), (69, 896, 128, 128, 128, 1, 1),
-  (21, 0, 256, 128, 128, 1, 1), (73, 896, 128, 128, 128, 1, 1), (57, 896, 128, 128, 128, 1, 1);
+  (21, 0, 256, 128, 128, 1, 1), (73, 896, 128, 128, 128, 1, 1), (57, 896, 128, 128, 128, 1, 1), (22, 128, 256, 128, 128, 1, 1);
 
 CREATE TABLE sh_post (id INTEGER PRIMARY KEY, name TEXT);
 INSERT INTO sh_post VALUES (1, 'Soldier');
@@ -57,6 +57,16 @@ INSERT INTO sh_playerlevelexp VALUES (1, 100), (2, 250), (3, 450), (4, 700), (5,
 CREATE TABLE sh_taskconfig (id TEXT PRIMARY KEY, type TEXT, name TEXT, link TEXT, eventType INTEGER, complete INTEGER, mopUpType TEXT, intro TEXT, icon TEXT, reward TEXT);
 INSERT INTO sh_taskconfig VALUES ('tasktrunk:10', 'TRUNK', 'The first fight', 'Beat the bandit on the road', 1, 1, '0', '', '{}', '');
 INSERT INTO sh_taskconfig VALUES ('tasktrunk:20', 'TRUNK', 'Into the woods', 'Beat the wolf in the woods', 1, 1, '0', '', '{}', '');
+INSERT INTO sh_taskconfig VALUES ('taskdaily:1', 'DAILY', 'Road patrol', 'Win fights on the map', 13, 3, '0', 'Beat three enemies on the map today.', '{"X":1,"Y":0}', 'reward:daily1'),
+  ('taskdaily:2', 'DAILY', 'Money tree', 'Shake the money tree', 19, 2, '0', 'Shake the money tree twice today.', '{"X":2,"Y":0}', 'reward:daily2'),
+  ('taskdaily:3', 'DAILY', 'World boss', 'Fight the world boss', 20, 1, '0', 'Fight the world boss once today.', '{"X":3,"Y":0}', 'reward:daily3');
+-- Daily tasks: the gold that finishes each at once.
+CREATE TABLE sh_taskdailyconfig (id TEXT PRIMARY KEY, goldCost INTEGER);
+INSERT INTO sh_taskdailyconfig VALUES ('taskdaily:1', 20), ('taskdaily:2', 50), ('taskdaily:3', 300);
+-- Rewards: fixed, the list of {type CURRENCY (code COPPER, MERIT, GIFT) / EXP / ITEM (code the item), amount}.
+CREATE TABLE sh_rewardconfig (id TEXT PRIMARY KEY, fixed TEXT);
+INSERT INTO sh_rewardconfig VALUES ('reward:daily1', '[{"type":"CURRENCY","code":"COPPER","amount":100},{"type":"EXP","amount":20}]'),
+  ('reward:daily2', '[{"type":"CURRENCY","code":"COPPER","amount":200}]'), ('reward:daily3', '[{"type":"CURRENCY","code":"COPPER","amount":300},{"type":"EXP","amount":50}]');
 CREATE TABLE sh_taskloopconfig (id TEXT PRIMARY KEY, name TEXT, link TEXT, type TEXT, complete INTEGER, mopUpType TEXT, eventType INTEGER);
 CREATE TABLE sh_breakformationtaskconfig (id TEXT PRIMARY KEY, name TEXT, link TEXT, type TEXT, complete INTEGER, mopUpType TEXT, eventType INTEGER);
 

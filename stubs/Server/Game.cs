@@ -14,7 +14,6 @@ public static partial class GameServer
 		codes["15_1"] = data => Ok(Pick(Me(), "vipLevel", "charge"));
 		codes["5_1"] = data => Ok(new JsonObject { ["items"] = Me()["items"].DeepClone() });
 		codes["5_203"] = data => Ok(new JsonObject { ["heroId"] = Str(data["heroId"]), ["equips"] = new JsonArray() });
-		codes["9_1"] = Tasks;
 		codes["40_2"] = HangUp;
 		codes["5_304"] = data => Ok(new JsonObject { ["time"] = 0 });
 		codes["48_3"] = data => Ok(new JsonObject { ["colls"] = new JsonArray() });
@@ -60,14 +59,6 @@ public static partial class GameServer
 		info["name"] = Str(me["nickname"]);
 		info["remainHp"] = (int)me["hpPack"];
 		return Ok(info);
-	}
-
-	// The task panel: the role's current trunk task (HxTaskList.DinitTask reads these beside code).
-	static JsonObject Tasks(JsonObject data)
-	{
-		JsonObject task = (JsonObject)Me()["task"];
-		JsonObject current = new JsonObject { ["id"] = 1, ["taskId"] = Str(task["taskId"]), ["state"] = Str(task["state"]), ["content"] = new JsonObject(), ["keys"] = new JsonArray() };
-		return new JsonObject { ["code"] = 0, ["currents"] = new JsonArray(current), ["finisheds"] = new JsonObject(), ["count"] = 0 };
 	}
 
 	// Hang-up opens at a level; its exp grows with the role's level.

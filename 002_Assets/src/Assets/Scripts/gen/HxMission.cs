@@ -29,6 +29,23 @@ public class HxMission : global::haxe.lang.HxObject
 	{
 		global::HxCreate.Create(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{global::HxWinIds.WIN_Daily})), default(global::haxe.lang.Null<bool>));
 	}
+	// The daily window's clicks (Daily/UIDaily).
+	public virtual void event_in(object _v)
+	{
+		object node = global::haxe.lang.Runtime.getField(_v, "EventNode", 434762524, true);
+		object from = global::haxe.lang.Runtime.getField(_v, "EventFrom", 346197636, true);
+		object func = global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true);
+		object param = global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true);
+		global::HxTaskList tasks = global::HxTaskList.instance();
+		if (global::haxe.lang.Runtime.eq(node, "Daily") && global::haxe.lang.Runtime.eq(from, "UIDaily"))
+		{
+			if (global::haxe.lang.Runtime.eq(func, "Select")) tasks.selectDailyMission(global::haxe.lang.Runtime.toInt(param));
+			else if (global::haxe.lang.Runtime.eq(func, "GainReward")) tasks.finishTask(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(param, "DailyId", 287543284, true)));
+			else if (global::haxe.lang.Runtime.eq(func, "QuickCompleteTips")) global::haxe.root.HxMain.Out(this.root, "Daily", "HxDaily", "QuickCompleteTips", tasks.getCompleteDailyTips(param));
+			else if (global::haxe.lang.Runtime.eq(func, "QuickComplete")) tasks.completeDailyByGold(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(param, "DailyId", 287543284, true)));
+			else if (global::haxe.lang.Runtime.eq(func, "Hide")) global::haxe.root.HxMain.Out(this.root, "Daily", "HxDaily", "Hide", null);
+		}
+	}
 	public virtual void UICreated(object Mark)
 	{
 		global::haxe.root.HxMain.Out(this.root, "Daily", "HxDaily", "Show", null);

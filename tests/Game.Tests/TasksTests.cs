@@ -1,0 +1,49 @@
+using Xunit;
+
+// The tasks (issue 13): the daily tasks window, through the Player against the server stand-in.
+public class TasksTests
+{
+	const string SignIn = "type Login/sign_in_box1 hero\ntype Login/sign_in_box2 hero123\nclick Login/login_sign_btn\n";
+	const string Daily = "Daily(Clone)/Panel/";
+	const string Rows = Daily + "List/Content/Daily_cut_item";
+
+	// The daily tasks: a tapped row shows its task and reward; a finished task's reward is taken and the list closes
+	// up; a task finished with gold asks first, then shows its full progress and takes the gold.
+	[Fact]
+	public void DailyTasksShowSelectGiveTheirRewardAndFinishWithGold()
+	{
+		string output = Play.Run(SignIn + "click Game/Up/Game_menu_up_Daily\nscreen\n" +
+			$"click {Rows}1/Daily_left_info_black_block_bg\nscreen\nclick {Rows}0/Daily_left_info_Get_Praise_Btn\nscreen\n" +
+			$"click {Rows}0/Daily_left_info_One_Key_Btn\nscreen\nclick {Daily}OneKeyTip/DailyTask_onekey_tip_sure\nscreen\n");
+		string[] screens = output.Split("> screen");
+		Assert.Contains(Rows + "0/Daily_left_Taskinfo_Name: Road patrol", screens[1]);
+		Assert.Contains(Rows + "0/Daily_left_Taskinfo_ColorFont/null: (3/3)", screens[1]);
+		Assert.Contains(Rows + "1/Daily_left_Taskinfo_Name: Money tree", screens[1]);
+		Assert.Contains(Daily + "Daily_right_info/Daily_Task_Name_Text: Money tree", screens[2]);
+		Assert.Contains(Daily + "Daily_right_info/Daily_Task_Description_ColorFont/null: Shake the money tree twice today.", screens[2]);
+		Assert.Contains(Daily + "Daily_right_info/Daily_Task_Reward_ColorFont/null: 200", screens[2]);
+		Assert.Contains("Game/Info/Copper: 5100", screens[3]);
+		Assert.Contains("Game/Exp/Exp_text: 140/450", screens[3]);
+		Assert.Contains(Rows + "0/Daily_left_Taskinfo_Name: Money tree", screens[3]);
+		Assert.Contains(Daily + "OneKeyTip/DailyTask_onekey_tip_text: Spend 50 gold to finish Money tree?", screens[4]);
+		Assert.Contains("Game/Info/Gold: 150", screens[5]);
+		Assert.Contains(Rows + "0/Daily_left_Taskinfo_ColorFont/null: (2/2)", screens[5]);
+	}
+
+	// Gold short of a task's cost: the server refuses and the gold and the progress stay; the reward of a task not yet
+	// finished is not asked for (its button only selects it).
+	[Fact]
+	public void QuickCompleteNeedsTheGoldAndAnUnfinishedTaskGivesNoReward()
+	{
+		string output = Play.Run(SignIn + "click Game/Up/Game_menu_up_Daily\n" +
+			$"click {Rows}2/Daily_left_info_One_Key_Btn\nclick {Daily}OneKeyTip/DailyTask_onekey_tip_sure\nscreen\n" +
+			$"click {Rows}2/Daily_left_info_Get_Praise_Btn\nscreen\n");
+		string[] screens = output.Split("> screen");
+		Assert.Contains("GUI/Tip: Not enough gold.", screens[1]);
+		Assert.Contains("Game/Info/Gold: 200", screens[1]);
+		Assert.Contains(Rows + "2/Daily_left_Taskinfo_ColorFont/null: (0/1)", screens[1]);
+		Assert.Contains(Daily + "Daily_right_info/Daily_Task_Name_Text: World boss", screens[2]);
+		Assert.Contains("Game/Info/Copper: 5000", screens[2]);
+		Assert.DoesNotContain("Rewards received", output);
+	}
+}
