@@ -386,6 +386,9 @@ public class EventOut : UnityEngine.MonoBehaviour {
 				NotificationCenter.DefaultCenter().PostNotification(((UnityEngine.MonoBehaviour) (this) ), ((string) ("on_HxDailyShowHide") ), ((object) (obj) ));
 			}
 		}
+		else if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(((object) (Reflect.field(((object) (obj) ), ((string) ("EventNode") ))) ), ((object) ("Mission") )) ) {
+			NotificationCenter.DefaultCenter().PostNotification(((UnityEngine.MonoBehaviour) (this) ), ((string) ("on_mission_list_info_come") ), ((object) (Reflect.field(((object) (obj) ), ((string) ("EventParam") ))) ));
+		}
 		else if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(((object) (Reflect.field(((object) (obj) ), ((string) ("EventNode") ))) ), ((object) ("MoneyTree") )) ) {
 			object eventFrom = Reflect.field(((object) (obj) ), ((string) ("EventFrom") ));
 			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(eventFrom, ((object) ("HxMoneyTree") )) ) {

@@ -1,11 +1,13 @@
 using Xunit;
 
-// The tasks (issue 13): the daily tasks window, through the Player against the server stand-in.
+// The tasks (issue 13): the daily tasks window and the mission list of the main screen, through the Player against
+// the server stand-in.
 public class TasksTests
 {
 	const string SignIn = "type Login/sign_in_box1 hero\ntype Login/sign_in_box2 hero123\nclick Login/login_sign_btn\n";
 	const string Daily = "Daily(Clone)/Panel/";
 	const string Rows = Daily + "List/Content/Daily_cut_item";
+	const string List = "Mission/List/Mission_List_Drag_Back/";
 
 	// The daily tasks: a tapped row shows its task and reward; a finished task's reward is taken and the list closes
 	// up; a task finished with gold asks first, then shows its full progress and takes the gold.
@@ -45,5 +47,23 @@ public class TasksTests
 		Assert.Contains(Daily + "Daily_right_info/Daily_Task_Name_Text: World boss", screens[2]);
 		Assert.Contains("Game/Info/Copper: 5000", screens[2]);
 		Assert.DoesNotContain("Rewards received", output);
+	}
+
+	// The mission list: the finished trunk task waits with its reward button (the hidden list flashes for it); the
+	// reward brings the next trunk task, whose link opens its target, the battle array.
+	[Fact]
+	public void TheMissionListGivesTheTrunkRewardAndItsLinkOpensTheTarget()
+	{
+		string output = Play.Run(SignIn + "click Mission/Hide\nscreen\nclick Mission/Hide\n" +
+			$"click {List}MissionPraise(Clone)\nscreen\nclick {List}MissionText(Clone)/MissionClickBack(Clone)\nscreen\n");
+		string[] screens = output.Split("> screen");
+		Assert.Contains(List + "MissionText(Clone)/null: [Main] The first fight", screens[1]);
+		Assert.Contains(List + "MissionPraise(Clone): Get reward", screens[1]);
+		Assert.Contains("Mission/Hide/Flash: !", screens[1]);
+		Assert.Contains("Game/Info/Copper: 5100", screens[2]);
+		Assert.Contains(List + "MissionText(Clone)/link: [Main] Full line-up", screens[2]);
+		Assert.Contains(List + "MissionText(Clone)/link: Put three heroes in your line-up", screens[2]);
+		Assert.DoesNotContain("MissionPraise", screens[2]);
+		Assert.Contains("BattleArray(Clone)/Title: Battle array", screens[3]);
 	}
 }

@@ -29,7 +29,7 @@ public class HxMission : global::haxe.lang.HxObject
 	{
 		global::HxCreate.Create(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{global::HxWinIds.WIN_Daily})), default(global::haxe.lang.Null<bool>));
 	}
-	// The daily window's clicks (Daily/UIDaily).
+	// The daily window's clicks (Daily/UIDaily) and the main screen's mission list (Mission/UIMission, the task's index).
 	public virtual void event_in(object _v)
 	{
 		object node = global::haxe.lang.Runtime.getField(_v, "EventNode", 434762524, true);
@@ -44,6 +44,12 @@ public class HxMission : global::haxe.lang.HxObject
 			else if (global::haxe.lang.Runtime.eq(func, "QuickCompleteTips")) global::haxe.root.HxMain.Out(this.root, "Daily", "HxDaily", "QuickCompleteTips", tasks.getCompleteDailyTips(param));
 			else if (global::haxe.lang.Runtime.eq(func, "QuickComplete")) tasks.completeDailyByGold(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(param, "DailyId", 287543284, true)));
 			else if (global::haxe.lang.Runtime.eq(func, "Hide")) global::haxe.root.HxMain.Out(this.root, "Daily", "HxDaily", "Hide", null);
+		}
+		else if (global::haxe.lang.Runtime.eq(node, "Mission") && global::haxe.lang.Runtime.eq(from, "UIMission"))
+		{
+			int index = global::Std.parseInt(global::haxe.lang.Runtime.toString(param)).@value;
+			if (global::haxe.lang.Runtime.eq(func, "Mission_Link")) tasks.taskJump(index);
+			else if (global::haxe.lang.Runtime.eq(func, "Mission_Get_Praise")) tasks.finishTask(tasks.getTaskIdByIndex(index));
 		}
 	}
 	public virtual void UICreated(object Mark)
