@@ -33,6 +33,7 @@ public static partial class GameServer
 		RegisterArtOfWar();
 		RegisterMatrixMethod();
 		RegisterLoginGifts();
+		RegisterTasks();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)
