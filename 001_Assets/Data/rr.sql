@@ -18,7 +18,7 @@ INSERT INTO sh_activityconfig VALUES ('activity:1', 'Daily activity');
 
 -- Menu buttons opened by a trunk task: id 'menu&<task>', content the "name,menuId" keys, des their texts.
 CREATE TABLE sh_opentaskconfig (id TEXT PRIMARY KEY, content TEXT, des TEXT);
-INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:10', '["lineup,4","bag,7","pray,76","dianjiang,70","artifact,69","map,21","ghostland,73","maze,57"]', '["Line up your heroes","Your bag","Pray for goods","Point a hero","Grow your artifact","The world map","The ghost lands","Walk the maze"]');
+INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:10', '["lineup,4","bag,7","pray,76","dianjiang,70","artifact,69","map,21","ghostland,73","maze,57","buy_hero,40","activity,29"]', '["Line up your heroes","Your bag","Pray for goods","Point a hero","Grow your artifact","The world map","The ghost lands","Walk the maze","Buy heroes together","Join the activities"]');
 INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:20', '["fire,6","hang,9"]', '["Fire fighting","Hang up"]');
 
 -- The picture (UV) of each menu button: x, y, w, h and scale.
@@ -27,7 +27,8 @@ INSERT INTO sh_menu VALUES (4, 0, 0, 128, 128, 1, 1), (6, 128, 0, 128, 128, 1, 1
   (24, 512, 0, 128, 128, 1, 1), (53, 640, 0, 128, 128, 1, 1), (64, 768, 0, 128, 128, 1, 1), (65, 896, 0, 128, 128, 1, 1),
   (52, 256, 128, 128, 128, 1, 1), (72, 0, 128, 128, 128, 1, 1), (74, 128, 128, 128, 128, 1, 1), (70, 384, 128, 128, 128, 1, 1),
   (71, 512, 128, 128, 128, 1, 1), (76, 640, 128, 128, 128, 1, 1), (77, 768, 128, 128, 128, 1, 1), (69, 896, 128, 128, 128, 1, 1),
-  (21, 0, 256, 128, 128, 1, 1), (73, 896, 128, 128, 128, 1, 1), (57, 896, 128, 128, 128, 1, 1);
+  (21, 0, 256, 128, 128, 1, 1), (73, 896, 128, 128, 128, 1, 1), (57, 896, 128, 128, 128, 1, 1),
+  (40, 128, 256, 128, 128, 1, 1), (29, 256, 256, 128, 128, 1, 1);
 
 CREATE TABLE sh_post (id INTEGER PRIMARY KEY, name TEXT);
 INSERT INTO sh_post VALUES (1, 'Soldier');
@@ -66,7 +67,9 @@ CREATE TABLE sh_herosample (id TEXT PRIMARY KEY, name TEXT, isRole INTEGER, qual
 INSERT INTO sh_herosample VALUES ('herosample:1', 'Wanderer', 1, 1, 0, 1, 30, 10, 100, 10, 0, 0, 'A wanderer who left home with a sword.'),
   ('herosample:2', 'Guan Yu', 0, 3, 0, 1, 40, 15, 120, 8, 64, 0, 'A warrior of the green dragon blade.'),
   ('herosample:3', 'Huang Zhong', 0, 2, 0, 2, 35, 8, 90, 12, 128, 0, 'An old archer who never misses.'),
-  ('herosample:4', 'Zhuge Liang', 0, 4, 0, 3, 45, 6, 80, 14, 192, 0, 'A mage who reads the winds.');
+  ('herosample:4', 'Zhuge Liang', 0, 4, 0, 3, 45, 6, 80, 14, 192, 0, 'A mage who reads the winds.'),
+  ('herosample:5', 'Zhao Yun', 0, 4, 0, 4, 42, 12, 110, 13, 256, 0, 'A spearman who rode alone through an army.'),
+  ('herosample:6', 'Lu Bu', 0, 5, 0, 7, 55, 14, 130, 11, 320, 0, 'The mightiest warrior under heaven.');
 CREATE TABLE sh_growvalue (level INTEGER PRIMARY KEY, hp INTEGER, attack INTEGER, defense INTEGER);
 INSERT INTO sh_growvalue VALUES (1, 100, 10, 10), (2, 120, 12, 12), (3, 140, 14, 14);
 

@@ -1,0 +1,32 @@
+using Xunit;
+
+// The gift and activity windows (issue 13): the group buy, the limit activity and the activity list, through the
+// Player against the server stand-in.
+public class ActivityTests
+{
+	const string Hero = "type Login/sign_in_box1 hero\ntype Login/sign_in_box2 hero123\nclick Login/login_sign_btn\n";
+	const string Newbie = "type Login/sign_in_box1 newbie\ntype Login/sign_in_box2 pw\nclick Login/login_sign_btn\ntype GUI/Name Brave\nclick GUI/Create_Role\n";
+
+	// Group buy: a hero's explain shows its buyers and progress; buying it takes its gold and, as the last buyer
+	// needed, lets the role activate it; a role short of gold is refused.
+	[Fact]
+	public void AGroupBuyHeroIsBoughtAndActivated()
+	{
+		const string Item = "GroupBuy(Clone)/List/GroupBuyItem(Clone)", Text = "GroupBuy_HeroExplain(Clone)/GroupBuy_HeroExplain_Text/HeroExplain_Text_";
+		string output = Play.Run(Hero + "click Game/Up/Game_menu_up_Grouppurchase\nclick " + Item + "\nscreen\nclick GroupBuy_HeroExplain(Clone)\n" +
+			"click " + Item + "/GroupBuyItem_Button_Buy\nscreen\nclick " + Item + "/GroupBuyItem_Button_Buy\nscreen\n");
+		string[] screens = output.Split("> screen");
+		Assert.Contains(Item + "/GroupBuyItem_Text_Price: 300", screens[1]);
+		Assert.Contains(Text + "HeroName: Zhao Yun", screens[1]);
+		Assert.Contains(Text + "RoleList: 激活角色列表：Li Jing, Mu Lan", screens[1]);
+		Assert.Contains(Text + "Progress: 激活进度：2/3", screens[1]);
+		Assert.Contains("GUI/Tip: Bought.", screens[2]);
+		Assert.Contains("Game/Info/Gold: 100", screens[2]);
+		Assert.Contains(Item + "/GroupBuyItem_Text_BuyTf: 激活", screens[2]);
+		Assert.Contains("GUI/Tip: Hero activated: it joins your heroes.", screens[3]);
+		Assert.DoesNotContain("激活", screens[3]);
+		string refused = Play.Run(Newbie + "click Game/Up/Game_menu_up_Grouppurchase\nclick " + Item + "/GroupBuyItem_Button_Buy\nscreen\n");
+		Assert.Contains("GUI/Tip: Not enough gold.", refused);
+		Assert.Contains("Game/Info/Gold: 50", refused);
+	}
+}
