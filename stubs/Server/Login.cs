@@ -28,6 +28,7 @@ public static partial class GameServer
 		RegisterGhostlands();
 		RegisterMaze();
 		RegisterGroupBuy();
+		RegisterLimitActivity();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)

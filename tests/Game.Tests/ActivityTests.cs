@@ -29,4 +29,29 @@ public class ActivityTests
 		Assert.Contains("GUI/Tip: Not enough gold.", refused);
 		Assert.Contains("Game/Info/Gold: 50", refused);
 	}
+
+	// Limit activity: the first tab's rewards; a reward's picture shows its tip; a reached reward is received (its
+	// gold and copper come, it leaves the list) while one not reached yet sends nothing; the tabs and pages change.
+	[Fact]
+	public void ALimitActivityRewardIsReceivedOnceReached()
+	{
+		const string Content = "LimitActivity(Clone)/LimitActivityContent/", Item = Content + "LimitActivityContent_top_info_List_Drag_Back/LimitActivityContent_top_info_Slip/LimitActivityContent_reward_info/LimitActivity_Reward_Item";
+		string output = Play.Run(Hero + "click Game/Down/Game_menu_down_ActivityCenter/Game_menu_pc_h/Game_menu_ac_LimitActivity\nclick " + Item + "1/LimitActivity_Reward_Item_pic\nscreen\n" +
+			"click " + Content + "LimitActivity_SmallTipRect\nclick " + Item + "1/LimitActivity_ReWard_Btn\nscreen\nclick " + Item + "1/LimitActivity_ReWard_Btn\nscreen\n" +
+			"click " + Content + "LimitActivity_left_Btn_Lists/LimitActivity_left_Btn1/LimitActivity_left_Btn\nscreen\nclick " + Content + "LimitActivity_Page_Right\nscreen\n");
+		string[] screens = output.Split("> screen");
+		Assert.Contains(Content + "LimitActivity_Middle_Title_Text: Rush to level 10", screens[1]);
+		Assert.Contains(Item + "2/LimitActivity_can_get_reward_text: Reach level 10", screens[1]);
+		Assert.Contains("LimitActivity_SmallTipRect_ColorFont/null: 20 gold and 500 copper", screens[1]);
+		Assert.Contains("GUI/Tip: Rewards received.", screens[2]);
+		Assert.Contains("Game/Info/Gold: 220", screens[2]);
+		Assert.Contains("Game/Info/Copper: 5500", screens[2]);
+		Assert.Contains(Item + "1/LimitActivity_can_get_reward_text: Reach level 10", screens[2]);
+		Assert.DoesNotContain(Item + "2/", screens[2]);
+		Assert.Contains("Game/Info/Gold: 220", screens[3]);
+		Assert.Contains(Content + "LimitActivity_Middle_Title_Text: First recharge gift", screens[4]);
+		Assert.Contains(Item + "1/LimitActivity_ReWard_Btn/LimitActivity_ReWard_Btn_Text: 马上充值", screens[4]);
+		Assert.Contains(Content + "LimitActivity_page_num_text: 2/2", screens[5]);
+		Assert.Contains("LimitActivity_left_btn_text0: Server feast", screens[5]);
+	}
 }
