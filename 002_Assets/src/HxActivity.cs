@@ -9,7 +9,6 @@ public class HxActivity : global::haxe.lang.HxObject
 	public static int STATUS_OPEN = 1;
 	public static int STATUS_END = 0;
 	public object activity;
-	public object pvptoken;
 	public object statuses = new global::haxe.lang.DynamicObject();
 	public bool autoJoin;
 	public HxActivity()
@@ -46,10 +45,34 @@ public class HxActivity : global::haxe.lang.HxObject
 		this.activity = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
 		global::haxe.root.HxMain.Out(this.root, "Activity", "HxActivity", "Init", this.activity);
 	}
+	// The answer to joining an activity: the list again, the joined one now joined automatically.
 	public virtual void DgetPvptoken(object _v)
 	{
-		this.pvptoken = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		global::haxe.root.HxMain.Out(this.root, "Activity", "HxActivity", "Token", this.pvptoken);
+		object code = global::haxe.lang.Runtime.getField(_v, "code", 1103409453, true);
+		if (!global::haxe.lang.Runtime.eq(code, 0))
+		{
+			global::HxMessageManager.Notice(global::HxTEXT.OneString(global::haxe.lang.Runtime.eq(code, -2) ? 1313 : 596), null);
+			return;
+		}
+		global::HxMessageManager.Notice(global::HxTEXT.OneString(1312), null);
+		this.DinitPvptoken(_v);
+	}
+	// The activity list's events: an activity joined from the auto-join pop-up (its id), the window closed.
+	public virtual void event_in(object _v)
+	{
+		if (!global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventNode", 434762524, true), "Activity") || !global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventFrom", 346197636, true), "UIActivity"))
+		{
+			return;
+		}
+		object func = global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true);
+		if (global::haxe.lang.Runtime.eq(func, "Join"))
+		{
+			global::HxMessage.send(global::HxMessageCode.U_GET_PVETOKEN, "{\"huodongId\":\"" + global::Std.@string(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) + "\"}");
+		}
+		else if (global::haxe.lang.Runtime.eq(func, "Hide"))
+		{
+			global::haxe.root.HxMain.Out(this.root, "Activity", "HxActivity", "Hide", null);
+		}
 	}
 	public virtual void setActivityStatus(string type, int status)
 	{

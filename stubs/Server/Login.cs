@@ -29,6 +29,7 @@ public static partial class GameServer
 		RegisterMaze();
 		RegisterGroupBuy();
 		RegisterLimitActivity();
+		RegisterActivity();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)

@@ -54,4 +54,22 @@ public class ActivityTests
 		Assert.Contains(Content + "LimitActivity_page_num_text: 2/2", screens[5]);
 		Assert.Contains("LimitActivity_left_btn_text0: Server feast", screens[5]);
 	}
+
+	// Activity: the list shows each activity's state; an activity's picture shows its explain; joining from the
+	// auto-join pop-up marks it joined automatically, and a second join is refused.
+	[Fact]
+	public void AnActivityIsJoinedAutomaticallyOnce()
+	{
+		const string Item = "Activity(Clone)/List/Activity_Item(Clone)/", Join = "click " + Item + "Activity_Button\nclick AutoJoinActivity(Clone)/Confirm\nscreen\n";
+		string output = Play.Run(Hero + "click Game/Up/Game_menu_up_Activity\nclick " + Item + "Activity_HeroHead\nscreen\nclick ActivityoExplain(Clone)\n" + Join + Join);
+		string[] screens = output.Split("> screen");
+		Assert.Contains(Item + "Activity_Button/Activity_Text_ButtonTf: 参加", screens[1]);
+		Assert.Contains(Item + "Activity_Item_Text: 已结束", screens[1]);
+		Assert.Contains(Item + "Activity_Item_Text: 非活动时间", screens[1]);
+		Assert.Contains("ActivityoExplain(Clone)/ActivityoExplain_Text: Escort your gang's cart", screens[1]);
+		Assert.DoesNotContain("ActivityoExplain", screens[2]);
+		Assert.Contains("GUI/Tip: You will join this activity automatically.", screens[2]);
+		Assert.Contains(Item + "Activity_Item_Text: 已自动参加", screens[2]);
+		Assert.Contains("GUI/Tip: You have already joined this activity.", screens[3]);
+	}
 }
