@@ -34,6 +34,9 @@ public static partial class GameServer
 		RegisterMatrixMethod();
 		RegisterLoginGifts();
 		RegisterTasks();
+		RegisterGroupBuy();
+		RegisterLimitActivity();
+		RegisterActivity();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)
