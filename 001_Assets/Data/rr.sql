@@ -94,12 +94,15 @@ INSERT INTO sh_enemygroup VALUES ('point:101', '["enemy:1"]'), ('point:102', '["
 CREATE TABLE sh_enemy (id TEXT PRIMARY KEY, name TEXT, level INTEGER, hp INTEGER, attack INTEGER);
 INSERT INTO sh_enemy VALUES ('enemy:1', 'Bandit', 1, 80, 8), ('enemy:2', 'Wolf', 1, 60, 10), ('enemy:3', 'Bandit Chief', 2, 150, 12);
 
--- Goods: name, quality, the picture (goodPoint: JSON {X, Y}) and the text of its tip.
-CREATE TABLE sh_itemsample (id TEXT PRIMARY KEY, name TEXT, quality INTEGER, goodPoint TEXT, des TEXT);
-INSERT INTO sh_itemsample VALUES ('item:1', 'Skip-fight token', 1, '{"X":0,"Y":0}', 'Ends a fight at once.'), ('item:2', 'Healing potion', 1, '{"X":1,"Y":0}', 'Gives back 100 hp.'),
-  ('item:3', 'Iron ore', 1, '{"X":2,"Y":0}', 'Smiths forge it into arms.'), ('item:4', 'Silk', 2, '{"X":3,"Y":0}', 'Tailors sew it into robes.'), ('item:5', 'Jade', 3, '{"X":4,"Y":0}', 'A rare green stone.'),
-  ('item:6', 'Bronze key', 1, '{"X":5,"Y":0}', 'Opens a bronze treasure.'), ('item:7', 'Silver key', 2, '{"X":6,"Y":0}', 'Opens a silver treasure.'),
-  ('it:shanggushenshi', 'Artifact stone', 2, '{"X":7,"Y":0}', 'Fills the soul of an artifact.'), ('it:shenyuxianshi', 'Holy stone', 4, '{"X":8,"Y":0}', 'Raises an artifact to its top level.');
+-- Goods: name, quality, the picture (goodPoint: JSON {X, Y}), the text of its tip and its type in the bag (Equip,
+-- Consume or Materia).
+CREATE TABLE sh_itemsample (id TEXT PRIMARY KEY, name TEXT, quality INTEGER, goodPoint TEXT, des TEXT, type TEXT);
+INSERT INTO sh_itemsample VALUES ('item:1', 'Skip-fight token', 1, '{"X":0,"Y":0}', 'Ends a fight at once.', 'Consume'), ('item:2', 'Healing potion', 1, '{"X":1,"Y":0}', 'Gives back 100 hp.', 'Consume'),
+  ('item:3', 'Iron ore', 1, '{"X":2,"Y":0}', 'Smiths forge it into arms.', 'Materia'), ('item:4', 'Silk', 2, '{"X":3,"Y":0}', 'Tailors sew it into robes.', 'Materia'), ('item:5', 'Jade', 3, '{"X":4,"Y":0}', 'A rare green stone.', 'Materia'),
+  ('item:6', 'Bronze key', 1, '{"X":5,"Y":0}', 'Opens a bronze treasure.', 'Consume'), ('item:7', 'Silver key', 2, '{"X":6,"Y":0}', 'Opens a silver treasure.', 'Consume'),
+  ('it:shanggushenshi', 'Artifact stone', 2, '{"X":7,"Y":0}', 'Fills the soul of an artifact.', 'Materia'), ('it:shenyuxianshi', 'Holy stone', 4, '{"X":8,"Y":0}', 'Raises an artifact to its top level.', 'Materia'),
+  ('item:8', 'Iron sword', 2, '{"X":9,"Y":0}', 'A plain iron blade.', 'Equip'), ('item:9', 'Leather armour', 1, '{"X":10,"Y":0}', 'Light armour of tanned leather.', 'Equip'),
+  ('item:10', 'Copper pouch', 1, '{"X":11,"Y":0}', 'Open it for 100 copper.', 'Consume'), ('item:11', 'Jade shard', 2, '{"X":12,"Y":0}', 'Three shards make a jade.', 'Materia');
 
 -- Suits and escort cars: none yet (loaded at start by HxEquipSuitManager and HxGangEscort).
 CREATE TABLE sh_suitcompose (ownerSuit TEXT, srcCount INTEGER, srcSampleId TEXT, descSampleId TEXT, consumeMaterial TEXT, consumeScrollSampleId TEXT);

@@ -13,7 +13,6 @@ public static partial class GameServer
 		codes["4_201"] = data => Ok(Pick(Me(), "pveToken", "pvpToken", "vipLevel", "hpPack"));
 		codes["15_1"] = data => Ok(Pick(Me(), "vipLevel", "charge"));
 		codes["5_1"] = data => Ok(new JsonObject { ["items"] = Me()["items"].DeepClone() });
-		codes["5_203"] = data => Ok(new JsonObject { ["heroId"] = Str(data["heroId"]), ["equips"] = new JsonArray() });
 		codes["9_1"] = Tasks;
 		codes["40_2"] = HangUp;
 		codes["5_304"] = data => Ok(new JsonObject { ["time"] = 0 });

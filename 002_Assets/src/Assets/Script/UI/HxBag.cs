@@ -302,6 +302,11 @@ public class HxBag : haxe.lang.HxObject
 										this.bagOperatOut(new haxe.lang.Null<int>(4, true), default(object));
 										HxNewGuide.instance().listenerGuide(HxGuideCondition.ACT_PANEL_COMBINE, HxGuideCondition.PARAMS_CLOSE_PANEL);
 									}
+									else if (object.Equals(Runtime.getField(_v, "EventThingsName", 1171064394, true), "Wear") || object.Equals(Runtime.getField(_v, "EventThingsName", 1171064394, true), "UnWear"))
+									{
+										this.bagOperatOut(new haxe.lang.Null<int>(4, true), default(object));
+										this.bagControl.Wear(Runtime.getField(_v, "EventParam", 811699763, true), object.Equals(Runtime.getField(_v, "EventThingsName", 1171064394, true), "Wear"));
+									}
 								}
 							}
 							
