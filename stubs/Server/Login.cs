@@ -37,6 +37,7 @@ public static partial class GameServer
 		RegisterGroupBuy();
 		RegisterLimitActivity();
 		RegisterActivity();
+		RegisterBag();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)
