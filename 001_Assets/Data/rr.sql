@@ -18,7 +18,7 @@ INSERT INTO sh_activityconfig VALUES ('activity:1', 'Daily activity');
 
 -- Menu buttons opened by a trunk task: id 'menu&<task>', content the "name,menuId" keys, des their texts.
 CREATE TABLE sh_opentaskconfig (id TEXT PRIMARY KEY, content TEXT, des TEXT);
-INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:10', '["lineup,4","bag,7","pray,76","dianjiang,70","artifact,69","map,21","ghostland,73","maze,57"]', '["Line up your heroes","Your bag","Pray for goods","Point a hero","Grow your artifact","The world map","The ghost lands","Walk the maze"]');
+INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:10', '["lineup,4","bag,7","pray,76","dianjiang,70","artifact,69","map,21","ghostland,73","maze,57","gem,32"]', '["Line up your heroes","Your bag","Pray for goods","Point a hero","Grow your artifact","The world map","The ghost lands","Walk the maze","Inlay gems"]');
 INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:20', '["fire,6","hang,9"]', '["Fire fighting","Hang up"]');
 
 -- The picture (UV) of each menu button: x, y, w, h and scale.
@@ -27,7 +27,7 @@ INSERT INTO sh_menu VALUES (4, 0, 0, 128, 128, 1, 1), (6, 128, 0, 128, 128, 1, 1
   (24, 512, 0, 128, 128, 1, 1), (53, 640, 0, 128, 128, 1, 1), (64, 768, 0, 128, 128, 1, 1), (65, 896, 0, 128, 128, 1, 1),
   (52, 256, 128, 128, 128, 1, 1), (72, 0, 128, 128, 128, 1, 1), (74, 128, 128, 128, 128, 1, 1), (70, 384, 128, 128, 128, 1, 1),
   (71, 512, 128, 128, 128, 1, 1), (76, 640, 128, 128, 128, 1, 1), (77, 768, 128, 128, 128, 1, 1), (69, 896, 128, 128, 128, 1, 1),
-  (21, 0, 256, 128, 128, 1, 1), (73, 896, 128, 128, 128, 1, 1), (57, 896, 128, 128, 128, 1, 1);
+  (21, 0, 256, 128, 128, 1, 1), (73, 896, 128, 128, 128, 1, 1), (57, 896, 128, 128, 128, 1, 1), (32, 0, 384, 128, 128, 1, 1);
 
 CREATE TABLE sh_post (id INTEGER PRIMARY KEY, name TEXT);
 INSERT INTO sh_post VALUES (1, 'Soldier');
@@ -99,7 +99,15 @@ CREATE TABLE sh_itemsample (id TEXT PRIMARY KEY, name TEXT, quality INTEGER, goo
 INSERT INTO sh_itemsample VALUES ('item:1', 'Skip-fight token', 1, '{"X":0,"Y":0}', 'Ends a fight at once.'), ('item:2', 'Healing potion', 1, '{"X":1,"Y":0}', 'Gives back 100 hp.'),
   ('item:3', 'Iron ore', 1, '{"X":2,"Y":0}', 'Smiths forge it into arms.'), ('item:4', 'Silk', 2, '{"X":3,"Y":0}', 'Tailors sew it into robes.'), ('item:5', 'Jade', 3, '{"X":4,"Y":0}', 'A rare green stone.'),
   ('item:6', 'Bronze key', 1, '{"X":5,"Y":0}', 'Opens a bronze treasure.'), ('item:7', 'Silver key', 2, '{"X":6,"Y":0}', 'Opens a silver treasure.'),
-  ('it:shanggushenshi', 'Artifact stone', 2, '{"X":7,"Y":0}', 'Fills the soul of an artifact.'), ('it:shenyuxianshi', 'Holy stone', 4, '{"X":8,"Y":0}', 'Raises an artifact to its top level.');
+  ('it:shanggushenshi', 'Artifact stone', 2, '{"X":7,"Y":0}', 'Fills the soul of an artifact.'), ('it:shenyuxianshi', 'Holy stone', 4, '{"X":8,"Y":0}', 'Raises an artifact to its top level.'),
+  ('it:qingfengjian', 'Green sword', 2, '{"X":9,"Y":0}', 'A light sword with three gem holes.'), ('it:tiejia', 'Iron armour', 1, '{"X":10,"Y":0}', 'Plain armour with one gem hole.');
+
+-- Gems (HxDataManager.getGemById): what they add (valueType), their sell price in copper, picture, name, grade, the range
+-- a wash keeps their value in (maxvalue) and their text.
+CREATE TABLE sh_gemsample (id TEXT PRIMARY KEY, valueType TEXT, price INTEGER, gemPoint TEXT, name TEXT, quality INTEGER, maxvalue TEXT, info TEXT);
+INSERT INTO sh_gemsample VALUES ('baoshi:1', 'Attack', 100, '{"X":0,"Y":64}', 'Ruby', 1, '[10,60]', 'A red gem that adds attack.'),
+  ('baoshi:2', 'Defence', 150, '{"X":64,"Y":64}', 'Sapphire', 2, '[20,60]', 'A blue gem that adds defence.'),
+  ('baoshi:3', 'Health', 300, '{"X":128,"Y":64}', 'Emerald', 3, '[50,200]', 'A green gem that adds health.');
 
 -- Suits and escort cars: none yet (loaded at start by HxEquipSuitManager and HxGangEscort).
 CREATE TABLE sh_suitcompose (ownerSuit TEXT, srcCount INTEGER, srcSampleId TEXT, descSampleId TEXT, consumeMaterial TEXT, consumeScrollSampleId TEXT);

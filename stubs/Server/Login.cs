@@ -27,6 +27,7 @@ public static partial class GameServer
 		RegisterLevels();
 		RegisterGhostlands();
 		RegisterMaze();
+		RegisterGem();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)

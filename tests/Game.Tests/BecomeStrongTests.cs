@@ -5,8 +5,7 @@ using Xunit;
 public class BecomeStrongTests
 {
 	// The list shows eight functions a page and a function's state text on a tap; the next page holds the ninth; the
-	// "go to" tab shows the go buttons, and one closes the window and asks for its target's window (the gem window,
-	// whose view its own issue brings).
+	// "go to" tab shows the go buttons, and one closes the window and opens its target's window (the gem window).
 	[Fact]
 	public void TheListPagesShowsAFunctionsStateAndAGoButtonOpensItsTarget()
 	{
@@ -25,7 +24,7 @@ public class BecomeStrongTests
 		Assert.Contains(W + "Functions/FuncTrailer_ColorFont/null: Open treasures with keys from the bag.", screens[2]);
 		Assert.Contains(W + "Go/GemInLaid: Gem inlaid", screens[3]);
 		Assert.DoesNotContain(W + "Functions/", screens[3]);
-		Assert.Contains("The Object you want to instantiate is null.", screens[3]);
 		Assert.DoesNotContain(W, screens[4]);
+		Assert.Contains("GemInlaid(Clone)/GemInlaid_Right/GemInlaid_Bag_Num: 4/36", screens[4]);
 	}
 }

@@ -2,7 +2,7 @@ using System;
 using Boo.Lang.Runtime;
 using UnityEngine;
 
-// The description popup of an item (object "Des_Instruct"): shown over the window it opens from, whose click layer it keeps in old_layer for its buttons to go back to; it names the item and tells its text.
+// The description popup of an item or a gem (object "Des_Instruct"): shown over the window it opens from, whose click layer it keeps in old_layer for its buttons to go back to; it names the item and tells its text.
 [Serializable]
 public class Des_Instruct_Aceept : MonoBehaviour
 {
@@ -22,9 +22,10 @@ public class Des_Instruct_Aceept : MonoBehaviour
 		{
 			old_layer = ClickLayer.NowClickLayer;
 			ClickLayer.NowClickLayer = 3;
-			object sample = Reflect.field(Reflect.field(Reflect.field(e.data, "EventParam"), "Item"), "sample");
+			object item = Reflect.field(Reflect.field(e.data, "EventParam"), "Item");
+			object sample = Reflect.field(item, "sample") ?? item;
 			((TextMesh)ItemName.GetComponent(typeof(TextMesh))).text = (string)RuntimeServices.Coerce(Reflect.field(sample, "name"), typeof(string));
-			((TextMesh)ItemDes.GetComponent(typeof(TextMesh))).text = (string)RuntimeServices.Coerce(Reflect.field(sample, "des"), typeof(string));
+			((TextMesh)ItemDes.GetComponent(typeof(TextMesh))).text = (string)RuntimeServices.Coerce(Reflect.field(sample, "des") ?? Reflect.field(sample, "info"), typeof(string));
 			transform.localPosition = new Vector3(0, 0, transform.localPosition.z);
 		}
 		else if (RuntimeServices.EqualityOperator(name, "Hide"))

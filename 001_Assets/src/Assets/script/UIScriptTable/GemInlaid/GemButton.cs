@@ -3,7 +3,8 @@ using haxe.lang;
 using UnityEngine;
 
 // A gem of the gem-inlay window: a bag gem on the right (isBag) or a gem set in the equipment in the centre.
-// Clicked, dragged into the centre or out of it (MoveLastPressButton), it tells the gem panel which gem; in selling it shows its sell bar.
+// Clicked, dragged into the centre or out of it (MoveLastPressButton), it tells the gem panel which gem; in selling it shows its sell bar
+// and, chosen, its tick.
 [Serializable]
 public class GemButton : MonoBehaviour
 {
@@ -70,6 +71,22 @@ public class GemButton : MonoBehaviour
 		Vector3 p = bar.localPosition;
 		p.y = state && isSell && !isShowEmpty ? 0 : -20;
 		bar.localPosition = p;
+	}
+
+	// In selling, a tap on a bag gem that sells chooses it or lets it go.
+	public virtual void on_release()
+	{
+		if (isShowSellStatu && isBag && isSell) sendClickEventData("SellSelect");
+	}
+
+	// The chosen gems (Gems: their ids) show their tick.
+	public virtual void SelectSell(DynamicObject data)
+	{
+		if (!isBag) return;
+		Transform ok = transform.FindChild("GemInlaid_Sell_Gem_OK");
+		Vector3 p = ok.localPosition;
+		p.y = !isShowEmpty && ((Array)Reflect.field(data, "Gems")).cast<object>().indexOf(gemID, default(Null<int>)) >= 0 ? 0 : -20;
+		ok.localPosition = p;
 	}
 
 	public virtual void SelectBarStatu(bool state)

@@ -129,7 +129,7 @@ public class MoveLastPressButton : UnityEngine.MonoBehaviour
 
                     m_setNoDrag.IsCanDrag = true;
                     m_isTimeMoveGem = false;
-                    m_isCanMoveGem = true;
+                    m_isCanMoveGem = true; m_isButtonPress = false; isDone = true;
                 }
             }
         }
