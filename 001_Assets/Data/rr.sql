@@ -100,7 +100,10 @@ INSERT INTO sh_itemsample VALUES ('item:1', 'Skip-fight token', 1, '{"X":0,"Y":0
   ('item:3', 'Iron ore', 1, '{"X":2,"Y":0}', 'Smiths forge it into arms.'), ('item:4', 'Silk', 2, '{"X":3,"Y":0}', 'Tailors sew it into robes.'), ('item:5', 'Jade', 3, '{"X":4,"Y":0}', 'A rare green stone.'),
   ('item:6', 'Bronze key', 1, '{"X":5,"Y":0}', 'Opens a bronze treasure.'), ('item:7', 'Silver key', 2, '{"X":6,"Y":0}', 'Opens a silver treasure.'),
   ('it:shanggushenshi', 'Artifact stone', 2, '{"X":7,"Y":0}', 'Fills the soul of an artifact.'), ('it:shenyuxianshi', 'Holy stone', 4, '{"X":8,"Y":0}', 'Raises an artifact to its top level.'),
-  ('it:qingfengjian', 'Green sword', 2, '{"X":9,"Y":0}', 'A light sword with three gem holes.'), ('it:tiejia', 'Iron armour', 1, '{"X":10,"Y":0}', 'Plain armour with one gem hole.');
+  ('it:qingfengjian', 'Green sword', 2, '{"X":9,"Y":0}', 'A light sword with three gem holes.'), ('it:tiejia', 'Iron armour', 1, '{"X":10,"Y":0}', 'Plain armour with one gem hole.'),
+  ('it:fu2', 'Talisman of two', 1, '{"X":11,"Y":0}', 'A gem wash counts its first two numbers twice.'), ('it:fu3', 'Talisman of three', 2, '{"X":12,"Y":0}', 'A gem wash counts its first three numbers three times.'),
+  ('it:fu4', 'Talisman of four', 3, '{"X":13,"Y":0}', 'A gem wash counts its first four numbers four times.'), ('it:fu5', 'Talisman of five', 4, '{"X":14,"Y":0}', 'A gem wash counts its first five numbers five times.'),
+  ('it:fu6', 'Talisman of six', 5, '{"X":15,"Y":0}', 'A gem wash counts all six numbers six times.');
 
 -- Gems (HxDataManager.getGemById): what they add (valueType), their sell price in copper, picture, name, grade, the range
 -- a wash keeps their value in (maxvalue) and their text.

@@ -3,8 +3,8 @@ using haxe.lang;
 
 // The gem-inlay window (WIN_GemPanel): the role's equipment on the left, the chosen one's gems in its holes in the
 // centre and the gem bag on the right; a bag gem dragged into the centre is inlaid, a gem dragged out of it taken off,
-// a tap shows a gem's tip; in selling, the taps choose the bag gems to sell. The gems' samples come from rr.sql
-// sh_gemsample (HxDataManager.loadGemByIds, which answers DataReady).
+// a tap shows a gem's tip; in selling, the taps choose the bag gems to sell; its wash button opens the gem wash. The
+// gems' samples come from rr.sql sh_gemsample (HxDataManager.loadGemByIds, which answers DataReady).
 public class HxGemPanel : global::haxe.lang.HxObject
 {
 	public static global::HxGemPanel m_instance;
@@ -119,6 +119,10 @@ public class HxGemPanel : global::haxe.lang.HxObject
 				{
 					global::HxMessage.send(global::HxMessageCode.U_SELL_GEM, "{\"gems\":[" + this.sellList.join(",") + "]}");
 				}
+				break;
+			case "Wash":
+				global::haxe.root.HxMain.Out(this.root, "GemPanel", "HxGemPanel", "Hide", null);
+				global::HxGemSuccinct.instance().MenuOpen();
 				break;
 		}
 	}

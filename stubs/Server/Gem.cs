@@ -1,7 +1,8 @@
 // Stand-in for the game's PHP server: the gems (44_*). The role keeps its gems in a gem bag ("gems") and in the holes
 // of its equipment ("gemEquips"); a gem goes into the next free hole of an equipment and back into the bag while the
-// bag has room, and sells for its sample's price in copper. Samples, bag size and wash costs are the state's "gem".
-// Not the real game rules.
+// bag has room, sells for its sample's price in copper, and a wash (for copper or gold) throws six numbers, the first
+// ones counted as many times as the talisman ("it:fu2".."it:fu6") used, whose sum within the sample's range becomes the
+// gem's value. Samples, bag size and wash costs are the state's "gem". Not the real game rules.
 using System;
 using System.Linq;
 using System.Text.Json.Nodes;
@@ -15,6 +16,7 @@ public static partial class GameServer
 		codes["44_4"] = WearGem;
 		codes["44_5"] = PickGem;
 		codes["44_6"] = SellGem;
+		codes["44_3"] = SuccinctGem;
 	}
 
 	static JsonArray MyGems(JsonObject me) => (JsonArray)me["gems"];
@@ -68,6 +70,29 @@ public static partial class GameServer
 		me["copper"] = (int)me["copper"] + copper;
 		JsonObject reply = GemState(me);
 		reply["reward"] = new JsonObject { ["copper"] = copper };
+		return Ok(reply);
+	}
+
+	static JsonObject SuccinctGem(JsonObject data)
+	{
+		JsonObject me = Me(), cfg = Cfg("gem");
+		JsonNode gem = MyGems(me).FirstOrDefault(g => (int)g["id"] == (int)data["gemId"]);
+		if (gem == null) return Fail(-4);
+		bool gold = (bool)data["useGold"];
+		int fu = (int)data["fu"], cost = (int)cfg[gold ? "succinctGold" : "succinctCopper"];
+		string money = gold ? "gold" : "copper", talisman = "it:fu" + fu;
+		if ((int)me[money] < cost) return Fail(gold ? -2 : -1);
+		if (fu > 1 && Amount(me, talisman) <= 0) return Fail(-3);
+		me[money] = (int)me[money] - cost;
+		if (fu > 1) AddItem(me, talisman, -1);
+		int[] values = Enumerable.Range(0, 6).Select(i => dice.Next(gold ? 5 : 1, 10)).ToArray();
+		JsonObject sample = GemSample(gem);
+		gem["value"] = Math.Clamp(values.Select((v, i) => i < fu ? v * fu : v).Sum(), (int)sample["min"], (int)sample["max"]);
+		JsonObject reply = GemState(me);
+		reply["gemId"] = (int)gem["id"];
+		reply["values"] = new JsonArray(values.Select(v => (JsonNode)v).ToArray());
+		reply["purse"] = Pick(me, "gold", "copper", "geste");
+		reply["items"] = new JsonArray(((JsonArray)me["items"]).Where(i => Str(i["sampleId"]) == talisman).Select(i => i.DeepClone()).ToArray());
 		return Ok(reply);
 	}
 }
