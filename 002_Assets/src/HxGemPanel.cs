@@ -81,7 +81,7 @@ public class HxGemPanel : global::haxe.lang.HxObject
 				this.gemEquipOut();
 				break;
 			case "CheckEquipInfo":
-				global::HxDes.CreateTips(global::Hx_Goods_GoodsParser.GetGoods(global::haxe.lang.Runtime.getField(this.findEquip(), "sampleId", 1287814821, true)), default(global::haxe.lang.Null<int>), default(string));
+				if (this.findEquip() != null) global::HxDes.CreateTips(global::Hx_Goods_GoodsParser.GetGoods(global::haxe.lang.Runtime.getField(this.findEquip(), "sampleId", 1287814821, true)), default(global::haxe.lang.Null<int>), default(string));
 				break;
 			case "RightClick":
 			case "CenterClick":

@@ -2,7 +2,7 @@ using System;
 using Boo.Lang.Runtime;
 using UnityEngine;
 
-// The description popup of an item or a gem (object "Des_Instruct"): shown over the window it opens from, whose click layer it keeps in old_layer for its buttons to go back to; it names the item and tells its text.
+// The description popup of an item (object "Des_Instruct"): shown over the window it opens from, whose click layer it keeps in old_layer for its buttons to go back to; it names the item and tells its text.
 [Serializable]
 public class Des_Instruct_Aceept : MonoBehaviour
 {
