@@ -18,7 +18,7 @@ INSERT INTO sh_activityconfig VALUES ('activity:1', 'Daily activity');
 
 -- Menu buttons opened by a trunk task: id 'menu&<task>', content the "name,menuId" keys, des their texts.
 CREATE TABLE sh_opentaskconfig (id TEXT PRIMARY KEY, content TEXT, des TEXT);
-INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:10', '["lineup,4","bag,7","pray,76","dianjiang,70","artifact,69","map,21","ghostland,73","maze,57","bingfa,75","signin,41","onlinegift,44","everyday,22","buy_hero,40","activity,29"]', '["Line up your heroes","Your bag","Pray for goods","Point a hero","Grow your artifact","The world map","The ghost lands","Walk the maze","The art of war","Daily login gifts","Online reward","Daily tasks","Buy heroes together","Join the activities"]');
+INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:10', '["lineup,4","bag,7","pray,76","dianjiang,70","artifact,69","map,21","ghostland,73","maze,57","bingfa,75","signin,41","onlinegift,44","everyday,22","buy_hero,40","activity,29","gem,32"]', '["Line up your heroes","Your bag","Pray for goods","Point a hero","Grow your artifact","The world map","The ghost lands","Walk the maze","The art of war","Daily login gifts","Online reward","Daily tasks","Buy heroes together","Join the activities","Inlay gems"]');
 INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:20', '["fire,6","hang,9"]', '["Fire fighting","Hang up"]');
 
 -- The picture (UV) of each menu button: x, y, w, h and scale.
@@ -29,7 +29,7 @@ INSERT INTO sh_menu VALUES (4, 0, 0, 128, 128, 1, 1), (6, 128, 0, 128, 128, 1, 1
   (71, 512, 128, 128, 128, 1, 1), (76, 640, 128, 128, 128, 1, 1), (77, 768, 128, 128, 128, 1, 1), (69, 896, 128, 128, 128, 1, 1),
   (21, 0, 256, 128, 128, 1, 1), (73, 896, 128, 128, 128, 1, 1), (57, 896, 128, 128, 128, 1, 1), (75, 896, 128, 128, 128, 1, 1),
   (41, 128, 256, 128, 128, 1, 1), (44, 256, 256, 128, 128, 1, 1), (22, 128, 256, 128, 128, 1, 1), (40, 128, 256, 128, 128, 1, 1),
-  (29, 256, 256, 128, 128, 1, 1);
+  (29, 256, 256, 128, 128, 1, 1), (32, 0, 384, 128, 128, 1, 1);
 
 CREATE TABLE sh_post (id INTEGER PRIMARY KEY, name TEXT);
 INSERT INTO sh_post VALUES (1, 'Soldier');
@@ -119,7 +119,17 @@ INSERT INTO sh_itemsample VALUES ('item:1', 'Skip-fight token', 1, '{"X":0,"Y":0
   ('it:10Wjingyanbx', 'Matrix stone', 2, '{"X":9,"Y":0}', 'Activates and upgrades the matrix method of a place.', 'Materia'), ('it:zhenfa1', 'Matrix I', 1, '{"X":10,"Y":0}', 'A first matrix.', 'Materia'),
   ('it:zhenfa2', 'Matrix II', 2, '{"X":11,"Y":0}', 'A second matrix.', 'Materia'), ('it:zhenfa3', 'Matrix III', 3, '{"X":12,"Y":0}', 'The top matrix.', 'Materia'),
   ('item:12', 'Iron sword', 2, '{"X":9,"Y":0}', 'A plain iron blade.', 'Equip'), ('item:13', 'Leather armour', 1, '{"X":10,"Y":0}', 'Light armour of tanned leather.', 'Equip'),
-  ('item:14', 'Copper pouch', 1, '{"X":11,"Y":0}', 'Open it for 100 copper.', 'Consume'), ('item:15', 'Jade shard', 2, '{"X":12,"Y":0}', 'Three shards make a jade.', 'Materia');
+  ('item:14', 'Copper pouch', 1, '{"X":11,"Y":0}', 'Open it for 100 copper.', 'Consume'), ('item:15', 'Jade shard', 2, '{"X":12,"Y":0}', 'Three shards make a jade.', 'Materia'),
+  ('it:qingfengjian', 'Green sword', 2, '{"X":9,"Y":0}', 'A light sword with three gem holes.', 'Equip'), ('it:tiejia', 'Iron armour', 1, '{"X":10,"Y":0}', 'Plain armour with one gem hole.', 'Equip'),
+  ('it:fu2', 'Talisman of two', 1, '{"X":11,"Y":0}', 'A gem wash counts its first two numbers twice.', 'Materia'), ('it:fu3', 'Talisman of three', 2, '{"X":12,"Y":0}', 'A gem wash counts its first three numbers three times.', 'Materia'),
+  ('it:fu4', 'Talisman of four', 3, '{"X":13,"Y":0}', 'A gem wash counts its first four numbers four times.', 'Materia'), ('it:fu5', 'Talisman of five', 4, '{"X":14,"Y":0}', 'A gem wash counts its first five numbers five times.', 'Materia'),
+  ('it:fu6', 'Talisman of six', 5, '{"X":15,"Y":0}', 'A gem wash counts all six numbers six times.', 'Materia');
+-- Gems (HxDataManager.getGemById): what they add (valueType), their sell price in copper, picture, name, grade, the range
+-- a wash keeps their value in (maxvalue) and their text.
+CREATE TABLE sh_gemsample (id TEXT PRIMARY KEY, valueType TEXT, price INTEGER, gemPoint TEXT, name TEXT, quality INTEGER, maxvalue TEXT, info TEXT);
+INSERT INTO sh_gemsample VALUES ('baoshi:1', 'Attack', 100, '{"X":0,"Y":64}', 'Ruby', 1, '[10,60]', 'A red gem that adds attack.'),
+  ('baoshi:2', 'Defence', 150, '{"X":64,"Y":64}', 'Sapphire', 2, '[20,60]', 'A blue gem that adds defence.'),
+  ('baoshi:3', 'Health', 300, '{"X":128,"Y":64}', 'Emerald', 3, '[50,200]', 'A green gem that adds health.');
 
 -- Suits and escort cars: none yet (loaded at start by HxEquipSuitManager and HxGangEscort).
 CREATE TABLE sh_suitcompose (ownerSuit TEXT, srcCount INTEGER, srcSampleId TEXT, descSampleId TEXT, consumeMaterial TEXT, consumeScrollSampleId TEXT);

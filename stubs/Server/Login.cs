@@ -38,6 +38,7 @@ public static partial class GameServer
 		RegisterLimitActivity();
 		RegisterActivity();
 		RegisterBag();
+		RegisterGem();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)

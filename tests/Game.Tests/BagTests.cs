@@ -25,7 +25,7 @@ public class BagTests
 		Assert.Contains(Center + "Hero: Wanderer", screens[1]);
 		Assert.Contains(Center + "Equip0: Leather armour", screens[1]);
 		Assert.Contains(Prop + "24/Bag_frame_right_frame_button/Level_Text: +2", screens[1]);
-		Assert.Contains(Bag + "Bag_frame_value_txt_1: 背包容量 :6", screens[1]);
+		Assert.Contains(Bag + "Bag_frame_value_txt_1: 背包容量 :8", screens[1]);
 		Assert.Contains(Bag + "Bag_frame_value_txt_2: 5000", screens[1]);
 		Assert.Contains("Des_Instruct/Name: Copper pouch", screens[2]);
 		Assert.Contains("Des_Instruct/Use: Use", screens[2]);
@@ -58,8 +58,8 @@ public class BagTests
 		Assert.Contains(Prop + "20/Bag_frame_right_frame_button/Num_Text: 2", screens[1]);
 		Assert.Contains("GUI/Tip: The request was refused.", screens[2]);
 		Assert.Contains(Prop + "21/Bag_frame_right_frame_button/Num_Text: 7", screens[2]);
-		Assert.Contains(Prop + "22/Bag_frame_right_frame_button/Num_Text: 4", screens[3]);
-		Assert.Contains(Prop + "23/Bag_frame_right_frame_button/Num_Text: 1", screens[3]);
+		Assert.Contains(Prop + "24/Bag_frame_right_frame_button/Num_Text: 4", screens[3]);
+		Assert.Contains(Prop + "25/Bag_frame_right_frame_button/Num_Text: 1", screens[3]);
 	}
 
 	// A good's tip from another window (the treasure bowl's CheckInfo) shows none of the bag's buttons.

@@ -23,9 +23,10 @@ public class Des_Instruct_Aceept : MonoBehaviour
 		{
 			old_layer = ClickLayer.NowClickLayer;
 			ClickLayer.NowClickLayer = 3;
-			object sample = Reflect.field(Reflect.field(Reflect.field(e.data, "EventParam"), "Item"), "sample");
+			object item = Reflect.field(Reflect.field(e.data, "EventParam"), "Item");
+			object sample = Reflect.field(item, "sample") ?? item;
 			((TextMesh)ItemName.GetComponent(typeof(TextMesh))).text = (string)RuntimeServices.Coerce(Reflect.field(sample, "name"), typeof(string));
-			((TextMesh)ItemDes.GetComponent(typeof(TextMesh))).text = (string)RuntimeServices.Coerce(Reflect.field(sample, "des"), typeof(string));
+			((TextMesh)ItemDes.GetComponent(typeof(TextMesh))).text = (string)RuntimeServices.Coerce(Reflect.field(sample, "des") ?? Reflect.field(sample, "info"), typeof(string));
 			transform.localPosition = new Vector3(0, 0, transform.localPosition.z);
 			foreach (Transform button in OperateButtons) button.gameObject.active = false;
 		}
