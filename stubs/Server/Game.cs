@@ -14,7 +14,6 @@ public static partial class GameServer
 		codes["15_1"] = data => Ok(Pick(Me(), "vipLevel", "charge"));
 		codes["5_1"] = data => Ok(new JsonObject { ["items"] = Me()["items"].DeepClone() });
 		codes["5_203"] = data => Ok(new JsonObject { ["heroId"] = Str(data["heroId"]), ["equips"] = new JsonArray() });
-		codes["40_2"] = HangUp;
 		codes["5_304"] = data => Ok(new JsonObject { ["time"] = 0 });
 		codes["48_3"] = data => Ok(new JsonObject { ["colls"] = new JsonArray() });
 		codes["44_8"] = data => Ok(new JsonObject { ["Level"] = 1, ["CurPro"] = 0, ["MaxPro"] = 100, ["CurGemPro"] = 0, ["NextGemPro"] = 0, ["CurTM"] = 0 });
@@ -59,14 +58,6 @@ public static partial class GameServer
 		info["name"] = Str(me["nickname"]);
 		info["remainHp"] = (int)me["hpPack"];
 		return Ok(info);
-	}
-
-	// Hang-up opens at a level; its exp grows with the role's level.
-	static JsonObject HangUp(JsonObject data)
-	{
-		int level = (int)Me()["level"];
-		if (level < (int)state["hangUpLevel"]) return Fail(-400);
-		return Ok(new JsonObject { ["maxexp"] = level * 1000, ["currentexp"] = 0, ["exp"] = level * 10, ["maxspeed"] = 3, ["speed"] = 0 });
 	}
 
 	// The stages the role has reached, with the points passed on each difficulty.

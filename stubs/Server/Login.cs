@@ -34,6 +34,7 @@ public static partial class GameServer
 		RegisterMatrixMethod();
 		RegisterLoginGifts();
 		RegisterTasks();
+		RegisterHangUp();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)

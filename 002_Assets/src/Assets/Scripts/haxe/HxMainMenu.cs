@@ -1005,7 +1005,7 @@ public class HxMainMenu : haxe.lang.HxObject
 						
 					}
 					else if (global::haxe.lang.Runtime.eq(winId, "UIMenuHangUp")) {
-						global::HxHungUp.instance().refreshHungUp();
+						global::HxHungUp.instance().MenuOpen();
 					}
 					else if (global::haxe.lang.Runtime.eq(winId, "UIMenuStrengthen")) {
 						global::HxStrengthen.instance().MenuOpen();

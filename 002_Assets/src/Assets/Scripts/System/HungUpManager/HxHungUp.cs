@@ -217,6 +217,19 @@ public class HxHungUp : HxObject
 	}
 	
 	
+	public  virtual void MenuOpen()
+	{
+		global::HxCreate.Create(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{global::HxWinIds.WIN_HangUp})), default(global::haxe.lang.Null<bool>));
+	}
+	
+	
+	public  virtual void UICreated(object Mark)
+	{
+		this.refreshHungUp();
+		this.hungUpOut(new global::haxe.lang.Null<int>(1, true), default(object));
+	}
+	
+	
 	public  virtual void init()
 	{
 	}
