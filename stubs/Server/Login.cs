@@ -35,6 +35,7 @@ public static partial class GameServer
 		RegisterLoginGifts();
 		RegisterTasks();
 		RegisterHangUp();
+		RegisterMoneyTree();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)
