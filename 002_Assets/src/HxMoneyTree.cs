@@ -55,7 +55,7 @@ public class HxMoneyTree : global::haxe.lang.HxObject
 	// The window's shakes left and what a shake gives for what.
 	public virtual void treeOut()
 	{
-		object info = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{148226362, 3905062}), new global::Array<object>(new object[]{this.price(1331), global::haxe.lang.Runtime.getField(this.tree, "num", 5496390, true)}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
+		object info = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3905062, 148226362}), new global::Array<object>(new object[]{global::haxe.lang.Runtime.getField(this.tree, "num", 5496390, true), this.price(1331)}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 		global::haxe.root.HxMain.Out(this.root, "MoneyTree", "HxMoneyTree", "Init", info);
 	}
 	public virtual string price(int text)
