@@ -125,15 +125,14 @@ public static class Player
 		return true;
 	}
 
-	// Of the children of one name, the one the player sees is the one tapped.
+	// Of the objects the path names (several children of one name on any level), the one the player sees is the one tapped.
 	static GameObject Find(string path)
 	{
 		string[] names = path.Trim('/').Split('/');
 		GameObject root = Engine.Roots.FirstOrDefault(r => r.name == names[0] && r.active);
 		if (root == null || names.Length == 1) return root;
-		Transform parent = names.Length == 2 ? root.transform : root.transform.Find(string.Join("/", names.Skip(1).Take(names.Length - 2)));
-		if (parent == null || !parent.gameObject.active) return null;
-		List<Transform> same = parent.Cast<Transform>().Where(c => c.name == names[names.Length - 1] && c.gameObject.active).ToList();
+		List<Transform> same = new List<Transform> { root.transform };
+		foreach (string name in names.Skip(1)) same = same.SelectMany(p => p.Cast<Transform>().Where(c => c.name == name && c.gameObject.active)).ToList();
 		return (same.FirstOrDefault(c => Seen(c.position)) ?? same.FirstOrDefault())?.gameObject;
 	}
 

@@ -36,6 +36,7 @@ public static partial class GameServer
 		RegisterTasks();
 		RegisterHangUp();
 		RegisterMoneyTree();
+		RegisterBoss();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)

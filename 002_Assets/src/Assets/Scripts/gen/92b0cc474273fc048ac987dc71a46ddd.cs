@@ -644,6 +644,7 @@ public class HxTaskList : HxObject {
 					global::HxMoneyTree.instance().MenuOpen();
 				}
 				else if (global::haxe.lang.Runtime.eq(eventType, global::HxTaskList.TYPE_BOSS_FIGHT)) {
+					global::HxBossControl.instance().MenuOpen();
 				}
 				else if (global::haxe.lang.Runtime.eq(eventType, global::HxTaskList.TYPE_POWER)) {
 				}
