@@ -75,4 +75,16 @@ public class HangUpTests
 		Assert.Contains(Boss + "BossBattle_Right/BossBattle_Text_CoolingTime: ", screens[6]);
 		Assert.DoesNotContain("BossBattle_Text_CoolingTime", screens[7]);
 	}
+
+	// Once the boss's time is over a challenge is refused and no fight plays.
+	[Fact]
+	public void AChallengeAfterTheBossTimeIsRefused()
+	{
+		string screen = Play.LastScreen(Play.Run(Hero + "click Mission/List/Mission_List_Drag_Back/MissionText(Clone)/MissionClickBack(Clone)\nwait 1800\n" +
+			"click " + Boss + "BossBattle_Right/BossBattle_Button_Challenge\nscreen\n"));
+		Assert.Contains(Boss + "BossBattle_Right/BossBattle_Text_Time: 剩余时间：00:00:00", screen);
+		Assert.Contains("GUI/Tip: The event has ended.", screen);
+		Assert.DoesNotContain("Fighter:", screen);
+		Assert.Contains(Boss + "BossBattle_Left/BossBattle_ProgressTf: Tiger king  5000/5000", screen);
+	}
 }
