@@ -18,7 +18,7 @@ INSERT INTO sh_activityconfig VALUES ('activity:1', 'Daily activity');
 
 -- Menu buttons opened by a trunk task: id 'menu&<task>', content the "name,menuId" keys, des their texts.
 CREATE TABLE sh_opentaskconfig (id TEXT PRIMARY KEY, content TEXT, des TEXT);
-INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:10', '["lineup,4","bag,7","pray,76","dianjiang,70","artifact,69","map,21","ghostland,73","maze,57","bingfa,75","signin,41","onlinegift,44","everyday,22","buy_hero,40","activity,29","gem,32"]', '["Line up your heroes","Your bag","Pray for goods","Point a hero","Grow your artifact","The world map","The ghost lands","Walk the maze","The art of war","Daily login gifts","Online reward","Daily tasks","Buy heroes together","Join the activities","Inlay gems"]');
+INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:10', '["lineup,4","bag,7","pray,76","dianjiang,70","artifact,69","map,21","ghostland,73","maze,57","bingfa,75","signin,41","onlinegift,44","everyday,22","buy_hero,40","activity,29","gem,32","moneytree,23"]', '["Line up your heroes","Your bag","Pray for goods","Point a hero","Grow your artifact","The world map","The ghost lands","Walk the maze","The art of war","Daily login gifts","Online reward","Daily tasks","Buy heroes together","Join the activities","Inlay gems","The money tree"]');
 INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:20', '["fire,6","hang,9"]', '["Fire fighting","Hang up"]');
 
 -- The picture (UV) of each menu button: x, y, w, h and scale.
@@ -29,7 +29,7 @@ INSERT INTO sh_menu VALUES (4, 0, 0, 128, 128, 1, 1), (6, 128, 0, 128, 128, 1, 1
   (71, 512, 128, 128, 128, 1, 1), (76, 640, 128, 128, 128, 1, 1), (77, 768, 128, 128, 128, 1, 1), (69, 896, 128, 128, 128, 1, 1),
   (21, 0, 256, 128, 128, 1, 1), (73, 896, 128, 128, 128, 1, 1), (57, 896, 128, 128, 128, 1, 1), (75, 896, 128, 128, 128, 1, 1),
   (41, 128, 256, 128, 128, 1, 1), (44, 256, 256, 128, 128, 1, 1), (22, 128, 256, 128, 128, 1, 1), (40, 128, 256, 128, 128, 1, 1),
-  (29, 256, 256, 128, 128, 1, 1), (32, 0, 384, 128, 128, 1, 1);
+  (29, 256, 256, 128, 128, 1, 1), (32, 0, 384, 128, 128, 1, 1), (23, 384, 256, 128, 128, 1, 1);
 
 CREATE TABLE sh_post (id INTEGER PRIMARY KEY, name TEXT);
 INSERT INTO sh_post VALUES (1, 'Soldier');
@@ -59,6 +59,7 @@ INSERT INTO sh_playerlevelexp VALUES (1, 100), (2, 250), (3, 450), (4, 700), (5,
 CREATE TABLE sh_taskconfig (id TEXT PRIMARY KEY, type TEXT, name TEXT, link TEXT, eventType INTEGER, complete INTEGER, mopUpType TEXT, intro TEXT, icon TEXT, reward TEXT);
 INSERT INTO sh_taskconfig VALUES ('tasktrunk:10', 'TRUNK', 'The first fight', 'Beat the bandit on the road', 1, 1, '0', '', '{}', '');
 INSERT INTO sh_taskconfig VALUES ('tasktrunk:20', 'TRUNK', 'Full line-up', 'Put three heroes in your line-up', 3, 3, '0', '', '{}', '');
+INSERT INTO sh_taskconfig VALUES ('taskbranch:1', 'BRANCH', 'The world boss', 'Hit the world boss', 20, 1, '0', '', '{}', '');
 INSERT INTO sh_taskconfig VALUES ('taskdaily:1', 'DAILY', 'Road patrol', 'Win fights on the map', 13, 3, '0', 'Beat three enemies on the map today.', '{"X":1,"Y":0}', 'reward:daily1'),
   ('taskdaily:2', 'DAILY', 'Money tree', 'Shake the money tree', 19, 2, '0', 'Shake the money tree twice today.', '{"X":2,"Y":0}', 'reward:daily2'),
   ('taskdaily:3', 'DAILY', 'World boss', 'Fight the world boss', 20, 1, '0', 'Fight the world boss once today.', '{"X":3,"Y":0}', 'reward:daily3');

@@ -39,6 +39,9 @@ public static partial class GameServer
 		RegisterActivity();
 		RegisterBag();
 		RegisterGem();
+		RegisterHangUp();
+		RegisterMoneyTree();
+		RegisterBoss();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)
