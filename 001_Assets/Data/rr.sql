@@ -18,7 +18,7 @@ INSERT INTO sh_activityconfig VALUES ('activity:1', 'Daily activity');
 
 -- Menu buttons opened by a trunk task: id 'menu&<task>', content the "name,menuId" keys, des their texts.
 CREATE TABLE sh_opentaskconfig (id TEXT PRIMARY KEY, content TEXT, des TEXT);
-INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:10', '["lineup,4","bag,7","pray,76","dianjiang,70","artifact,69","map,21","ghostland,73","maze,57","bingfa,75"]', '["Line up your heroes","Your bag","Pray for goods","Point a hero","Grow your artifact","The world map","The ghost lands","Walk the maze","The art of war"]');
+INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:10', '["lineup,4","bag,7","pray,76","dianjiang,70","artifact,69","map,21","ghostland,73","maze,57","bingfa,75","gang,11"]', '["Line up your heroes","Your bag","Pray for goods","Point a hero","Grow your artifact","The world map","The ghost lands","Walk the maze","The art of war","Join or found a guild"]');
 INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:20', '["fire,6","hang,9"]', '["Fire fighting","Hang up"]');
 
 -- The picture (UV) of each menu button: x, y, w, h and scale.
@@ -27,7 +27,7 @@ INSERT INTO sh_menu VALUES (4, 0, 0, 128, 128, 1, 1), (6, 128, 0, 128, 128, 1, 1
   (24, 512, 0, 128, 128, 1, 1), (53, 640, 0, 128, 128, 1, 1), (64, 768, 0, 128, 128, 1, 1), (65, 896, 0, 128, 128, 1, 1),
   (52, 256, 128, 128, 128, 1, 1), (72, 0, 128, 128, 128, 1, 1), (74, 128, 128, 128, 128, 1, 1), (70, 384, 128, 128, 128, 1, 1),
   (71, 512, 128, 128, 128, 1, 1), (76, 640, 128, 128, 128, 1, 1), (77, 768, 128, 128, 128, 1, 1), (69, 896, 128, 128, 128, 1, 1),
-  (21, 0, 256, 128, 128, 1, 1), (73, 896, 128, 128, 128, 1, 1), (57, 896, 128, 128, 128, 1, 1), (75, 896, 128, 128, 128, 1, 1);
+  (21, 0, 256, 128, 128, 1, 1), (73, 896, 128, 128, 128, 1, 1), (57, 896, 128, 128, 128, 1, 1), (75, 896, 128, 128, 128, 1, 1), (11, 128, 256, 128, 128, 1, 1);
 
 CREATE TABLE sh_post (id INTEGER PRIMARY KEY, name TEXT);
 INSERT INTO sh_post VALUES (1, 'Soldier');

@@ -63,18 +63,79 @@ public class HxGangPanel : global::haxe.lang.HxObject
 	}
 	public virtual void DGetGangBaseInfo(object _v)
 	{
+		if (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(_v, "code", 1103409453, true)) != 0)
+		{
+			return;
+		}
 		this.baseInfo = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
 		this.m_gangLevl = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(this.baseInfo, "level", 1919096196, true));
+		string info = global::HxTEXT.OneString(2605).Replace("$N", global::Std.@string(global::haxe.lang.Runtime.getField(this.baseInfo, "name", 1224700491, true))).Replace("$L", global::Std.@string(this.m_gangLevl)).Replace("$M", global::Std.@string(global::haxe.lang.Runtime.getField(this.baseInfo, "master", 991985826, true)));
+		info = info.Replace("$C", global::Std.@string(global::haxe.lang.Runtime.getField(this.baseInfo, "members", 443559129, true)) + "/" + global::Std.@string(global::haxe.lang.Runtime.getField(this.baseInfo, "maxMembers", 76850837, true)));
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxTongInfo", "Init", "<s:0.042><c:ffffff>" + info);
+	}
+	// The guild's window from the menu.
+	public virtual void MenuOpen()
+	{
 		global::HxCreate.Create(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{global::HxWinIds.WIN_Tong})), default(global::haxe.lang.Null<bool>));
 	}
+	// The window shows the guild's panel (also once the role founds or joins a guild) on its info page.
 	public virtual void UICreated(object Mark)
 	{
 		this.GangPanelOut(new global::haxe.lang.Null<int>(3, true), null);
-		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", "Init", this.baseInfo);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxTongInfo", "Show", null);
+		this.initGangBaseInfo();
+		this.UGetGangNotice();
 	}
+	// 3 shows the panel (the list of guilds to join leaves it), 4 closes the window.
 	public virtual void GangPanelOut(global::haxe.lang.Null<int> mark, object param)
 	{
-		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", (mark.@value == 3) ? "Show" : "Hide", param);
+		if (mark.@value == 3)
+		{
+			global::haxe.root.HxMain.Out(this.root, "Gang", "HxGangAskIn", "Hide", 1);
+		}
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxTongPanel", (mark.@value == 3) ? "Show" : "Hide", param);
+	}
+	// The panel's tabs and the answers to those who ask to join (Agree or Refuse).
+	public virtual void event_in(object _v)
+	{
+		object node = global::haxe.lang.Runtime.getField(_v, "EventNode", 434762524, true);
+		object from = global::haxe.lang.Runtime.getField(_v, "EventFrom", 346197636, true);
+		object things = global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true);
+		object param = global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true);
+		if (global::haxe.lang.Runtime.eq(node, "Gang") && global::haxe.lang.Runtime.eq(from, "UIGangApply"))
+		{
+			global::HxMessage.send(global::HxMessageCode.U_JOIN_MEMBER, "{\"playerId\":" + global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(param, "PlayerId", 570769852, true)) + ",\"operate\":" + (global::haxe.lang.Runtime.eq(things, "Agree") ? 1 : 2) + "}");
+		}
+		if (!global::haxe.lang.Runtime.eq(node, "TongPanel"))
+		{
+			return;
+		}
+		if (global::haxe.lang.Runtime.eq(things, "Show"))
+		{
+			if (global::haxe.lang.Runtime.eq(from, "UITongInfo"))
+			{
+				global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxTongInfo", "Show", null);
+				this.initGangBaseInfo();
+			}
+			else if (global::haxe.lang.Runtime.eq(from, "UIWuhon"))
+			{
+				global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxWuhon", "Show", null);
+			}
+			else if (global::haxe.lang.Runtime.eq(from, "UIDoJo"))
+			{
+				global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxDoJo", "Show", null);
+			}
+			else if (global::haxe.lang.Runtime.eq(from, "UIDynamic"))
+			{
+				global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxDynamic", "Show", null);
+				global::HxMessage.send(global::HxMessageCode.U_ASKFOR_LIST, null);
+				global::HxMessage.send(global::HxMessageCode.U_GANG_TRENDS, null);
+			}
+			else if (global::haxe.lang.Runtime.eq(from, "UIGangEscort"))
+			{
+				global::net.sybenex.gc.HxGangEscort.instance().initEscort(false);
+			}
+		}
 	}
 	public virtual void DGetPersonalInfo(object _v)
 	{
@@ -89,17 +150,17 @@ public class HxGangPanel : global::haxe.lang.HxObject
 	public virtual void DGetJoinMemberRst(object _v)
 	{
 		this.askList = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", "AskForList", this.askList);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxDynamic", "MemberInfo", this.askList);
 	}
 	public virtual void DGetAskForList(object _v)
 	{
 		this.askList = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", "AskForList", this.askList);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxDynamic", "MemberInfo", this.askList);
 	}
 	public virtual void DConfigApplay(object _v)
 	{
 		this.askList = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", "AskForList", this.askList);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxDynamic", "MemberInfo", this.askList);
 	}
 	public virtual void DOutMemberRes(object _v)
 	{
@@ -114,17 +175,23 @@ public class HxGangPanel : global::haxe.lang.HxObject
 	public virtual void DChangeNotice(object _v)
 	{
 		this.notice = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", "Notice", this.notice);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxTongInfo", "Notice", "<s:0.042><c:ffffff>" + global::Std.@string(global::haxe.lang.Runtime.getField(this.notice, "notice", 834197528, true)));
 	}
 	public virtual void DGetNotice(object _v)
 	{
 		this.notice = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", "Notice", this.notice);
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxTongInfo", "Notice", "<s:0.042><c:ffffff>" + global::Std.@string(global::haxe.lang.Runtime.getField(this.notice, "notice", 834197528, true)));
 	}
 	public virtual void DGetGangTrendsInfo(object _v)
 	{
 		this.trends = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", "Trends", this.trends);
+		global::Array list = (global::Array)global::haxe.lang.Runtime.getField(this.trends, "trends", 1210734774, true);
+		string text = "<s:0.042><c:ffffff>";
+		for (int i = 0; list != null && i < list.length; i++)
+		{
+			text += ((i > 0) ? "<n>" : "") + global::HxTEXT.OneString(global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(list[i], "type", 1292432058, true), "found") ? 2606 : 2607).Replace("$X", global::Std.@string(global::haxe.lang.Runtime.getField(list[i], "name", 1224700491, true)));
+		}
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxDynamic", "DynamicInfo", text);
 	}
 	public virtual void DGetAddMuhonExpRst(object _v)
 	{

@@ -20,7 +20,6 @@ public static partial class GameServer
 		codes["48_3"] = data => Ok(new JsonObject { ["colls"] = new JsonArray() });
 		codes["44_8"] = data => Ok(new JsonObject { ["Level"] = 1, ["CurPro"] = 0, ["MaxPro"] = 100, ["CurGemPro"] = 0, ["NextGemPro"] = 0, ["CurTM"] = 0 });
 		codes["11_1"] = Tollgates;
-		codes["26_31"] = data => Ok(new JsonObject { ["level"] = 0, ["gangId"] = Str(Me()["gangId"]) });
 		// Lists the role has none of yet.
 		foreach (string code in new[] { "1_2", "12_1", "48_4" })
 			codes[code] = data => Reply(new JsonArray());

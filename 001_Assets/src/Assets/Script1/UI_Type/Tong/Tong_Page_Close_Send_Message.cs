@@ -7,7 +7,7 @@ public class Tong_Page_Close_Send_Message : MonoBehaviour
     {
         DynamicObject data = new DynamicObject();
         Reflect.setField(data, "EventType", "click");
-        Reflect.setField(data, "EventNode", "TongPanel");
+        Reflect.setField(data, "EventNode", "Menu");
         Reflect.setField(data, "EventFrom", "UITongPanel");
         Reflect.setField(data, "EventThingsName", "Hide");
         Reflect.setField(data, "EventParam", string.Empty);

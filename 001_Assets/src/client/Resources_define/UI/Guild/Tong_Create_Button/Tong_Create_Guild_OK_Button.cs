@@ -2,10 +2,13 @@ using System;
 using haxe.lang;
 using UnityEngine;
 
-// The OK button of founding a guild: sends the choice box picked last (Tong_Multi_Choice) with the "Create" click.
+// The OK button of founding a guild: sends the name (TongNameObj's text, typed or random) and the choice box picked
+// last (Tong_Multi_Choice) with the "Create" click.
 [Serializable]
 public class Tong_Create_Guild_OK_Button : MonoBehaviour
 {
+	public GameObject TongNameObj;
+
 	private string m_clickBoxName;
 
 	public virtual void setClickBoxName(string name)
@@ -17,6 +20,7 @@ public class Tong_Create_Guild_OK_Button : MonoBehaviour
 	{
 		DynamicObject _data = new DynamicObject();
 		Reflect.setField(_data, "Choice", m_clickBoxName);
+		Reflect.setField(_data, "Name", ((TextMesh)TongNameObj.GetComponent("TextMesh")).text);
 		DynamicObject _info = new DynamicObject();
 		Reflect.setField(_info, "EventType", "click");
 		Reflect.setField(_info, "EventNode", "Gang");

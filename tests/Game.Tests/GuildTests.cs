@@ -1,0 +1,34 @@
+using Xunit;
+
+// The guild (issue 15, part 3): its founding page and panel, through the Player against the server stand-in.
+public class GuildTests
+{
+	const string Hero = "type Login/sign_in_box1 hero\ntype Login/sign_in_box2 hero123\nclick Login/login_sign_btn\nclick Game/V/Game_menu_v_Tong\n";
+	const string Page = "Tong_Page(Clone)/";
+	const string Found = Page + "Tong_Initiation/";
+
+	// Without a guild the window lists the guilds to join; an application to one that keeps it shows on its button;
+	// a guild is not founded without a name, with too little gold or under a taken name; founded for copper, the
+	// panel shows it, its dynamics page the one who asks to join; the close button closes the window.
+	[Fact]
+	public void TheHeroAppliesThenFoundsAGuildForCopper()
+	{
+		string output = Play.Run(Hero + "click " + Found + "List/element2/Tong_List_Element_Button_BG\nscreen\nclick " + Found + "Create\nscreen\n" +
+			"click " + Found + "Gold\ntype " + Found + "Name Brave\nclick " + Found + "Create\nscreen\nclick " + Found + "Copper\ntype " + Found + "Name Iron Wolves\n" +
+			"click " + Found + "Create\nscreen\ntype " + Found + "Name Brave\nclick " + Found + "Create\nscreen\nclick " + Page + "Tabs/Tab5\nscreen\nclick " + Page + "Close\nscreen\n");
+		string[] screens = output.Split("> screen");
+		Assert.Contains(Found + "List/element1/Tong_List_Element_BG/Tong_List_Element_Name_Text: Iron Wolves", screens[1]);
+		Assert.Contains(Found + "List/element2/Tong_List_Element_BG/Tong_List_Element_Number_Text: 1/20", screens[1]);
+		Assert.Contains(Found + "List/element2/Tong_List_Element_Button_BG/Tong_List_Element_Button_Text: 已经申请", screens[1]);
+		Assert.Contains("GUI/Tip: Type a name for the guild.", screens[2]);
+		Assert.Contains("GUI/Tip: Not enough gold to found a guild.", screens[3]);
+		Assert.Contains("GUI/Tip: That guild name is taken.", screens[4]);
+		Assert.Contains(Page + "Pages/Page1/Tong_Info/null: Guild: Brave", screens[5]);
+		Assert.Contains(Page + "Pages/Page1/Tong_Info/null: Leader: Hero", screens[5]);
+		Assert.Contains("Game/Info/Copper: 2000", screens[5]);
+		Assert.DoesNotContain(Found, screens[5]);
+		Assert.Contains(Page + "Pages/Page5/Tong_Main_Page5_cut_bg/Start/Tong_Apply_Element(Clone)/Page5_Apply_Player_Name_Text/null: Wanderer", screens[6]);
+		Assert.Contains(Page + "Pages/Page5/Tong_Main_Page5_cut2_bg/Message/null: Hero founded the guild.", screens[6]);
+		Assert.DoesNotContain(Page, screens[7]);
+	}
+}
