@@ -17,6 +17,10 @@ public class HxGangPanel : global::haxe.lang.HxObject
 	public object renown;
 	public object result;
 	public int m_gangLevl;
+	// The prestige page: the chapter asked for, and whether the renown that comes is for the page.
+	public int renownArea;
+	public bool renownShow;
+	public string activating;
 	public HxGangPanel()
 	{
 		global::HxGangPanel.__hx_ctor(this);
@@ -54,6 +58,8 @@ public class HxGangPanel : global::haxe.lang.HxObject
 	}
 	public virtual void getGangRenownByArea(int areaId, global::haxe.lang.Null<int> type)
 	{
+		this.renownArea = areaId;
+		this.renownShow = type.hasValue;
 		global::HxMessage.send(global::HxMessageCode.U_GANG_RENOWN, "{\"areaId\":\"" + areaId + "\"}");
 	}
 	public virtual void DCheckGang(object _v)
@@ -95,7 +101,8 @@ public class HxGangPanel : global::haxe.lang.HxObject
 		}
 		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxTongPanel", (mark.@value == 3) ? "Show" : "Hide", param);
 	}
-	// The panel's tabs and the answers to those who ask to join (Agree or Refuse).
+	// The panel's tabs, the prestige page's gates (their info, activation, the chapter turned) and the answers to
+	// those who ask to join (Agree or Refuse).
 	public virtual void event_in(object _v)
 	{
 		object node = global::haxe.lang.Runtime.getField(_v, "EventNode", 434762524, true);
@@ -117,6 +124,10 @@ public class HxGangPanel : global::haxe.lang.HxObject
 				global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxTongInfo", "Show", null);
 				this.initGangBaseInfo();
 			}
+			else if (global::haxe.lang.Runtime.eq(from, "UIWeiMing"))
+			{
+				this.getGangRenownByArea(global::HxTollgateManager.instance().GetMaxStageIndex(), new global::haxe.lang.Null<int>(1, true));
+			}
 			else if (global::haxe.lang.Runtime.eq(from, "UIWuhon"))
 			{
 				global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxWuhon", "Show", null);
@@ -136,6 +147,46 @@ public class HxGangPanel : global::haxe.lang.HxObject
 				global::net.sybenex.gc.HxGangEscort.instance().initEscort(false);
 			}
 		}
+		else if (global::haxe.lang.Runtime.eq(things, "CheckGateInfo"))
+		{
+			object gate = this.gateRenown(global::Std.@string(param));
+			string name = global::HxWorldMapControl.getGateName(global::HxTollgateManager.instance().getTollgateByGateId(global::Std.@string(param)).getName());
+			string state = global::HxTEXT.OneString(global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(gate, "activated", 283910481, true), true) ? 2609 : 2610);
+			global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxWeiMing", "CheckGateInfo", "<s:0.042><c:ffff00>" + name + "<n><c:ffffff>" + global::Std.@string(global::haxe.lang.Runtime.getField(gate, "des", 4995538, true)) + "<n>" + state);
+		}
+		else if (global::haxe.lang.Runtime.eq(things, "Activation"))
+		{
+			this.activating = global::Std.@string(param);
+			global::HxMessage.send(global::HxMessageCode.U_ACTIVATE_RENOWN, "{\"gateId\":\"" + global::Std.@string(param) + "\"}");
+		}
+		else if (global::haxe.lang.Runtime.eq(things, "ChangePage"))
+		{
+			this.getGangRenownByArea(global::haxe.lang.Runtime.toInt(param), new global::haxe.lang.Null<int>(1, true));
+		}
+	}
+	// A gate's prestige as the server keeps it (gateId, des, activated).
+	public virtual object gateRenown(string gateId)
+	{
+		global::Array gates = (this.renown == null) ? null : (global::Array)global::haxe.lang.Runtime.getField(this.renown, "renown", 87151563, true);
+		for (int i = 0; gates != null && i < gates.length; i++)
+		{
+			if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(gates[i], "gateId", 1436160710, true), gateId))
+			{
+				return gates[i];
+			}
+		}
+		return new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
+	}
+	// The prestige page: the chapter's gates from the world map, each with whether the guild activated its prestige.
+	public virtual void weiMingOut(int areaId, global::Array<object> gates, global::Array<object> locked)
+	{
+		for (int i = 0; i < gates.length; i++)
+		{
+			bool activated = global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(this.gateRenown(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(gates[i], "GateId", 170821350, true))), "activated", 283910481, true), true);
+			global::haxe.lang.Runtime.setField(gates[i], "Activation", 879041718, activated ? 1 : 0);
+		}
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxWeiMing", "Init", new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{101909620, 49056719, 1664438198}), new global::Array<object>(new object[]{areaId, gates, locked}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{})));
+		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxWeiMing", "Show", null);
 	}
 	public virtual void DGetPersonalInfo(object _v)
 	{
@@ -211,12 +262,21 @@ public class HxGangPanel : global::haxe.lang.HxObject
 	public virtual void DGetGangRenown(object _v)
 	{
 		this.renown = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", "Renown", this.renown);
+		if (this.renownShow)
+		{
+			this.renownShow = false;
+			global::HxWorldMapControl.instance().getCurrentMap(new global::haxe.lang.Null<int>(this.renownArea, true), new global::haxe.lang.Null<bool>(true, true));
+		}
 	}
 	public virtual void DActiveRenownRst(object _v)
 	{
+		if (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(_v, "code", 1103409453, true)) != 0)
+		{
+			return;
+		}
 		this.renown = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", "Renown", this.renown);
+		global::HxMessageManager.Notice(global::HxTEXT.OneString(2608).Replace("$X", global::Std.@string(global::haxe.lang.Runtime.getField(this.gateRenown(this.activating), "des", 4995538, true))), null);
+		global::HxWorldMapControl.instance().getCurrentMap(new global::haxe.lang.Null<int>(this.renownArea, true), new global::haxe.lang.Null<bool>(true, true));
 	}
 	public virtual void DGetSalaryRst(object _v)
 	{
@@ -247,8 +307,8 @@ public class HxGangPanel : global::haxe.lang.HxObject
 	}
 	public virtual string getGateWeiMing(object tollgate, global::haxe.lang.Null<bool> tips)
 	{
-		object weiming = (this.renown == null) ? null : global::haxe.lang.Runtime.getField(this.renown, "weiming", 1945427120, true);
-		return (weiming == null) ? "" : global::Std.@string(weiming);
+		object gate = this.gateRenown(global::Std.@string(tollgate));
+		return global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(gate, "activated", 283910481, true), true) ? global::Std.@string(global::haxe.lang.Runtime.getField(gate, "des", 4995538, true)) : "";
 	}
 	public virtual string getGangAddition()
 	{

@@ -6,6 +6,7 @@ public class HxWorldMapControl : global::haxe.lang.HxObject
 	public static global::HxWorldMapControl m_instance;
 	public global::HxWorldMap worldMap;
 	public int areaId;
+	public bool isGang;
 	public HxWorldMapControl()
 	{
 		global::HxWorldMapControl.__hx_ctor(this);
@@ -24,10 +25,11 @@ public class HxWorldMapControl : global::haxe.lang.HxObject
 	public virtual void getCurrentMap(global::haxe.lang.Null<int> page, global::haxe.lang.Null<bool> isGang)
 	{
 		this.areaId = page.hasValue ? page.@value : global::HxTollgateManager.instance().GetMaxStageIndex();
+		this.isGang = isGang.hasValue && isGang.@value;
 		global::HxDataManager.instance().loadStageByareaId(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{858745901}), new global::Array<object>(new object[]{"worldMap"}), new global::Array<int>(new int[]{16379}), new global::Array<double>(new double[]{((double) (global::HxDataManager.LOAD_StageCharter_ID) )})), this.areaId);
 	}
 	// The chapter's page: the gates the role has reached, with their names and whether their story difficulty is
-	// passed, and those it has not reached yet (only their place).
+	// passed, and those it has not reached yet (only their place); for the guild's prestige page (isGang) as well.
 	public virtual void DataReady(object _v)
 	{
 		global::Array rows = ((global::Array) (global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) );
@@ -46,6 +48,11 @@ public class HxWorldMapControl : global::haxe.lang.HxObject
 			global::haxe.lang.Runtime.setField(info, "Name", 869834347, global::HxWorldMapControl.getGateName(gate.getName()));
 			global::haxe.lang.Runtime.setField(info, "IsComplete", 1898452707, gate.getPassStatus() > global::HxTollgateType.LEVEL_EASY);
 			gates.push(info);
+		}
+		if (this.isGang)
+		{
+			global::HxGangPanel.instance().weiMingOut(this.areaId, gates, locked);
+			return;
 		}
 		this.worldMap.initMap(1, new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{101909620, 49056719, 1664438198}), new global::Array<object>(new object[]{this.areaId, gates, locked}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{})));
 		this.worldMap.initMap(2, null);

@@ -1,6 +1,7 @@
 // Stand-in for the game's PHP server: the guilds (26_x). The state's "guilds" holds each guild's members, applicants,
-// notice and trends. A guild that takes all applicants takes one at once (the push 26_-3), the others keep the
-// application; founding a guild costs copper or gold, and the seekers ask to join it. Not the real game rules.
+// notice, trends and activated prestige gates. A guild that takes all applicants takes one at once (the push 26_-3),
+// the others keep the application; founding a guild costs copper or gold, and the seekers ask to join it. Not the
+// real game rules.
 using System;
 using System.Linq;
 using System.Text.Json.Nodes;
@@ -19,6 +20,8 @@ public static partial class GameServer
 		codes["26_19"] = data => Guilded(g => Ok(Pick(g, "trends")));
 		codes["26_9"] = data => Guilded(g => Reply(g["applicants"].DeepClone()));
 		codes["26_8"] = AnswerApplicant;
+		codes["26_30"] = data => Guilded(g => Ok(Renown(g)));
+		codes["26_34"] = ActivateRenown;
 	}
 
 	static JsonObject Guilds() => Cfg("guilds");
@@ -91,7 +94,7 @@ public static partial class GameServer
 		{
 			["id"] = GuildList().Max(g => (int)g["id"]) + 1, ["name"] = name, ["master"] = Str(me["nickname"]), ["level"] = 1, ["campId"] = (int)me["campId"],
 			["acceptAll"] = false, ["notice"] = Str(Guilds()["newNotice"]), ["members"] = new JsonArray(), ["applicants"] = Guilds()["seekers"].DeepClone(),
-			["trends"] = new JsonArray()
+			["trends"] = new JsonArray(), ["renown"] = new JsonArray()
 		};
 		GuildList().Add(guild);
 		Join(guild, userId, Str(me["nickname"]), (int)me["level"], "found");
@@ -110,5 +113,27 @@ public static partial class GameServer
 			if ((int)data["operate"] == 1) Join(g, (int)a["Id"], Str(a["Name"]), (int)a["Level"], "join");
 		}
 		return Reply(g["applicants"].DeepClone());
+	}
+
+	// Each gate's prestige addition and whether the guild has activated it.
+	static JsonObject Renown(JsonObject g)
+	{
+		JsonArray renown = new JsonArray();
+		foreach (var gate in Guilds()["renown"].AsObject())
+			renown.Add(new JsonObject { ["gateId"] = gate.Key, ["des"] = Str(gate.Value), ["activated"] = g["renown"].AsArray().Any(a => Str(a) == gate.Key) });
+		return new JsonObject { ["renown"] = renown };
+	}
+
+	// A gate whose every point the role has passed is activated once for the guild.
+	static JsonObject ActivateRenown(JsonObject data)
+	{
+		JsonObject g = MyGuild();
+		string gate = Str(data["gateId"]);
+		JsonArray passed = Me()["tollgates"]?[gate]?["EASY"] as JsonArray, points = Obj("stages")[gate]?["points"] as JsonArray;
+		if (g == null) return Fail(-5);
+		if (passed == null || points == null || passed.Count < points.Count) return Fail(-7);
+		if (g["renown"].AsArray().Any(a => Str(a) == gate)) return Fail(-8);
+		g["renown"].AsArray().Add(gate);
+		return Ok(Renown(g));
 	}
 }

@@ -1,6 +1,7 @@
 using Xunit;
 
-// The guild (issue 15, part 3): its founding page and panel, through the Player against the server stand-in.
+// The guild (issue 15, parts 3 and 4): its founding page and panel and its prestige page, through the Player against
+// the server stand-in.
 public class GuildTests
 {
 	const string Hero = "type Login/sign_in_box1 hero\ntype Login/sign_in_box2 hero123\nclick Login/login_sign_btn\nclick Game/V/Game_menu_v_Tong\n";
@@ -30,5 +31,29 @@ public class GuildTests
 		Assert.Contains(Page + "Pages/Page5/Tong_Main_Page5_cut_bg/Start/Tong_Apply_Element(Clone)/Page5_Apply_Player_Name_Text/null: Wanderer", screens[6]);
 		Assert.Contains(Page + "Pages/Page5/Tong_Main_Page5_cut2_bg/Message/null: Hero founded the guild.", screens[6]);
 		Assert.DoesNotContain(Page, screens[7]);
+	}
+
+	// A guild that takes all applicants takes the hero at once; its prestige page shows the hero's furthest gate, in
+	// progress and not activated; once the gate is passed its prestige is activated for the guild.
+	[Fact]
+	public void TheHeroJoinsAGuildAndActivatesAPassedGatesPrestige()
+	{
+		const string Gate = Page + "Pages/Page2/Map/Tong_Weiming_Item(Clone)/";
+		string output = Play.Run(Hero + "click " + Found + "List/element1/Tong_List_Element_Button_BG\nclick " + Page + "Tabs/Tab2\nclick " + Gate + "GameLevels_TitleBg\nscreen\n" +
+			"click " + Page + "Pages/Page2/Info/Shield\nclick " + Gate + "GameLevels_Flag\nscreen\nclick " + Page + "Close\n" +
+			"click Game/H/Game_menu_h_GameLevels\nclick GameLevels(Clone)/GameLevelsItem(Clone)/GameLevels_TitleBg\n" +
+			"click GameLevelsSelect(Clone)/GameLevelsSelect_Window/GameLevelsSelectItem(Clone)/GameLevelsSelect_Button\n" +
+			"click MainScence/Content3D/wolf(Clone)/2d people info/VB\nclick Battle_Array_Before_Battle_Prepare(Clone)/Fight\nclick Fighter\nclick GameLevelsReward(Clone)/Close\n" +
+			"click Game/V/Game_menu_v_Tong\nclick " + Page + "Tabs/Tab2\nclick " + Gate + "GameLevels_Flag\nscreen\n");
+		string[] screens = output.Split("> screen");
+		Assert.DoesNotContain(Found, screens[1]);
+		Assert.Contains(Gate + "GameLevelsName/null: Mountain pass", screens[1]);
+		Assert.Contains(Gate + "GameLevels_CompleteStatus/null: 进行中", screens[1]);
+		Assert.Contains(Page + "Pages/Page2/Info/Text/null: Health of the whole guild +2%", screens[1]);
+		Assert.Contains(Page + "Pages/Page2/Info/Text/null: Not activated yet", screens[1]);
+		Assert.Contains("GUI/Tip: 您未通关不能激活帮会威名!", screens[2]);
+		Assert.DoesNotContain("Page2/Info/", screens[2]);
+		Assert.Contains("GUI/Tip: Prestige activated: Health of the whole guild +2%", screens[3]);
+		Assert.Contains(Gate + "GameLevels_CompleteStatus/null: 已完成", screens[3]);
 	}
 }
