@@ -69,9 +69,23 @@ public class HxGangFight : global::haxe.lang.HxObject
 		this.fight = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
 		global::haxe.root.HxMain.Out(this.root, "GangFight", "HxGangFight", "RefreshRanking", this.fight);
 	}
+	// A member's button of the chest box (its Link is the member's id) hands that member a chest.
+	public virtual void event_in(object _v)
+	{
+		if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventNode", 434762524, true), "GangFight") && global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "handOutBox"))
+		{
+			global::HxMessage.send(global::HxMessageCode.U_SEND_CHEST, "{\"id\":\"" + global::Std.@string(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) + "\"}");
+		}
+	}
+	// The chest went (count: the chests left, name: who got it).
 	public virtual void DhandOutBox(object _v)
 	{
+		if (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(_v, "code", 1103409453, true)) != 0)
+		{
+			return;
+		}
 		this.fight = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		global::HxMessageManager.Notice(global::HxTEXT.OneString(2611).Replace("$X", global::Std.@string(global::haxe.lang.Runtime.getField(this.fight, "name", 1224700491, true))), null);
 		global::haxe.root.HxMain.Out(this.root, "GangFight", "HxGangFight", "HandOutBox", this.fight);
 	}
 	public virtual void DrefreshRecord(object _v)

@@ -1,7 +1,8 @@
-// Stand-in for the game's PHP server: the guilds (26_x). The state's "guilds" holds each guild's members, applicants,
-// notice, trends and activated prestige gates. A guild that takes all applicants takes one at once (the push 26_-3),
-// the others keep the application; founding a guild costs copper or gold, and the seekers ask to join it. Not the
-// real game rules.
+// Stand-in for the game's PHP server: the guilds (26_x) and the chests of the gang fight (26_32, 51_8). The state's
+// "guilds" holds each guild's members, applicants, notice, trends, activated prestige gates and chests won. A guild
+// that takes all applicants takes one at once (the push 26_-3), the others keep the application; founding a guild
+// costs copper or gold, and the seekers ask to join it. A leader whose guild won chests gets them to hand out when
+// the game starts (the push 51_-6). Not the real game rules.
 using System;
 using System.Linq;
 using System.Text.Json.Nodes;
@@ -22,6 +23,8 @@ public static partial class GameServer
 		codes["26_8"] = AnswerApplicant;
 		codes["26_30"] = data => Guilded(g => Ok(Renown(g)));
 		codes["26_34"] = ActivateRenown;
+		codes["26_32"] = GangFightStatus;
+		codes["51_8"] = SendChest;
 	}
 
 	static JsonObject Guilds() => Cfg("guilds");
@@ -94,7 +97,7 @@ public static partial class GameServer
 		{
 			["id"] = GuildList().Max(g => (int)g["id"]) + 1, ["name"] = name, ["master"] = Str(me["nickname"]), ["level"] = 1, ["campId"] = (int)me["campId"],
 			["acceptAll"] = false, ["notice"] = Str(Guilds()["newNotice"]), ["members"] = new JsonArray(), ["applicants"] = Guilds()["seekers"].DeepClone(),
-			["trends"] = new JsonArray(), ["renown"] = new JsonArray()
+			["trends"] = new JsonArray(), ["renown"] = new JsonArray(), ["chests"] = 0
 		};
 		GuildList().Add(guild);
 		Join(guild, userId, Str(me["nickname"]), (int)me["level"], "found");
@@ -135,5 +138,23 @@ public static partial class GameServer
 		if (g["renown"].AsArray().Any(a => Str(a) == gate)) return Fail(-8);
 		g["renown"].AsArray().Add(gate);
 		return Ok(Renown(g));
+	}
+
+	static JsonObject GangFightStatus(JsonObject data)
+	{
+		JsonObject g = MyGuild();
+		if (g != null && Str(g["master"]) == Str(Me()["nickname"]) && (int)g["chests"] > 0)
+			Push(userId, "51_-6", Ok(new JsonObject { ["count"] = (int)g["chests"], ["gangList"] = new JsonArray(g["members"].AsArray().Select(m => (JsonNode)Pick((JsonObject)m, "id", "name")).ToArray()) }));
+		return Ok(new JsonObject());
+	}
+
+	// The leader hands one of the guild's chests to a member.
+	static JsonObject SendChest(JsonObject data)
+	{
+		JsonObject g = MyGuild();
+		JsonNode member = g?["members"].AsArray().FirstOrDefault(m => Str(m["id"]) == Str(data["id"]));
+		if (member == null || (int)g["chests"] <= 0) return Fail(-1);
+		g["chests"] = (int)g["chests"] - 1;
+		return Ok(new JsonObject { ["count"] = (int)g["chests"], ["name"] = Str(member["name"]) });
 	}
 }

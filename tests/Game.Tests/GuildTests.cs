@@ -1,7 +1,7 @@
 using Xunit;
 
-// The guild (issue 15, parts 3 and 4): its founding page and panel and its prestige page, through the Player against
-// the server stand-in.
+// The guild (issue 15, parts 3, 4 and 6): its founding page and panel, the prestige page and the gang fight's chest
+// box, through the Player against the server stand-in.
 public class GuildTests
 {
 	const string Hero = "type Login/sign_in_box1 hero\ntype Login/sign_in_box2 hero123\nclick Login/login_sign_btn\nclick Game/V/Game_menu_v_Tong\n";
@@ -55,5 +55,20 @@ public class GuildTests
 		Assert.DoesNotContain("Page2/Info/", screens[2]);
 		Assert.Contains("GUI/Tip: Prestige activated: Health of the whole guild +2%", screens[3]);
 		Assert.Contains(Gate + "GameLevels_CompleteStatus/null: 已完成", screens[3]);
+	}
+
+	// The leader of a guild that won chests gets the box at the start with its members; each chest handed out
+	// leaves one less, and the box goes with the last.
+	[Fact]
+	public void TheLeaderHandsOutTheGangFightsChests()
+	{
+		const string Give = "click GangFightAword/List/GangFightAwordItem(Clone)/FightBT\n";
+		string output = Play.Run("type Login/sign_in_box1 wolf\ntype Login/sign_in_box2 wolf123\nclick Login/login_sign_btn\nscreen\n" + Give + "screen\n" + Give + Give + "screen\n");
+		string[] screens = output.Split("> screen");
+		Assert.Contains("GangFightAword/BagTxt: 3", screens[1]);
+		Assert.Contains("GangFightAword/List/GangFightAwordItem(Clone)/T2: Grey Fang", screens[1]);
+		Assert.Contains("GangFightAword/BagTxt: 2", screens[2]);
+		Assert.Contains("GUI/Tip: A chest goes to Wolf King.", screens[2]);
+		Assert.DoesNotContain("GangFightAword", screens[3]);
 	}
 }
