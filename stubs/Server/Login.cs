@@ -42,6 +42,7 @@ public static partial class GameServer
 		RegisterHangUp();
 		RegisterMoneyTree();
 		RegisterBoss();
+		RegisterGuild();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)
