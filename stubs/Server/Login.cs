@@ -32,6 +32,7 @@ public static partial class GameServer
 		RegisterChargeGift();
 		RegisterArtOfWar();
 		RegisterMatrixMethod();
+		RegisterChat();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)

@@ -1,0 +1,50 @@
+using Xunit;
+
+// The chat page (issue 15), through the Player against the server stand-in.
+public class ChatTests
+{
+	const string Open = "type Login/sign_in_box1 hero\ntype Login/sign_in_box2 hero123\nclick Login/login_sign_btn\nclick SceneChat\n";
+	const string C = "ChatPage(Clone)/";
+
+	static string Whisper(string name) => "click " + C + "Btn/Chat_Page_Chat_Type_Btn4_Bg\ntype " + C + "NamePage/Name " + name + "\nclick " + C + "NamePage/Ok\n";
+
+	// An empty message is not sent; a world message comes back on the world channel and on the main screen's box; a
+	// whisper to a typed name comes back on the private channel only.
+	[Fact]
+	public void MessagesComeBackOnTheirChannel()
+	{
+		string output = Play.Run(Open + "click " + C + "Send\nscreen\ntype " + C + "Input hello all\nclick " + C + "Send\nscreen\n" +
+			Whisper("Mage") + "wait 5\ntype " + C + "Input hi there\nclick " + C + "Send\nscreen\nclick " + C + "Btn/Chat_Page_Chat_Type_Btn1_Bg\nscreen\n");
+		string[] screens = output.Split("> screen");
+		Assert.Contains("GUI/Tip: 您不能发送空消息", screens[1]);
+		Assert.DoesNotContain(C + "List/Text/null: Hero", screens[1]);
+		Assert.Contains(C + "List/Text/null: : hello all", screens[2]);
+		Assert.Contains("SceneChat/Text/null: : hello all", screens[2]);
+		Assert.Contains(C + "Channel: Mage", screens[3]);
+		Assert.Contains(C + "List/Text/link: Mage", screens[3]);
+		Assert.Contains(C + "List/Text/null: : hi there", screens[3]);
+		Assert.DoesNotContain("hello all", screens[3].Substring(screens[3].IndexOf(C)));
+		Assert.Contains(C + "Channel: 世界", screens[4]);
+		Assert.Contains(C + "List/Text/null: : hello all", screens[4]);
+		Assert.DoesNotContain("hi there", screens[4].Substring(screens[4].IndexOf(C)));
+	}
+
+	// A whisper to a name that does not exist comes back as a system message, which chat-only mode keeps off the
+	// main screen's box; a receiver's name links to the player menu, whose private talk turns the page to them.
+	[Fact]
+	public void RefusedWhisperIsASystemMessageAndNamesLinkToThePlayerMenu()
+	{
+		string output = Play.Run(Open + "click " + C + "OnlyChat\n" + Whisper("Nobody") + "type " + C + "Input anyone\nclick " + C + "Send\n" +
+			"click " + C + "Btn/Chat_Page_Chat_Type_Btn5_Bg\nscreen\nclick " + C + "OnlyChat\n" + Whisper("Mage") + "wait 5\ntype " + C + "Input hi\nclick " + C + "Send\n" +
+			Whisper("Nobody") + "click " + C + "List/Text/link\nscreen\nclick ChatMenu/Talk\nscreen\n");
+		string[] screens = output.Split("> screen");
+		Assert.Contains(C + "OnlyChat/Tick: v", screens[1]);
+		Assert.Contains(C + "List/Text/null: Nobody does not exist.", screens[1]);
+		Assert.DoesNotContain("SceneChat", screens[1]);
+		Assert.Contains("ChatMenu/Talk: Private talk", screens[2]);
+		Assert.Contains(C + "Channel: Nobody", screens[2]);
+		Assert.DoesNotContain("ChatMenu", screens[3]);
+		Assert.Contains(C + "Channel: Mage", screens[3]);
+		Assert.Contains(C + "List/Text/null: : hi", screens[3]);
+	}
+}
