@@ -1,7 +1,7 @@
 using System;
 using haxe.lang;
 
-// The chat page (WIN_ChatPage). Channels count from 0 here and on the server
+// The chat page (WIN_ChatPage) and its friends tab (WIN_Friend). Channels count from 0 here and on the server
 // (world, camp, whisper, faction, system, friend); the UI's CHAT_CHANNEL counts the same channels from 1.
 public class HxChat : global::haxe.lang.HxObject
 {
@@ -13,6 +13,7 @@ public class HxChat : global::haxe.lang.HxObject
 	public static string BLUE = "<c:00c8ff>";
 	public static int CHAT_TYPE_WHISPER = 2;
 	public static int CHAT_TYPE_SYSTEM = 4;
+	public static int CHAT_TYPE_FRIEND = 5;
 	public string Receiver = "";
 	public string PrivateChatType = "";
 	public int currentChannel;
@@ -60,6 +61,10 @@ public class HxChat : global::haxe.lang.HxObject
 		else if (global::haxe.lang.Runtime.eq(things, "Get_Chat_Content"))
 		{
 			this.currentChannel = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(param, "MsgType", 52893051, true)) - 1;
+			if (this.currentChannel == global::HxChat.CHAT_TYPE_FRIEND)
+			{
+				global::HxCreate.Create(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{global::HxWinIds.WIN_Friend})), default(global::haxe.lang.Null<bool>));
+			}
 			this.ChatOut(this.currentChannel == global::HxChat.CHAT_TYPE_WHISPER ? "Open" : "");
 		}
 		else if (global::haxe.lang.Runtime.eq(things, "Get_Private_Chat_Player"))
@@ -155,9 +160,15 @@ public class HxChat : global::haxe.lang.HxObject
 		this.WindId = winId.hasValue ? (object)winId.@value : null;
 		global::HxCreate.Create(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{global::HxWinIds.WIN_ChatPage})), default(global::haxe.lang.Null<bool>));
 	}
-	// The chat page is made: it shows the current channel.
+	// The chat page is made: it shows the current channel. The friends tab has no view of its own (it is part of
+	// the chat page): it asks for the friend list.
 	public virtual void UICreated(object Mark)
 	{
+		if (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(Mark, "WinId", 1570215671, true)) == global::HxWinIds.WIN_Friend)
+		{
+			global::HxFriend.instance().sendCodeFriendsInfo();
+			return;
+		}
 		this.isOpen = true;
 		global::haxe.root.HxMain.Out(this.root, "Chat_Page", "HxChat_Page", "Show", null);
 		this.ChatOut(this.PrivateChatType);

@@ -33,6 +33,7 @@ public static partial class GameServer
 		RegisterArtOfWar();
 		RegisterMatrixMethod();
 		RegisterChat();
+		RegisterFriends();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)

@@ -1,6 +1,6 @@
 using Xunit;
 
-// The chat page (issue 15), through the Player against the server stand-in.
+// The chat page and its friends tab (issue 15), through the Player against the server stand-in.
 public class ChatTests
 {
 	const string Open = "type Login/sign_in_box1 hero\ntype Login/sign_in_box2 hero123\nclick Login/login_sign_btn\nclick SceneChat\n";
@@ -46,5 +46,30 @@ public class ChatTests
 		Assert.DoesNotContain("ChatMenu", screens[3]);
 		Assert.Contains(C + "Channel: Mage", screens[3]);
 		Assert.Contains(C + "List/Text/null: : hi", screens[3]);
+	}
+
+	// The friends tab asks for the list: a name that does not exist is refused, Mage is added and deleted from its
+	// row's menu, added again, and its row's chat turns the page to a whisper to Mage.
+	[Fact]
+	public void FriendsAreAddedDeletedAndWhispered()
+	{
+		const string F = C + "Friend/";
+		const string Row = F + "FriendList/AllList/FriendItem(Clone)";
+		string add = "click " + F + "FriendList/Add\ntype " + F + "AddFriend/Name Mage\nclick " + F + "AddFriend/Add\nclick " + F + "AddFriend/Close\n";
+		string output = Play.Run(Open + "click " + C + "Btn/Chat_Page_Chat_Type_Btn6_Bg\nscreen\nclick " + F + "FriendList/Add\ntype " + F + "AddFriend/Name Nobody\n" +
+			"click " + F + "AddFriend/Add\nscreen\nclick " + F + "AddFriend/Close\n" + add + "screen\nclick " + Row + "\nclick " + Row + "/FriendItem_Pop_Menu/FriendItem_Delete_Btn\nscreen\n" +
+			add + "click " + Row + "\nclick " + Row + "/FriendItem_Pop_Menu/FriendItem_Chat_Btn\ntype " + C + "Input hello friend\nclick " + C + "Send\nscreen\n");
+		string[] screens = output.Split("> screen");
+		Assert.Contains(F + "MyName: Hero", screens[1]);
+		Assert.DoesNotContain("FriendItem_Name_Text", screens[1]);
+		Assert.Contains("GUI/Tip: The player does not exist.", screens[2]);
+		Assert.Contains("GUI/Tip: Friend added.", screens[3]);
+		Assert.Contains(Row + "/FriendItem_Name_Text: Mage", screens[3]);
+		Assert.Contains("GUI/Tip: Friend removed.", screens[4]);
+		Assert.DoesNotContain("FriendItem_Name_Text", screens[4]);
+		Assert.DoesNotContain(F, screens[5]);
+		Assert.Contains(C + "Channel: Mage", screens[5]);
+		Assert.Contains(C + "List/Text/link: Mage", screens[5]);
+		Assert.Contains(C + "List/Text/null: : hello friend", screens[5]);
 	}
 }
