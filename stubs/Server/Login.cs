@@ -43,6 +43,8 @@ public static partial class GameServer
 		RegisterMoneyTree();
 		RegisterBoss();
 		RegisterGuild();
+		RegisterChat();
+		RegisterFriends();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)
