@@ -18,7 +18,7 @@ public static partial class GameServer
 		codes["44_8"] = data => Ok(new JsonObject { ["Level"] = 1, ["CurPro"] = 0, ["MaxPro"] = 100, ["CurGemPro"] = 0, ["NextGemPro"] = 0, ["CurTM"] = 0 });
 		codes["11_1"] = Tollgates;
 		// Lists the role has none of yet.
-		foreach (string code in new[] { "1_2", "12_1", "48_4" })
+		foreach (string code in new[] { "1_2", "48_4" })
 			codes[code] = data => Reply(new JsonArray());
 		// Windows whose state starts empty: the handler keeps the content for when the window opens.
 		foreach (string code in new[] { "56_2", "44_2", "49_1", "38_4", "14_6", "6_607", "46_1", "48_5", "21_2108", "10_8" })

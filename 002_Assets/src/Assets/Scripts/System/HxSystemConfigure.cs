@@ -57,6 +57,7 @@ public class HxSystemConfigure : global::haxe.lang.HxObject
 		global::haxe.lang.Runtime.setField(info, "MaxExp", global::haxe.lang.FieldLookup.hash("MaxExp"), user.levelExp);
 		global::haxe.lang.Runtime.setField(info, "Vip", global::haxe.lang.FieldLookup.hash("Vip"), user.getviplevel());
 		this.Out("HxPersonInfo", "Refresh", info);
+		user.InfoOut();
 	}
 	public virtual void D_areaDetail(object msg)
 	{
