@@ -955,7 +955,7 @@ public class HxMainMenu : haxe.lang.HxObject
 		unchecked 
 		{
 			if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventNode", 434762524, true), "Main_Scence_Init")) {
-				if (global::HxMainMenu.slaveOpen) global::HxCreate.Create(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{global::HxWinIds.WIN_Grip})), default(global::haxe.lang.Null<bool>));
+				if (global::HxMainMenu.slaveOpen) global::HxCreate.Create(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{global::HxMainPromptBean.instance()}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{global::HxWinIds.WIN_Grip})), default(global::haxe.lang.Null<bool>));
 				else global::HxMessageManager.Notice(global::HxTEXT.OneString(41), default(global::haxe.lang.Null<double>));
 			}
 			if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventNode", 434762524, true), "Menu")) {
