@@ -46,6 +46,7 @@ public static partial class GameServer
 		RegisterChat();
 		RegisterFriends();
 		RegisterGrip();
+		RegisterSetting();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)

@@ -15,10 +15,14 @@ public static partial class GameServer
 	}
 
 	// The signature: the MD5 of the escaped, upper-cased fields in order with the game's salt.
+	static string Sign(string fields)
+	{
+		return System.Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(WebUtility.UrlEncode(fields + "SIGN_SALT_PLACEHOLDER").ToUpper()))).ToLowerInvariant();
+	}
+
 	static string OrderSign(string areaId, string nums, string openid, string pf, string sessionid, string userId)
 	{
-		string fields = WebUtility.UrlEncode("areaId=" + areaId + "&nums=" + nums + "&openid=" + openid + "&pf=" + pf + "&sessionid=" + sessionid + "&user_id=" + userId + "SIGN_SALT_PLACEHOLDER");
-		return System.Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(fields.ToUpper()))).ToLowerInvariant();
+		return Sign("areaId=" + areaId + "&nums=" + nums + "&openid=" + openid + "&pf=" + pf + "&sessionid=" + sessionid + "&user_id=" + userId);
 	}
 
 	static JsonObject PayOrder(JsonObject data)
