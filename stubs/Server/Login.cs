@@ -46,6 +46,8 @@ public static partial class GameServer
 		RegisterChat();
 		RegisterFriends();
 		RegisterFireFighting();
+		RegisterGrip();
+		RegisterSetting();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)
