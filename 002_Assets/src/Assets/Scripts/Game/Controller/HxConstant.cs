@@ -5,7 +5,7 @@ public class HxConstant : global::haxe.lang.HxObject
 {
 	public static global::Array<object> qualityColors = new global::Array<object>(new object[]{"<c:ffffff>", "<c:ffffff>", "<c:00ff00>", "<c:00c8ff>", "<c:c800ff>", "<c:ff8000>", "<c:ff0000>"});
 	public static global::Array<object> sideColors = new global::Array<object>(new object[]{"<c:ffffff>", "<c:ff4040>", "<c:40a0ff>", "<c:40ff40>"});
-	public static global::Array<object> campNames = new global::Array<object>(new object[]{"None", "Dragon", "Tiger", "Phoenix"});
+	public static global::Array<object> campNames = new global::Array<object>(new object[]{"None", "Heroic", "Justice"});
 	public static string getLabelColorbyIndex(int quality)
 	{
 		return global::haxe.lang.Runtime.toString(global::HxConstant.qualityColors[quality]);
