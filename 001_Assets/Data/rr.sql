@@ -60,6 +60,7 @@ CREATE TABLE sh_taskconfig (id TEXT PRIMARY KEY, type TEXT, name TEXT, link TEXT
 INSERT INTO sh_taskconfig VALUES ('tasktrunk:10', 'TRUNK', 'The first fight', 'Beat the bandit on the road', 1, 1, '0', '', '{}', '');
 INSERT INTO sh_taskconfig VALUES ('tasktrunk:20', 'TRUNK', 'Full line-up', 'Put three heroes in your line-up', 3, 3, '0', '', '{}', '');
 INSERT INTO sh_taskconfig VALUES ('taskbranch:1', 'BRANCH', 'The world boss', 'Hit the world boss', 20, 1, '0', '', '{}', '');
+INSERT INTO sh_taskconfig VALUES ('taskbranch:2', 'BRANCH', 'The camp war', 'Fight in the camp war', 18, 1, '0', '', '{}', '');
 INSERT INTO sh_taskconfig VALUES ('taskdaily:1', 'DAILY', 'Road patrol', 'Win fights on the map', 13, 3, '0', 'Beat three enemies on the map today.', '{"X":1,"Y":0}', 'reward:daily1'),
   ('taskdaily:2', 'DAILY', 'Money tree', 'Shake the money tree', 19, 2, '0', 'Shake the money tree twice today.', '{"X":2,"Y":0}', 'reward:daily2'),
   ('taskdaily:3', 'DAILY', 'World boss', 'Fight the world boss', 20, 1, '0', 'Fight the world boss once today.', '{"X":3,"Y":0}', 'reward:daily3');

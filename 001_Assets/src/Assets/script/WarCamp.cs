@@ -169,8 +169,8 @@ public class WarCamp : MonoBehaviour{
 
 
 
-			var heroicWinner = ((string)(Reflect.field((Array)HxArray.getChildByIndex((Array)heroicArr,i),"Name")));
-			var heroicWinnetTick = Std.@string(((object)Reflect.field((Array)HxArray.getChildByIndex((Array)heroicArr,i),"ContinuWin")));
+			var heroicWinner = ((string)(Reflect.field(HxArray.getChildByIndex((Array)heroicArr,i),"Name")));
+			var heroicWinnetTick = Std.@string(((object)Reflect.field(HxArray.getChildByIndex((Array)heroicArr,i),"ContinuWin")));
 
 			var heroicRank = ((ColorTextMain)(HeroicRank[i].GetComponent("ColorTextMain")));
 			var heroicButton = ((GuiButton)(HeroicRank[i].GetComponent("GuiButton")));
@@ -188,8 +188,8 @@ public class WarCamp : MonoBehaviour{
 		for(;;){
 			if(i >= HxArray.getLength((Array)justiceArr) )
 				break;
-			var justiceWinner = ((string)(Reflect.field((Array)HxArray.getChildByIndex((Array)justiceArr,i),"Name")));
-			var justiceWinnerTick = Std.@string(((object)Reflect.field((Array)HxArray.getChildByIndex((Array)justiceArr,i),"ContinuWin")));
+			var justiceWinner = ((string)(Reflect.field(HxArray.getChildByIndex((Array)justiceArr,i),"Name")));
+			var justiceWinnerTick = Std.@string(((object)Reflect.field(HxArray.getChildByIndex((Array)justiceArr,i),"ContinuWin")));
 
 			var justiceRank = ((ColorTextMain)(JusticeRank[i].GetComponent("ColorTextMain")));
 			var justiceButton = ((GuiButton)(JusticeRank[i].GetComponent("GuiButton")));

@@ -639,6 +639,7 @@ public class HxTaskList : HxObject {
 					global::HxFireFighting.instance().MenuOpen();
 				}
 				else if (global::haxe.lang.Runtime.eq(eventType, global::HxTaskList.TYPE_CAMP)) {
+					global::HxCampWar.instance().MenuOpen();
 				}
 				else if (global::haxe.lang.Runtime.eq(eventType, global::HxTaskList.TYPE_MONEY_TREE)) {
 					global::HxMoneyTree.instance().MenuOpen();
