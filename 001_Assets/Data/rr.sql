@@ -29,7 +29,8 @@ INSERT INTO sh_menu VALUES (4, 0, 0, 128, 128, 1, 1), (6, 128, 0, 128, 128, 1, 1
   (71, 512, 128, 128, 128, 1, 1), (76, 640, 128, 128, 128, 1, 1), (77, 768, 128, 128, 128, 1, 1), (69, 896, 128, 128, 128, 1, 1),
   (21, 0, 256, 128, 128, 1, 1), (73, 896, 128, 128, 128, 1, 1), (57, 896, 128, 128, 128, 1, 1), (75, 896, 128, 128, 128, 1, 1),
   (41, 128, 256, 128, 128, 1, 1), (44, 256, 256, 128, 128, 1, 1), (22, 128, 256, 128, 128, 1, 1), (40, 128, 256, 128, 128, 1, 1),
-  (29, 256, 256, 128, 128, 1, 1), (32, 0, 384, 128, 128, 1, 1), (23, 384, 256, 128, 128, 1, 1), (11, 128, 256, 128, 128, 1, 1);
+  (29, 256, 256, 128, 128, 1, 1), (32, 0, 384, 128, 128, 1, 1), (23, 384, 256, 128, 128, 1, 1), (11, 128, 256, 128, 128, 1, 1),
+  (67, 512, 256, 128, 128, 1, 1);
 
 CREATE TABLE sh_post (id INTEGER PRIMARY KEY, name TEXT);
 INSERT INTO sh_post VALUES (1, 'Soldier');
@@ -53,7 +54,7 @@ INSERT INTO sh_functionstate VALUES (1, 'Line up', 'Put your best heroes in the 
 
 -- The exp a level needs.
 CREATE TABLE sh_playerlevelexp (level INTEGER PRIMARY KEY, exp INTEGER);
-INSERT INTO sh_playerlevelexp VALUES (1, 100), (2, 250), (3, 450), (4, 700), (5, 1000), (6, 1400), (7, 1900), (8, 2500), (9, 3200), (10, 4000);
+INSERT INTO sh_playerlevelexp VALUES (1, 100), (2, 250), (3, 450), (4, 700), (5, 1000), (6, 1400), (7, 1900), (8, 2500), (9, 3200), (10, 4000), (70, 98000);
 
 -- Tasks (HxTaskList): type TRUNK/BRANCH/DAILY, link the text, eventType/complete what finishes it.
 CREATE TABLE sh_taskconfig (id TEXT PRIMARY KEY, type TEXT, name TEXT, link TEXT, eventType INTEGER, complete INTEGER, mopUpType TEXT, intro TEXT, icon TEXT, reward TEXT);

@@ -43,6 +43,8 @@ namespace Boo.Lang.Runtime
 					if ((m.Name == "op_Implicit" || m.Name == "op_Explicit") && m.ReturnType == toType
 						&& m.GetParameters()[0].ParameterType.IsInstanceOfType(value))
 						return m.Invoke(null, new[] { value });
+			if (value is IEnumerable && toType == typeof(System.Array))
+				return System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Cast<object>((IEnumerable)value));
 			if (value is IEnumerable && toType.GetConstructor(new[] { typeof(IEnumerable) }) != null)
 				return Activator.CreateInstance(toType, value);
 			return value;

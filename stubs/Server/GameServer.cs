@@ -41,14 +41,28 @@ public static partial class GameServer
 		return baseUrl;
 	}
 
-	// The push socket: a client says {"UserId":…} in its first line, then gets one JSON message a line.
+	// The push socket: a client says {"UserId":…} in its first line, then gets one JSON message a line; a request it
+	// sends as a line (the envelope) is answered with a line.
 	static async Task AcceptPushes()
 	{
 		while (true)
 		{
 			TcpClient client = await pushListener.AcceptTcpClientAsync();
-			string hello = await new StreamReader(client.GetStream()).ReadLineAsync();
+			StreamReader reader = new StreamReader(client.GetStream());
+			string hello = await reader.ReadLineAsync();
 			lock (gate) sockets[(int)JsonNode.Parse(hello)["UserId"]] = client;
+			_ = Task.Run(async () =>
+			{
+				string line;
+				while ((line = await reader.ReadLineAsync()) != null)
+					lock (gate)
+						try
+						{
+							byte[] reply = Encoding.UTF8.GetBytes(Reply(line) + "\n");
+							client.GetStream().Write(reply, 0, reply.Length);
+						}
+						catch (Exception e) { Console.Error.WriteLine("server: " + e); }
+			});
 		}
 	}
 
@@ -91,7 +105,11 @@ public static partial class GameServer
 		if (request.Url.AbsolutePath.EndsWith("/user/login/"))
 			return Login(Form(body)).ToJsonString();
 		// A request is the JSON envelope {"Code":…,"ServerData":…}, URL-escaped after the '?v=' of the link (or as the body).
-		string text = WebUtility.UrlDecode(request.Url.Query.Length > 1 ? request.Url.Query : body);
+		return Reply(WebUtility.UrlDecode(request.Url.Query.Length > 1 ? request.Url.Query : body));
+	}
+
+	static string Reply(string text)
+	{
 		text = text.Substring(Math.Max(0, text.IndexOf('{')));
 		JsonObject envelope = (JsonObject)JsonNode.Parse(text);
 		userId = (int?)envelope["UserId"] ?? 0;

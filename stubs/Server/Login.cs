@@ -15,7 +15,7 @@ public static partial class GameServer
 		codes["1002_3"] = ServerList;
 		codes["1002_4"] = SetOnline;
 		codes["1002_1"] = CreateRole;
-		codes["1002_9"] = data => Ok(new JsonObject { ["matchinfo"] = new JsonObject { ["app"] = "match", ["url"] = baseUrl } });
+		codes["1002_9"] = data => Ok(new JsonObject { ["matchinfo"] = new JsonObject { ["app"] = MatchApp, ["url"] = baseUrl } });
 		RegisterGame();
 		RegisterFight();
 		RegisterPray();
@@ -45,6 +45,7 @@ public static partial class GameServer
 		RegisterGuild();
 		RegisterChat();
 		RegisterFriends();
+		RegisterCrossWar();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)

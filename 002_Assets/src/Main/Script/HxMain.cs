@@ -50,6 +50,8 @@ namespace haxe.root
 			guide.root = this;
 			guide.Init();
 			NotificationCenter.DefaultCenter().AddObserver(this, "main_on_event");
+			NotificationCenter.DefaultCenter().AddObserver(this, "send_crosswar_php");
+			NotificationCenter.DefaultCenter().AddObserver(this, "send_php");
 		}
 
 		public virtual void main_on_event(Notification e)
@@ -86,6 +88,21 @@ namespace haxe.root
 			this.owner.StartCoroutine(this.php(SHUserInfo.MAIN_SERVER_LINK + UnityEngine.WWW.EscapeURL(msg), _v));
 		}
 
+		// A request of the cross-server war to the match server (SHUserInfo.MATCH_LINK); the reply comes back as main_match_php_in.
+		public virtual void send_crosswar_php(Notification e)
+		{
+			this.owner.StartCoroutine(this.php(SHUserInfo.MATCH_LINK + UnityEngine.WWW.EscapeURL((string)e.data), "main_match_php_in"));
+		}
+
+		// A request over the socket: one JSON line; the server's answer line comes back through socket_in. The frame waits
+		// for it to arrive, as it does for its HTTP requests.
+		public virtual void send_php(Notification e)
+		{
+			byte[] line = System.Text.Encoding.UTF8.GetBytes((string)e.data + "\n");
+			this.socket.GetStream().Write(line, 0, line.Length);
+			this.socket.Client.Poll(30000000, SelectMode.SelectRead);
+		}
+
 		IEnumerator php(string link, object _v)
 		{
 			UnityEngine.WWW www = new UnityEngine.WWW(link);
@@ -97,6 +114,10 @@ namespace haxe.root
 			else if (_v == null)
 			{
 				global::HxMessageManager.instance().codeDeliver(www.text);
+			}
+			else if (_v is string)
+			{
+				NotificationCenter.DefaultCenter().PostNotification(this, (string)_v, global::haxe.Json.parse(www.text));
 			}
 			else
 			{
@@ -124,7 +145,7 @@ namespace haxe.root
 			hello.Flush();
 		}
 
-		// Hands each whole line the socket has received to socketCodeDeliver.
+		// Hands each whole line the socket has received to socketCodeDeliver, and to the UI as main_php_in (SocketIn / PhpIn).
 		public virtual void socket_in()
 		{
 			if (this.socket == null || this.socket.Available == 0) return;
@@ -136,6 +157,11 @@ namespace haxe.root
 			{
 				string line = this.pushes.Substring(0, end);
 				this.pushes = this.pushes.Substring(end + 1);
+				DynamicObject e = new DynamicObject();
+				global::Reflect.setField(e, "EventFrom", "SocketIn");
+				global::Reflect.setField(e, "EventNode", "PhpIn");
+				global::Reflect.setField(e, "EventParam", line);
+				NotificationCenter.DefaultCenter().PostNotification(this, "main_php_in", e);
 				global::HxMessageManager.instance().socketCodeDeliver(line);
 			}
 		}
