@@ -20,6 +20,7 @@ namespace UnityEngine
 	{
 		static readonly HttpClient http = new HttpClient();
 		volatile bool done;
+		readonly int sentIn = Engine.frame;
 		string _text, _error;
 		byte[] _bytes;
 		public WWW(string url) : this(url, null) { }
@@ -42,11 +43,13 @@ namespace UnityEngine
 			});
 		}
 		public string url { get; }
-		public bool isDone => done;
-		public float progress => done ? 1f : 0f;
-		public string text => done ? _text ?? "" : "";
-		public byte[] bytes => done ? _bytes ?? new byte[0] : new byte[0];
-		public string error => done ? _error : null;
+		// As in Unity, a request is never done in the frame that sent it, however fast its answer comes.
+		bool arrived => done && Engine.frame > sentIn;
+		public bool isDone => arrived;
+		public float progress => arrived ? 1f : 0f;
+		public string text => arrived ? _text ?? "" : "";
+		public byte[] bytes => arrived ? _bytes ?? new byte[0] : new byte[0];
+		public string error => arrived ? _error : null;
 		public static string EscapeURL(string s) => WebUtility.UrlEncode(s);
 		public static string UnEscapeURL(string s) => WebUtility.UrlDecode(s);
 	}
