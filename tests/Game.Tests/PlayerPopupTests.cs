@@ -1,0 +1,54 @@
+using haxe.lang;
+using Xunit;
+
+// Another player's equipment (issue 14, part 4).
+public class PlayerPopupTests
+{
+	const string C = "ChatPage(Clone)/";
+	const string W = "Check_equip(Clone)/";
+
+	static HxMessageManagerTests.Root Root()
+	{
+		HxMessageManagerTests.Root root = new HxMessageManagerTests.Root();
+		HxMessageManager.instance().root = root;
+		return root;
+	}
+
+	static object Shown(HxMessageManagerTests.Root root, int i) => Runtime.getField(root.shown[i], "EventParam", 811699763, true);
+
+	// The chat's player menu shows Mage's lead hero with the levels of its pieces, its properties and power; a piece
+	// shows its tip, an empty slot nothing; closing brings the chat page back.
+	[Fact]
+	public void PlayerInfoShowsTheOtherPlayersEquipment()
+	{
+		string output = Play.Run("type Login/sign_in_box1 hero\ntype Login/sign_in_box2 hero123\nclick Login/login_sign_btn\nclick SceneChat\n" +
+			"click " + C + "Btn/Chat_Page_Chat_Type_Btn4_Bg\ntype " + C + "NamePage/Name Mage\nclick " + C + "NamePage/Ok\ntype " + C + "Input hi\nclick " + C + "Send\n" +
+			"click " + C + "List/Text/link\nclick ChatMenu/Info\nclick " + W + "Prop3\nscreen\nclick " + W + "Prop0\nscreen\nclick Des_Instruct/Hide\nclick " + W + "Close\nscreen\n");
+		string[] screens = output.Split("> screen");
+		Assert.Contains("Game_people_center_Property(Clone)/Name: Mage", screens[1]);
+		Assert.Contains("Game_people_center_Property(Clone)/Level: 5", screens[1]);
+		Assert.Contains("Game_people_center_Property(Clone)/Hero: Zhuge Liang", screens[1]);
+		Assert.Contains(W + "Prop0/Level_Text: +3", screens[1]);
+		Assert.Contains(W + "Prop1/Level_Text: +1", screens[1]);
+		Assert.DoesNotContain("Prop2", screens[1]);
+		Assert.Contains(W + "Check_equip_Right_down_life_num: 80", screens[1]);
+		Assert.Contains(W + "Check_equip_Right_down_attack_Num: 45", screens[1]);
+		Assert.Contains(W + "Check_equip_fight: 总战斗力:174", screens[1]);
+		Assert.DoesNotContain("Des_Instruct/Name", screens[1]);
+		Assert.DoesNotContain(C, screens[1]);
+		Assert.Contains("Des_Instruct/Name: Iron sword", screens[2]);
+		Assert.DoesNotContain(W, screens[3]);
+		Assert.DoesNotContain("Game_people_center_Property", screens[3]);
+		Assert.Contains(C + "Channel: Mage", screens[3]);
+	}
+
+	// A player the server does not know is noticed, and no window opens.
+	[Fact]
+	public void APlayerWhoDoesNotExistOpensNoWindow()
+	{
+		HxMessageManagerTests.Root root = Root();
+		HxCheckHero.instance().ViewEquip(haxe.Json.parse("{\"code\":-1,\"content\":{}}"));
+		Assert.Single(root.shown);
+		Assert.Equal("<s:0.048><c:ffff00>" + HxTEXT.OneString(379), Shown(root, 0));
+	}
+}
