@@ -283,9 +283,12 @@ public class HxGangPanel : global::haxe.lang.HxObject
 		this.result = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
 		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", "Salary", this.result);
 	}
+	// An invitation sent from the player pop-up is noticed, or why not (no guild of one's own, no such player).
 	public virtual void DInviteGangRst(object _v)
 	{
 		this.result = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		object code = global::haxe.lang.Runtime.getField(_v, "code", 1103409453, true);
+		global::HxMessageManager.Notice(global::haxe.lang.Runtime.eq(code, 0) ? global::HxTEXT.OneString(2640).Replace("$X", global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(this.result, "name", 1224700491, true))) : global::HxTEXT.OneString(global::haxe.lang.Runtime.eq(code, -5) ? 875 : 379), null);
 		global::haxe.root.HxMain.Out(this.root, "TongPanel", "HxGangPanel", "Invite", this.result);
 	}
 	public virtual void DINVITE_IN_CHAT(object _v)

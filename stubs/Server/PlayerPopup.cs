@@ -1,5 +1,6 @@
-// Stand-in for the game's PHP server: another player's lead hero (the first of its line-up) with the pieces it wears
-// (4_6), as the check-equipment window shows it. A name that is no role is refused. Not the real game rules.
+// Stand-in for the game's PHP server: what the player pop-up asks about another player — the player's lead hero (the
+// first of its line-up) with the pieces it wears (4_6), and an invitation to the role's own guild (26_13). A name that
+// is no role is refused. Not the real game rules.
 using System.Linq;
 using System.Text.Json.Nodes;
 
@@ -8,6 +9,7 @@ public static partial class GameServer
 	static void RegisterPlayerPopup()
 	{
 		codes["4_6"] = CheckEnemy;
+		codes["26_13"] = data => MyGuild() == null ? Fail(-5) : RoleNamed(Str(data["name"])) == null ? Fail(-1) : Ok(new JsonObject { ["name"] = Str(data["name"]) });
 	}
 
 	static JsonObject CheckEnemy(JsonObject data)

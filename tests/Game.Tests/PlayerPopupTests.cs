@@ -1,7 +1,7 @@
 using haxe.lang;
 using Xunit;
 
-// Another player's equipment (issue 14, part 4).
+// Another player's equipment and the player pop-up (issue 14, parts 4 and 5).
 public class PlayerPopupTests
 {
 	const string C = "ChatPage(Clone)/";
@@ -50,5 +50,31 @@ public class PlayerPopupTests
 		HxCheckHero.instance().ViewEquip(haxe.Json.parse("{\"code\":-1,\"content\":{}}"));
 		Assert.Single(root.shown);
 		Assert.Equal("<s:0.048><c:ffff00>" + HxTEXT.OneString(379), Shown(root, 0));
+	}
+
+	// The pop-up shows for another player with the player's name, not for the role itself.
+	[Fact]
+	public void ThePopUpShowsForOthersOnly()
+	{
+		HxMessageManagerTests.Root root = Root();
+		HxWatchHero.instance().root = root;
+		HxRoleUser.instance().nickName = "Hero";
+		Assert.False(HxWatchHero.Watch(haxe.Json.parse("{\"Name\":\"Hero\"}")));
+		Assert.Empty(root.shown);
+		Assert.True(HxWatchHero.Watch(haxe.Json.parse("{\"Name\":\"Mage\",\"WindId\":12}")));
+		Assert.Equal("Init", Runtime.getField(root.shown[0], "EventThingsName", 1171064394, true));
+		Assert.Equal("Mage", Runtime.getField(Shown(root, 0), "Name", 869834347, true));
+	}
+
+	// An invitation to the guild says whom it went to, or that the role has no guild to invite to.
+	[Fact]
+	public void AnInvitationIsNoticed()
+	{
+		HxMessageManagerTests.Root root = Root();
+		HxGangPanel.instance().root = root;
+		HxGangPanel.instance().DInviteGangRst(haxe.Json.parse("{\"code\":0,\"content\":{\"name\":\"Mage\"}}"));
+		HxGangPanel.instance().DInviteGangRst(haxe.Json.parse("{\"code\":-5,\"content\":{}}"));
+		Assert.Equal("<s:0.048><c:ffff00>Mage is invited to the guild.", Shown(root, 0));
+		Assert.Equal("<s:0.048><c:ffff00>" + HxTEXT.OneString(875), Shown(root, 2));
 	}
 }
