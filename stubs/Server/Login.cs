@@ -50,6 +50,7 @@ public static partial class GameServer
 		RegisterSetting();
 		RegisterWarCamp();
 		RegisterCrossWar();
+		RegisterPlayerPopup();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)
