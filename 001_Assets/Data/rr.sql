@@ -132,11 +132,20 @@ INSERT INTO sh_gemsample VALUES ('baoshi:1', 'Attack', 100, '{"X":0,"Y":64}', 'R
   ('baoshi:2', 'Defence', 150, '{"X":64,"Y":64}', 'Sapphire', 2, '[20,60]', 'A blue gem that adds defence.'),
   ('baoshi:3', 'Health', 300, '{"X":128,"Y":64}', 'Emerald', 3, '[50,200]', 'A green gem that adds health.');
 
--- Suits and escort cars: none yet (loaded at start by HxEquipSuitManager and HxGangEscort).
+-- Suits: none yet (loaded at start by HxEquipSuitManager).
 CREATE TABLE sh_suitcompose (ownerSuit TEXT, srcCount INTEGER, srcSampleId TEXT, descSampleId TEXT, consumeMaterial TEXT, consumeScrollSampleId TEXT);
 CREATE TABLE sh_suitpropery (id TEXT PRIMARY KEY, suitId TEXT, suitPartsNum INTEGER, name TEXT, des TEXT, quality INTEGER, suitItems TEXT);
-CREATE TABLE sh_escortpost (id INTEGER PRIMARY KEY, name TEXT);
-CREATE TABLE sh_escortcarsample (id INTEGER PRIMARY KEY, name TEXT);
+-- The guild escort (HxGangEscort): the news of the escort as the guild page (valueWorld) and the car window
+-- (valueEscort) word it, and the cars by quality (1 green to 5 red) with the tip of their first join.
+CREATE TABLE sh_escortpost (id INTEGER PRIMARY KEY, valueWorld TEXT, valueEscort TEXT);
+INSERT INTO sh_escortpost VALUES (1, '$attPlayerName$ ($attGangName$) beat $defPlayerName$ ($defGangName$).', '$attPlayerName$ ($attGangName$) beat $defPlayerName$ ($defGangName$).'),
+  (2, '$attPlayerName$ ($attGangName$) damaged the $quality$ car: -$value$.', '$attPlayerName$ ($attGangName$) damaged the $quality$ car: -$value$.'),
+  (3, '$attPlayerName$ ($attGangName$) repaired the $quality$ car: +$value$.', '$attPlayerName$ ($attGangName$) repaired the $quality$ car: +$value$.'),
+  (4, '$time$ The $quality$ car of $defGangName$ set out.', '$time$ The $quality$ car of $defGangName$ set out.');
+CREATE TABLE sh_escortcarsample (id INTEGER PRIMARY KEY, quality TEXT, openDes TEXT, tipsDes TEXT);
+INSERT INTO sh_escortcarsample VALUES (1, 'green', 'A green car is on the road.<n>', 'Rob it or guard it for points and copper.'),
+  (2, 'blue', 'A blue car is on the road.<n>', 'Join now for 300 geste at once.'), (3, 'purple', 'A purple car is on the road.<n>', 'Rob it or guard it for points and copper.'),
+  (4, 'orange', 'An orange car is on the road.<n>', 'Join now for 600 geste at once.'), (5, 'red', 'A red car is on the road.<n>', 'Rob it or guard it for points and copper.');
 
 -- The point-hero lottery (HxPointHero): the heroes that can be drawn (posX, posY: their picture) and the reward of
 -- each pattern of a draw, from all different (the first) to five alike (the last).

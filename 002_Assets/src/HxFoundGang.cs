@@ -101,6 +101,7 @@ public class HxFoundGang : global::haxe.lang.HxObject
 		if (code == 0)
 		{
 			global::HxRoleUser.instance().refreshPurse(global::haxe.lang.Runtime.getField(this.gang, "purse", 1250808991, true));
+			global::HxRoleUser.instance().setgangId(global::Std.@string(global::haxe.lang.Runtime.getField(this.gang, "gangId", 1369722766, true)));
 			global::HxGangPanel.instance().UICreated(null);
 		}
 		else
@@ -128,6 +129,7 @@ public class HxFoundGang : global::haxe.lang.HxObject
 	public virtual void D_ENTER_GANG(object _v)
 	{
 		this.gang = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+		global::HxRoleUser.instance().setgangId(global::Std.@string(global::haxe.lang.Runtime.getField(this.gang, "gangId", 1369722766, true)));
 		global::HxGangPanel.instance().UICreated(null);
 	}
 }

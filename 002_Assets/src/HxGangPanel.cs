@@ -163,6 +163,10 @@ public class HxGangPanel : global::haxe.lang.HxObject
 		{
 			this.getGangRenownByArea(global::haxe.lang.Runtime.toInt(param), new global::haxe.lang.Null<int>(1, true));
 		}
+		else if (global::haxe.lang.Runtime.eq(things, "Join"))
+		{
+			global::net.sybenex.gc.HxGangEscort.instance().Joincar();
+		}
 	}
 	// A gate's prestige as the server keeps it (gateId, des, activated).
 	public virtual object gateRenown(string gateId)
