@@ -51,6 +51,7 @@ public static partial class GameServer
 		RegisterWarCamp();
 		RegisterCrossWar();
 		RegisterPlayerPopup();
+		RegisterEscort();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)
