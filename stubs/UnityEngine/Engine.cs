@@ -94,7 +94,7 @@ namespace UnityEngine
 		internal bool Ready => wait switch
 		{
 			WaitForSeconds _ => Time.time + 1e-4 >= until,
-			WWW w => w.isDone,
+			WWW w => w.isDone && Engine.frame > waitFrame,
 			AsyncOperation a => a.isDone,
 			Coroutine c => c.done,
 			_ => Engine.frame > waitFrame,

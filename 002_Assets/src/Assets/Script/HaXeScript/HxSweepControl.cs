@@ -49,17 +49,21 @@ public class HxSweepControl : global::haxe.lang.HxObject
 		{
 			if (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(this.mopup[i], "type", 1292432058, true)) == type)
 			{
+				global::haxe.lang.Runtime.setField(this.mopup[i], "name", 1224700491, global::haxe.lang.Runtime.getField(global::HxDataManager.instance().getItemSO(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(this.mopup[i], "dropId", 1762796010, true))), "name", 1224700491, true));
 				list.push(this.mopup[i]);
 			}
 		}
 		return list;
 	}
+	// The window's opening: the drops of the gates passed by now, and the cool-down left.
 	public virtual void initSweepCD()
 	{
+		this.init();
 		global::HxMessage.send(global::HxMessageCode.U_MOPUP_TIME, null);
 	}
 	public virtual void DinitSweepCD(object _v)
 	{
+		global::HxLoading.Release(global::HxLoading.Sweep, default(global::haxe.lang.Null<bool>));
 		this.CDTime = global::haxe.lang.Runtime.toDouble(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "content", 427265337, true), "time", 1291635725, true));
 		this.sweep.sweepOut(new global::haxe.lang.Null<int>(global::HxSweep.Sweep_Init, true), new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{937565914, 687773518}), new global::Array<object>(new object[]{this.initType, this.CDTime}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{})));
 		this.sweep.sweepOut(new global::haxe.lang.Null<int>(global::HxSweep.Sweep_Show, true), null);
@@ -68,8 +72,14 @@ public class HxSweepControl : global::haxe.lang.HxObject
 	{
 		global::HxMessage.send(global::HxMessageCode.U_REQUEST_MOPUP, "{\"nodeId\":\"" + global::haxe.lang.Runtime.toString(nodeId) + "\",\"count\":" + count + "}");
 	}
+	// The sweep's rewards and the cool-down it starts, or refused while cooling down.
 	public virtual void DbeginMoupup(object _v)
 	{
+		if (!global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "code", 1103409453, true), 0))
+		{
+			global::HxMessageManager.Notice(global::HxTEXT.OneString(375), null);
+			return;
+		}
 		object content = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
 		global::HxRoleUser.instance().refreshPurse(global::haxe.lang.Runtime.getField(content, "purse", 1250808991, true));
 		this.CDTime = global::haxe.lang.Runtime.toDouble(global::haxe.lang.Runtime.getField(content, "time", 1291635725, true));
@@ -82,8 +92,14 @@ public class HxSweepControl : global::haxe.lang.HxObject
 	{
 		global::HxMessage.send(global::HxMessageCode.U_MOPUP_CLEARCD, null);
 	}
+	// The cool-down cleared for gold (the purse after it), or refused without the gold.
 	public virtual void DclearCD(object _v)
 	{
+		if (!global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "code", 1103409453, true), 0))
+		{
+			global::HxMessageManager.Notice(global::HxTEXT.OneString(131), null);
+			return;
+		}
 		global::HxRoleUser.instance().refreshPurse(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "content", 427265337, true), "purse", 1250808991, true));
 		this.CDTime = 0;
 		this.sweep.sweepOut(new global::haxe.lang.Null<int>(global::HxSweep.Sweep_SweepCool, true), this.CDTime);
