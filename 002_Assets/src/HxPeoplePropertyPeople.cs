@@ -5,6 +5,13 @@ using UnityEngine;
 
 public class HxPeoplePropertyPeople : HxObject
 {
+    public static HxPeoplePropertyPeople m_instance;
+
+    public static HxPeoplePropertyPeople instance()
+    {
+        return m_instance ?? (m_instance = new HxPeoplePropertyPeople());
+    }
+
     public HxPeoplePropertyPeople()
     {
         unchecked
@@ -241,8 +248,8 @@ public class HxPeoplePropertyPeople : HxObject
                     object thingsName = global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true);
                     if (global::haxe.lang.Runtime.eq(thingsName, "Left_click"))
                     {
-                        string sqlstr = "SELECT armor,speed,attack,health FROM sh_growvalue WHERE level = 86";
-                        global::haxe.lang.Runtime.callField(this.root, "data_out", 330995897, new Array<object>(new object[]{new global::haxe.lang.DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763}), new Array<object>(new object[]{"HxPeoplePropertyPeople", "Sql_Read_Write", "DataRequest", sqlstr}), new Array<int>(new int[]{1171064394}), new Array<double>(new double[]{10}))}));
+                        string sqlstr = "SELECT armor,speed,attack,health FROM sh_herosample WHERE id = '" + global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true) + "'";
+                        global::haxe.lang.Runtime.callField(this.root, "data_out", 330995897, new Array<object>(new object[]{new global::haxe.lang.DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763}), new Array<object>(new object[]{"HxPeoplePropertyPeople", "Sql_Read_Write", "DataRequest", sqlstr}), new Array<int>(new int[]{1171064394}), new Array<double>(new double[]{11}))}));
                     }
                     else if (global::haxe.lang.Runtime.eq(thingsName, "phpCode"))
                     {

@@ -1,11 +1,12 @@
 using System.Text.RegularExpressions;
 using Xunit;
 
-// The sweep (issue 18, part 1), through the Player against the server stand-in.
+// The sweep and the people property (issue 18, parts 1 and 3), through the Player against the server stand-in.
 public class SweepTests
 {
 	const string Hero = "type Login/sign_in_box1 hero\ntype Login/sign_in_box2 hero123\nclick Login/login_sign_btn\n";
 	const string W = "Sweep(Clone)/";
+	const string P = "People_Property(Clone)/";
 
 	// The lists show the drops of the passed gate by type, a drop's tip; sweep ten is refused below level 40; a sweep
 	// pays and shows its result, then the cool-down counts down and a sweep meanwhile is refused; close closes.
@@ -53,5 +54,26 @@ public class SweepTests
 		Assert.Contains("GUI/Tip: Not enough gold.", screens[5]);
 		Assert.Contains("Game/Info/Gold: 40", screens[5]);
 		Assert.DoesNotContain(W + "Cool: Cool-down: 0:00", screens[5]);
+	}
+
+	// The people property window lists the role's heroes and shows the properties of the one chosen; close closes it;
+	// the become-strong window's hero property button opens it too.
+	[Fact]
+	public void ThePeoplePropertyShowsTheChosenHerosProperties()
+	{
+		string output = Play.Run(Hero + "click Game/V/Game_menu_v_PeopleProperty\nclick " + P + "Hero1\nscreen\nclick " + P + "Hero3\nscreen\nclick " + P + "Close\nscreen\n" +
+			"click Game/Down/Game_menu_down_BecomeStrong\nclick BecomeStrong(Clone)/TabGo\nclick BecomeStrong(Clone)/Go/PeopleProperty\nscreen\n");
+		string[] screens = output.Split("> screen");
+		Assert.Contains(P + "Hero0: Zhuge Liang", screens[1]);
+		Assert.Contains(P + "Hero1: Guan Yu", screens[1]);
+		Assert.Contains(P + "Attack: Attack: 40", screens[1]);
+		Assert.Contains(P + "Armor: Armor: 15", screens[1]);
+		Assert.Contains(P + "Health: Health: 120", screens[1]);
+		Assert.Contains(P + "Speed: Speed: 8", screens[1]);
+		Assert.Contains(P + "Hero3: Wanderer", screens[2]);
+		Assert.Contains(P + "Attack: Attack: 30", screens[2]);
+		Assert.Contains(P + "Speed: Speed: 10", screens[2]);
+		Assert.DoesNotContain(P + "Hero0: ", screens[3]);
+		Assert.Contains(P + "Hero2: Huang Zhong", screens[4]);
 	}
 }
