@@ -52,6 +52,7 @@ public static partial class GameServer
 		RegisterCrossWar();
 		RegisterPlayerPopup();
 		RegisterEscort();
+		RegisterSweep();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)
