@@ -18,7 +18,7 @@ INSERT INTO sh_activityconfig VALUES ('activity:1', 'Daily activity');
 
 -- Menu buttons opened by a trunk task: id 'menu&<task>', content the "name,menuId" keys, des their texts.
 CREATE TABLE sh_opentaskconfig (id TEXT PRIMARY KEY, content TEXT, des TEXT);
-INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:10', '["lineup,4","bag,7","pray,76","dianjiang,70","artifact,69","map,21","ghostland,73","maze,57","bingfa,75","signin,41","onlinegift,44","everyday,22","buy_hero,40","activity,29","gem,32","moneytree,23","gang,11","slave,38"]', '["Line up your heroes","Your bag","Pray for goods","Point a hero","Grow your artifact","The world map","The ghost lands","Walk the maze","The art of war","Daily login gifts","Online reward","Daily tasks","Buy heroes together","Join the activities","Inlay gems","The money tree","Join or found a guild","Catch servants"]');
+INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:10', '["lineup,4","bag,7","pray,76","dianjiang,70","artifact,69","map,21","ghostland,73","maze,57","bingfa,75","signin,41","onlinegift,44","everyday,22","buy_hero,40","activity,29","gem,32","moneytree,23","gang,11","slave,38","tips,3"]', '["Line up your heroes","Your bag","Pray for goods","Point a hero","Grow your artifact","The world map","The ghost lands","Walk the maze","The art of war","Daily login gifts","Online reward","Daily tasks","Buy heroes together","Join the activities","Inlay gems","The money tree","Join or found a guild","Catch servants","Gather heroes"]');
 INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:20', '["fire,6","hang,9"]', '["Fire fighting","Hang up"]');
 
 -- The picture (UV) of each menu button: x, y, w, h and scale.
@@ -30,7 +30,7 @@ INSERT INTO sh_menu VALUES (4, 0, 0, 128, 128, 1, 1), (6, 128, 0, 128, 128, 1, 1
   (21, 0, 256, 128, 128, 1, 1), (73, 896, 128, 128, 128, 1, 1), (57, 896, 128, 128, 128, 1, 1), (75, 896, 128, 128, 128, 1, 1),
   (41, 128, 256, 128, 128, 1, 1), (44, 256, 256, 128, 128, 1, 1), (22, 128, 256, 128, 128, 1, 1), (40, 128, 256, 128, 128, 1, 1),
   (29, 256, 256, 128, 128, 1, 1), (32, 0, 384, 128, 128, 1, 1), (23, 384, 256, 128, 128, 1, 1), (11, 128, 256, 128, 128, 1, 1),
-  (38, 512, 256, 128, 128, 1, 1);
+  (38, 512, 256, 128, 128, 1, 1), (3, 640, 256, 128, 128, 1, 1);
 
 CREATE TABLE sh_post (id INTEGER PRIMARY KEY, name TEXT);
 INSERT INTO sh_post VALUES (1, 'Soldier');
@@ -67,22 +67,32 @@ INSERT INTO sh_taskconfig VALUES ('taskdaily:1', 'DAILY', 'Road patrol', 'Win fi
 -- Daily tasks: the gold that finishes each at once.
 CREATE TABLE sh_taskdailyconfig (id TEXT PRIMARY KEY, goldCost INTEGER);
 INSERT INTO sh_taskdailyconfig VALUES ('taskdaily:1', 20), ('taskdaily:2', 50), ('taskdaily:3', 300);
--- Rewards: fixed, the list of {type CURRENCY (code COPPER, MERIT, GIFT) / EXP / ITEM (code the item), amount}.
-CREATE TABLE sh_rewardconfig (id TEXT PRIMARY KEY, fixed TEXT);
-INSERT INTO sh_rewardconfig VALUES ('reward:daily1', '[{"type":"CURRENCY","code":"COPPER","amount":100},{"type":"EXP","amount":20}]'),
-  ('reward:daily2', '[{"type":"CURRENCY","code":"COPPER","amount":200}]'), ('reward:daily3', '[{"type":"CURRENCY","code":"COPPER","amount":300},{"type":"EXP","amount":50}]');
+-- Rewards: fixed, the list of {type CURRENCY (code COPPER, MERIT, GIFT) / EXP / ITEM (code the item), amount}. A
+-- chapter's heroes (the gather hero window) are rows of their chapter (areaId; 0 for the others): a HERO (code its
+-- sample) with its price in copper and gold; charter is the gate whose difficulties' first passes bring them, in order.
+CREATE TABLE sh_rewardconfig (id TEXT PRIMARY KEY, fixed TEXT, areaId INTEGER, charter TEXT);
+INSERT INTO sh_rewardconfig VALUES ('reward:daily1', '[{"type":"CURRENCY","code":"COPPER","amount":100},{"type":"EXP","amount":20}]', 0, ''),
+  ('reward:daily2', '[{"type":"CURRENCY","code":"COPPER","amount":200}]', 0, ''), ('reward:daily3', '[{"type":"CURRENCY","code":"COPPER","amount":300},{"type":"EXP","amount":50}]', 0, ''),
+  ('reward:hero2', '[{"type":"HERO","code":"herosample:2","copper":2000,"gold":200}]', 1, ''),
+  ('reward:hero5', '[{"type":"HERO","code":"herosample:5","copper":3000,"gold":300}]', 2, 'stage:2'),
+  ('reward:hero4', '[{"type":"HERO","code":"herosample:4","copper":4000,"gold":400}]', 2, 'stage:2'),
+  ('reward:hero6', '[{"type":"HERO","code":"herosample:6","copper":5000,"gold":500}]', 2, 'stage:2');
 CREATE TABLE sh_taskloopconfig (id TEXT PRIMARY KEY, name TEXT, link TEXT, type TEXT, complete INTEGER, mopUpType TEXT, eventType INTEGER);
 CREATE TABLE sh_breakformationtaskconfig (id TEXT PRIMARY KEY, name TEXT, link TEXT, type TEXT, complete INTEGER, mopUpType TEXT, eventType INTEGER);
 
 -- Heroes: samples (isRole: the role's own hero; quality 1..5 green to gold; career 1..7 warrior to berserker; the
--- head picture headX, headY; des: the hero's text) and the base values by level.
-CREATE TABLE sh_herosample (id TEXT PRIMARY KEY, name TEXT, isRole INTEGER, quality INTEGER, legendCount INTEGER, career INTEGER, attack INTEGER, armor INTEGER, health INTEGER, speed INTEGER, headX INTEGER, headY INTEGER, des TEXT);
-INSERT INTO sh_herosample VALUES ('herosample:1', 'Wanderer', 1, 1, 0, 1, 30, 10, 100, 10, 0, 0, 'A wanderer who left home with a sword.'),
-  ('herosample:2', 'Guan Yu', 0, 3, 0, 1, 40, 15, 120, 8, 64, 0, 'A warrior of the green dragon blade.'),
-  ('herosample:3', 'Huang Zhong', 0, 2, 0, 2, 35, 8, 90, 12, 128, 0, 'An old archer who never misses.'),
-  ('herosample:4', 'Zhuge Liang', 0, 4, 0, 3, 45, 6, 80, 14, 192, 0, 'A mage who reads the winds.'),
-  ('herosample:5', 'Zhao Yun', 0, 4, 0, 4, 42, 12, 110, 13, 256, 0, 'A spearman who rode alone through an army.'),
-  ('herosample:6', 'Lu Bu', 0, 5, 0, 7, 55, 14, 130, 11, 320, 0, 'The mightiest warrior under heaven.');
+-- head picture headX, headY; des: the hero's text; skillId its sh_skillconfig skill) and the base values by level.
+CREATE TABLE sh_herosample (id TEXT PRIMARY KEY, name TEXT, isRole INTEGER, quality INTEGER, legendCount INTEGER, career INTEGER, attack INTEGER, armor INTEGER, health INTEGER, speed INTEGER, headX INTEGER, headY INTEGER, des TEXT, skillId TEXT);
+INSERT INTO sh_herosample VALUES ('herosample:1', 'Wanderer', 1, 1, 0, 1, 30, 10, 100, 10, 0, 0, 'A wanderer who left home with a sword.', ''),
+  ('herosample:2', 'Guan Yu', 0, 3, 0, 1, 40, 15, 120, 8, 64, 0, 'A warrior of the green dragon blade.', 'skill:2'),
+  ('herosample:3', 'Huang Zhong', 0, 2, 0, 2, 35, 8, 90, 12, 128, 0, 'An old archer who never misses.', ''),
+  ('herosample:4', 'Zhuge Liang', 0, 4, 0, 3, 45, 6, 80, 14, 192, 0, 'A mage who reads the winds.', 'skill:4'),
+  ('herosample:5', 'Zhao Yun', 0, 4, 0, 4, 42, 12, 110, 13, 256, 0, 'A spearman who rode alone through an army.', 'skill:5'),
+  ('herosample:6', 'Lu Bu', 0, 5, 0, 7, 55, 14, 130, 11, 320, 0, 'The mightiest warrior under heaven.', 'skill:6');
+CREATE TABLE sh_skillconfig (id TEXT PRIMARY KEY, name TEXT, des TEXT);
+INSERT INTO sh_skillconfig VALUES ('skill:2', 'Green dragon cut', 'One sweep of the blade hits every enemy in the front row.'),
+  ('skill:4', 'Eight trigrams', 'The winds shield the whole line-up for two rounds.'),
+  ('skill:5', 'Dragon charge', 'A charge through the enemy line that cannot be dodged.'), ('skill:6', 'Sky halberd', 'A blow that breaks any armour.');
 CREATE TABLE sh_growvalue (level INTEGER PRIMARY KEY, hp INTEGER, attack INTEGER, defense INTEGER);
 INSERT INTO sh_growvalue VALUES (1, 100, 10, 10), (2, 120, 12, 12), (3, 140, 14, 14);
 
@@ -90,6 +100,9 @@ INSERT INTO sh_growvalue VALUES (1, 100, 10, 10), (2, 120, 12, 12), (3, 140, 14,
 CREATE TABLE sh_storyconfig (id TEXT PRIMARY KEY, name TEXT, condition INTEGER, conditionParams TEXT, pointId TEXT, nextId TEXT);
 INSERT INTO sh_storyconfig VALUES ('story:1', 'On the road', 0, '', 'point:101', 'story:2');
 INSERT INTO sh_storyconfig VALUES ('story:2', 'The woods', 0, '', 'point:102', 'story:3');
+-- A hero's legend (conditionParams its sample): no story plays (condition 0), its fight begins at once.
+INSERT INTO sh_storyconfig VALUES ('story:legend2', 'The legend of Guan Yu', 0, 'herosample:2', '', ''), ('story:legend4', 'The legend of Zhuge Liang', 0, 'herosample:4', '', ''),
+  ('story:legend5', 'The legend of Zhao Yun', 0, 'herosample:5', '', ''), ('story:legend6', 'The legend of Lu Bu', 0, 'herosample:6', '', '');
 
 -- The main task map: a stage (tollgate) with its points (people on the map, with their names and places); on the world
 -- map it is a gate of the chapter areaId, with its map piece (item) and place (posX, posY), and the goods its
@@ -104,11 +117,13 @@ INSERT INTO sh_pointconfig VALUES ('point:103', 'stage:1', 'Bandit Chief', '{"EA
 INSERT INTO sh_pointconfig VALUES ('point:201', 'stage:2', 'Mountain wolf', '{"EASY":"wolf_1","NORMAL":"wolf_1","HARD":"wolf_1"}', 180, 0, 0, 5, 1, 1, '[]');
 -- What sweeping a passed point drops, by point and difficulty (dropId an item sample): nothing yet.
 CREATE TABLE sh_mopupconfig (nodeId TEXT, level TEXT, dropId TEXT);
--- The enemies a point's fight brings (enemies: JSON list of sh_enemy ids).
+-- The enemies a point's fight brings (enemies: JSON list of sh_enemy ids); a hero's sample: its legend's foe.
 CREATE TABLE sh_enemygroup (id TEXT PRIMARY KEY, enemies TEXT);
-INSERT INTO sh_enemygroup VALUES ('point:101', '["enemy:1"]'), ('point:102', '["enemy:2"]'), ('point:103', '["enemy:1","enemy:3"]'), ('point:201', '["enemy:2"]');
+INSERT INTO sh_enemygroup VALUES ('point:101', '["enemy:1"]'), ('point:102', '["enemy:2"]'), ('point:103', '["enemy:1","enemy:3"]'), ('point:201', '["enemy:2"]'),
+  ('herosample:2', '["enemy:legend2"]'), ('herosample:4', '["enemy:legend4"]'), ('herosample:5', '["enemy:legend5"]'), ('herosample:6', '["enemy:legend6"]');
 CREATE TABLE sh_enemy (id TEXT PRIMARY KEY, name TEXT, level INTEGER, hp INTEGER, attack INTEGER);
-INSERT INTO sh_enemy VALUES ('enemy:1', 'Bandit', 1, 80, 8), ('enemy:2', 'Wolf', 1, 60, 10), ('enemy:3', 'Bandit Chief', 2, 150, 12);
+INSERT INTO sh_enemy VALUES ('enemy:1', 'Bandit', 1, 80, 8), ('enemy:2', 'Wolf', 1, 60, 10), ('enemy:3', 'Bandit Chief', 2, 150, 12),
+  ('enemy:legend2', 'Hua Xiong', 3, 150, 12), ('enemy:legend4', 'Sima Yi', 3, 120, 15), ('enemy:legend5', 'Cao Ren', 3, 140, 12), ('enemy:legend6', 'Dong Zhuo', 3, 180, 14);
 
 -- Goods: name, quality, the picture (goodPoint: JSON {X, Y}), the text of its tip and its type in the bag (Equip,
 -- Consume or Materia).

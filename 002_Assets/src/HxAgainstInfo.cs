@@ -47,9 +47,10 @@ public class HxAgainstInfo : global::haxe.lang.HxObject
 	{
 		this.Open(obj, null);
 	}
+	// A gathered hero's strengthening (HxGatherHero): the enemies of its legend (the enemy group of its sample).
 	public virtual void OpenQiangHua(string sampleId)
 	{
-		this.Open(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{645151429}), new global::Array<object>(new object[]{sampleId}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{})), null);
+		this.Open(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{645151429, 1183822928}), new global::Array<object>(new object[]{sampleId, sampleId}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{})), null);
 	}
 	public virtual void Open(object obj, object chapter)
 	{
@@ -101,7 +102,8 @@ public class HxAgainstInfo : global::haxe.lang.HxObject
 		if (global::haxe.lang.Runtime.eq(things, "DuplicateFight"))
 		{
 			this.Out("Hide", null);
-			if (global::HxDuplicate.instance().isDuplicate == 2) global::HxGhostlands.instance().fightEnemy(this.against);
+			if (global::Reflect.field(this.against, "SampleId") != null) global::HxGatherHeroControl.instance().sendCodeHeroStrength(global::Std.@string(global::Reflect.field(this.against, "SampleId")));
+			else if (global::HxDuplicate.instance().isDuplicate == 2) global::HxGhostlands.instance().fightEnemy(this.against);
 			else global::HxDuplicate.instance().duplicateFight(this.against);
 		}
 		else if (global::haxe.lang.Runtime.eq(things, "GetHeroInfo") && global::haxe.lang.Runtime.eq(global::Reflect.field(param, "HeroType"), "Me"))

@@ -36,6 +36,13 @@ public class HxStoryManager : global::haxe.lang.HxObject
 			this.currentStory = rows[0];
 			this.storyId = global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(rows[0], "id", 23515, true));
 		}
+		// A hero's legend (HxGatherHero's Gather, the mark gatherHero): its story plays first if it has one to start
+		// with, else its fight begins.
+		object mark = global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true);
+		if (rows != null && rows.length > 0 && global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(mark, "Mark", 858745901, true), "gatherHero") && !this.checkStory(global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(mark, "Type", 937565914, true))))
+		{
+			global::HxGatherHeroControl.instance().sendCodeHeroLegend(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(rows[0], "conditionParams", 2098659137, true)));
+		}
 	}
 	public virtual void setCurrentStoryId(string id)
 	{

@@ -57,7 +57,8 @@ public class HxWorldMapControl : global::haxe.lang.HxObject
 		this.worldMap.initMap(1, new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{101909620, 49056719, 1664438198}), new global::Array<object>(new object[]{this.areaId, gates, locked}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{})));
 		this.worldMap.initMap(2, null);
 	}
-	// The gate select: for each difficulty the goods its first pass gives, and whether the role may enter it.
+	// The gate select: for each difficulty the heroes its first pass brings (mark 1: a tap shows the hero's explain,
+	// HxGatherHeroControl) or else the goods it gives (mark 2), and whether the role may enter it.
 	public virtual void getGateInfo(string gateId)
 	{
 		global::HxTollgate gate = global::HxTollgateManager.instance().getTollgateByGateId(gateId);
@@ -65,14 +66,17 @@ public class HxWorldMapControl : global::haxe.lang.HxObject
 		{
 			return;
 		}
-		global::Array<object> rewards = gate.getRewards();
+		global::Array<object> heroIds = global::HxGatherHeroControl.instance().getGateHeros(gateId);
+		global::Array<object> rewards = (heroIds.length > 0) ? heroIds : gate.getRewards();
 		global::Array<object> heros = new global::Array<object>(new object[]{});
 		for (int i = 0; i < rewards.length; i++)
 		{
-			global::Hx_Goods_Goods goods = (global::Hx_Goods_Goods) global::Hx_Goods_GoodsParser.GetGoods(rewards[i]);
-			heros.push(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{2078000880, 1622795182, 438376164}), new global::Array<object>(new object[]{goods.getPoint(), goods.getName(), i < gate.getPassStatus()}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{})));
+			global::Hx_Goods_Goods goods = (heroIds.length > 0) ? null : (global::Hx_Goods_Goods) global::Hx_Goods_GoodsParser.GetGoods(rewards[i]);
+			object info = (goods == null) ? global::HxGatherHeroControl.instance().getHerosAttr(global::Std.@string(rewards[i])) : new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{2078000880, 1622795182}), new global::Array<object>(new object[]{goods.getPoint(), goods.getName()}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
+			global::Reflect.setField(info, "Unlock", i < gate.getPassStatus());
+			heros.push(info);
 		}
-		this.worldMap.SelectGateOut(1, new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{594052472, 753261992, 858745901}), new global::Array<object>(new object[]{global::HxWorldMapControl.getGateName(gate.getName()), heros, 2}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{})));
+		this.worldMap.SelectGateOut(1, new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{594052472, 753261992, 858745901}), new global::Array<object>(new object[]{global::HxWorldMapControl.getGateName(gate.getName()), heros, (heroIds.length > 0) ? 1 : 2}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{})));
 		this.worldMap.SelectGateOut(2, null);
 	}
 	// Enters the gate on a difficulty the role has reached: its points go on the main scene's map.

@@ -48,6 +48,7 @@ public static partial class GameServer
 		RegisterFireFighting();
 		RegisterGrip();
 		RegisterSetting();
+		RegisterGatherHero();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)
