@@ -53,6 +53,7 @@ public static partial class GameServer
 		RegisterPlayerPopup();
 		RegisterEscort();
 		RegisterSweep();
+		RegisterGatherHero();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)
