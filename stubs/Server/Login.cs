@@ -45,6 +45,7 @@ public static partial class GameServer
 		RegisterGuild();
 		RegisterChat();
 		RegisterFriends();
+		RegisterRanking();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)

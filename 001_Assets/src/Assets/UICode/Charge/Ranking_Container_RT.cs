@@ -1,7 +1,8 @@
 using System;
 using UnityEngine;
 
-// The button of a ranking row: a release sends the player of that row (id and name) to the ranking; an empty row ("-1") sends nothing.
+// The button of a ranking row: a release sends the player of that row (id, name, the ranking's window id and the
+// button's place for the player pop-up) to the ranking; an empty row ("-1") sends nothing.
 [Serializable]
 public class Ranking_Container_RT : MonoBehaviour
 {
@@ -12,6 +13,11 @@ public class Ranking_Container_RT : MonoBehaviour
 		p = new haxe.lang.DynamicObject();
 		Reflect.setField(p, "Id", _id);
 		Reflect.setField(p, "Name", _name);
+		Reflect.setField(p, "WindId", (int)WIN_ID.RANKING_PAGE);
+		haxe.lang.DynamicObject pos = new haxe.lang.DynamicObject();
+		Reflect.setField(pos, "X", transform.position.x);
+		Reflect.setField(pos, "Y", transform.position.y);
+		Reflect.setField(p, "POS", pos);
 	}
 
 	public virtual void on_release()
