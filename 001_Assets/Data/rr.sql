@@ -60,6 +60,7 @@ INSERT INTO sh_playerlevelexp VALUES (1, 100), (2, 250), (3, 450), (4, 700), (5,
 CREATE TABLE sh_taskconfig (id TEXT PRIMARY KEY, type TEXT, name TEXT, link TEXT, eventType INTEGER, complete INTEGER, mopUpType TEXT, intro TEXT, icon TEXT, reward TEXT);
 INSERT INTO sh_taskconfig VALUES ('tasktrunk:10', 'TRUNK', 'The first fight', 'Beat the bandit on the road', 1, 1, '0', '', '{}', '');
 INSERT INTO sh_taskconfig VALUES ('tasktrunk:20', 'TRUNK', 'Full line-up', 'Put three heroes in your line-up', 3, 3, '0', '', '{}', '');
+INSERT INTO sh_taskconfig VALUES ('tasktrunk:1410', 'TRUNK', 'The loyal heart', 'Grow your loyal heart with pills', 1, 1, '0', '', '{}', '');
 INSERT INTO sh_taskconfig VALUES ('taskbranch:1', 'BRANCH', 'The world boss', 'Hit the world boss', 20, 1, '0', '', '{}', '');
 INSERT INTO sh_taskconfig VALUES ('taskdaily:1', 'DAILY', 'Road patrol', 'Win fights on the map', 13, 3, '0', 'Beat three enemies on the map today.', '{"X":1,"Y":0}', 'reward:daily1'),
   ('taskdaily:2', 'DAILY', 'Money tree', 'Shake the money tree', 19, 2, '0', 'Shake the money tree twice today.', '{"X":2,"Y":0}', 'reward:daily2'),
@@ -113,6 +114,7 @@ INSERT INTO sh_enemy VALUES ('enemy:1', 'Bandit', 1, 80, 8), ('enemy:2', 'Wolf',
 -- Goods: name, quality, the picture (goodPoint: JSON {X, Y}), the text of its tip and its type in the bag (Equip,
 -- Consume or Materia).
 CREATE TABLE sh_itemsample (id TEXT PRIMARY KEY, name TEXT, quality INTEGER, goodPoint TEXT, des TEXT, type TEXT);
+INSERT INTO sh_itemsample VALUES ('it:tianmingcanpian', 'Destiny fragment', 2, '{"X":8,"Y":0}', 'Spent in the destiny window to raise the destiny, which strengthens the gems.', 'Materia');
 INSERT INTO sh_itemsample VALUES ('item:1', 'Skip-fight token', 1, '{"X":0,"Y":0}', 'Ends a fight at once.', 'Consume'), ('item:2', 'Healing potion', 1, '{"X":1,"Y":0}', 'Gives back 100 hp.', 'Consume'),
   ('item:3', 'Iron ore', 1, '{"X":2,"Y":0}', 'Smiths forge it into arms.', 'Materia'), ('item:4', 'Silk', 2, '{"X":3,"Y":0}', 'Tailors sew it into robes.', 'Materia'), ('item:5', 'Jade', 3, '{"X":4,"Y":0}', 'A rare green stone.', 'Materia'),
   ('item:6', 'Bronze key', 1, '{"X":5,"Y":0}', 'Opens a bronze treasure.', 'Consume'), ('item:7', 'Silver key', 2, '{"X":6,"Y":0}', 'Opens a silver treasure.', 'Consume'),

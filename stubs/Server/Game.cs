@@ -15,7 +15,6 @@ public static partial class GameServer
 		codes["5_1"] = data => Ok(new JsonObject { ["items"] = Me()["items"].DeepClone() });
 		codes["5_304"] = data => Ok(new JsonObject { ["time"] = 0 });
 		codes["48_3"] = data => Ok(new JsonObject { ["colls"] = new JsonArray() });
-		codes["44_8"] = data => Ok(new JsonObject { ["Level"] = 1, ["CurPro"] = 0, ["MaxPro"] = 100, ["CurGemPro"] = 0, ["NextGemPro"] = 0, ["CurTM"] = 0 });
 		codes["11_1"] = Tollgates;
 		// Lists the role has none of yet.
 		foreach (string code in new[] { "1_2", "12_1", "48_4" })

@@ -46,6 +46,7 @@ public static partial class GameServer
 		RegisterChat();
 		RegisterFriends();
 		RegisterRanking();
+		RegisterTianMing();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)

@@ -29,4 +29,44 @@ public class RankingTests
 		Assert.Contains(Row + "0/Ranking_message_txt_2: Lotus", screens[4]);
 		Assert.DoesNotContain(Rank, screens[5]);
 	}
+
+	const string Mage = "type Login/sign_in_box1 mage\ntype Login/sign_in_box2 mage123\nclick Login/login_sign_btn\n";
+	const string Destiny = "TianMing(Clone)/";
+	const string OpenDestiny = Mage + "click Game/V/Game_menu_v_GemPanel\nclick GemInlaid(Clone)/Destiny_Btn\n";
+
+	// The gem window's destiny button opens the destiny (the mage has twelve fragments); two fragments spent grow its
+	// exp and leave ten; the fragments' button shows their tip; close closes it.
+	[Fact]
+	public void TheDestinyShowsItsLevelSpendsFragmentsAndShowsTheirTip()
+	{
+		string output = Play.Run(OpenDestiny + "screen\nclick " + Destiny + "Plus\nclick " + Destiny + "Plus\nclick " + Destiny + "Upgrade\nscreen\n" +
+			"click " + Destiny + "CheckInfo\nscreen\nclick Des_Instruct/Hide\nclick " + Destiny + "Close\nscreen\n");
+		string[] screens = output.Split("> screen");
+		Assert.Contains(Destiny + "TianMing_Lv: Destiny level: 1", screens[1]);
+		Assert.Contains(Destiny + "TianMing_Progress_Text: 0/100", screens[1]);
+		Assert.Contains(Destiny + "TianMing_CurLv: Gem property +2%", screens[1]);
+		Assert.Contains(Destiny + "TianMing_Cur_Value: 12", screens[1]);
+		Assert.Contains("GUI/Tip: The destiny grows.", screens[2]);
+		Assert.Contains(Destiny + "TianMing_Progress_Text: 20/100", screens[2]);
+		Assert.Contains(Destiny + "TianMing_Cur_Value: 10", screens[2]);
+		Assert.Contains("Des_Instruct/Name: Destiny fragment", screens[3]);
+		Assert.DoesNotContain(Destiny, screens[4]);
+		Assert.Contains("GemInlaid(Clone)/Destiny_Btn: Destiny", screens[4]);
+	}
+
+	// An upgrade with no fragment counted is refused with its notice; eleven fragments carry the destiny over a level,
+	// the exp left over counting towards the next.
+	[Fact]
+	public void ANoFragmentUpgradeIsRefusedAndEnoughExpRaisesTheLevel()
+	{
+		string plus = string.Concat(System.Linq.Enumerable.Repeat("click " + Destiny + "Plus\n", 11));
+		string output = Play.Run(OpenDestiny + "click " + Destiny + "Upgrade\nscreen\n" + plus + "click " + Destiny + "Upgrade\nscreen\n");
+		string[] screens = output.Split("> screen");
+		Assert.Contains("GUI/Tip: Not enough destiny fragments.", screens[1]);
+		Assert.Contains(Destiny + "TianMing_Progress_Text: 0/100", screens[1]);
+		Assert.Contains(Destiny + "TianMing_Lv: Destiny level: 2", screens[2]);
+		Assert.Contains(Destiny + "TianMing_Progress_Text: 10/200", screens[2]);
+		Assert.Contains(Destiny + "TianMing_NextLv: Next level: gem property +6%", screens[2]);
+		Assert.Contains(Destiny + "TianMing_Cur_Value: 1", screens[2]);
+	}
 }
