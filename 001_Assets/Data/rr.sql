@@ -115,6 +115,7 @@ INSERT INTO sh_enemy VALUES ('enemy:1', 'Bandit', 1, 80, 8), ('enemy:2', 'Wolf',
 -- Consume or Materia).
 CREATE TABLE sh_itemsample (id TEXT PRIMARY KEY, name TEXT, quality INTEGER, goodPoint TEXT, des TEXT, type TEXT);
 INSERT INTO sh_itemsample VALUES ('it:tianmingcanpian', 'Destiny fragment', 2, '{"X":8,"Y":0}', 'Spent in the destiny window to raise the destiny, which strengthens the gems.', 'Materia');
+INSERT INTO sh_itemsample VALUES ('it:lingdan', 'Spirit pill', 2, '{"X":9,"Y":0}', 'Spent in the loyalty window to grow the loyal heart, which strengthens the pill souls.', 'Materia');
 INSERT INTO sh_itemsample VALUES ('item:1', 'Skip-fight token', 1, '{"X":0,"Y":0}', 'Ends a fight at once.', 'Consume'), ('item:2', 'Healing potion', 1, '{"X":1,"Y":0}', 'Gives back 100 hp.', 'Consume'),
   ('item:3', 'Iron ore', 1, '{"X":2,"Y":0}', 'Smiths forge it into arms.', 'Materia'), ('item:4', 'Silk', 2, '{"X":3,"Y":0}', 'Tailors sew it into robes.', 'Materia'), ('item:5', 'Jade', 3, '{"X":4,"Y":0}', 'A rare green stone.', 'Materia'),
   ('item:6', 'Bronze key', 1, '{"X":5,"Y":0}', 'Opens a bronze treasure.', 'Consume'), ('item:7', 'Silver key', 2, '{"X":6,"Y":0}', 'Opens a silver treasure.', 'Consume'),

@@ -631,6 +631,7 @@ public class EventOut : UnityEngine.MonoBehaviour {
 			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(eventFrom, ((object) ("HxLoyalty") )) ) {
 				NotificationCenter.DefaultCenter().PostNotification(((UnityEngine.MonoBehaviour) (this) ), ((string) ("on_HxLoyalty_Init") ), ((object) (obj) ));
 				NotificationCenter.DefaultCenter().PostNotification(((UnityEngine.MonoBehaviour) (this) ), ((string) ("on_HxLoyaltyShowClose") ), ((object) (obj) ));
+				NotificationCenter.DefaultCenter().PostNotification(((UnityEngine.MonoBehaviour) (this) ), ((string) ("on_HxLoyaltyShowTip") ), ((object) (obj) ));
 			}
 		}
 		else if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(((object) (Reflect.field(((object) (obj) ), ((string) ("EventNode") ))) ), ((object) ("Friend_Page") )) ) {

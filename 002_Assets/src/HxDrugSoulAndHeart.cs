@@ -49,11 +49,23 @@ public class HxDrugSoulAndHeart : global::haxe.lang.HxObject
 		this.drug = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
 		this.UICreated(null);
 	}
+	// The loyalty window's clicks: upgrade with the number of pills typed, close, and the pill's tip.
+	public virtual void event_in(object _v)
+	{
+		if (!global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventNode", 434762524, true), "Loyalty")) return;
+		object name = global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true);
+		if (global::haxe.lang.Runtime.eq(name, "Upgrade")) global::HxMessage.send(global::HxMessageCode.D_DRUG_HEART_UP, "{\"num\":" + global::Std.@string(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) + "}");
+		else if (global::haxe.lang.Runtime.eq(name, "Hide")) global::haxe.root.HxMain.Out(this.root, "Loyalty", "HxLoyalty", "Hide", null);
+		else if (global::haxe.lang.Runtime.eq(name, "CheckInfo")) global::HxDes.CreateTips(global::Hx_Goods_GoodsParser.GetGoods("it:lingdan"), default(global::haxe.lang.Null<int>), null);
+	}
+	// The window shows the loyal heart and, with its tips, comes forward.
 	public virtual void UICreated(object Mark)
 	{
 		if (this.openType == 1)
 		{
+			global::HxLoading.Release(global::HxLoading.Common, default(global::haxe.lang.Null<bool>));
 			global::haxe.root.HxMain.Out(this.root, "Loyalty", "HxLoyalty", "Init", this.drug);
+			global::haxe.root.HxMain.Out(this.root, "Loyalty", "HxLoyalty", "Show", global::haxe.lang.Runtime.getField(this.drug, "Tips", 936770264, true));
 		}
 		else
 		{

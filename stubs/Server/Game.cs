@@ -20,7 +20,7 @@ public static partial class GameServer
 		foreach (string code in new[] { "1_2", "12_1", "48_4" })
 			codes[code] = data => Reply(new JsonArray());
 		// Windows whose state starts empty: the handler keeps the content for when the window opens.
-		foreach (string code in new[] { "56_2", "44_2", "49_1", "38_4", "14_6", "6_607", "46_1", "48_5", "21_2108", "10_8" })
+		foreach (string code in new[] { "56_2", "44_2", "49_1", "38_4", "14_6", "6_607", "46_1", "21_2108", "10_8" })
 			codes[code] = data => Ok(new JsonObject());
 	}
 

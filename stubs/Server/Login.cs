@@ -47,6 +47,7 @@ public static partial class GameServer
 		RegisterFriends();
 		RegisterRanking();
 		RegisterTianMing();
+		RegisterDrugHeart();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)

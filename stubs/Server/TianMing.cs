@@ -11,7 +11,19 @@ public static partial class GameServer
 		codes["44_7"] = UpgradeTianMing;
 	}
 
-	static JsonObject MyTianMing(JsonObject me) => (JsonObject)(me["tianMing"] ??= new JsonObject { ["level"] = 1, ["exp"] = 0 });
+	// A role's level and exp of one growth (the destiny, the loyal heart), level 1 at first.
+	static JsonObject Growth(JsonObject me, string key) => (JsonObject)(me[key] ??= new JsonObject { ["level"] = 1, ["exp"] = 0 });
+
+	static JsonObject MyTianMing(JsonObject me) => Growth(me, "tianMing");
+
+	// Exp gained: each level needs the level times levelExp, what is left counts towards the next.
+	static void Grow(JsonObject growth, int gain, int levelExp)
+	{
+		int exp = (int)growth["exp"] + gain, level = (int)growth["level"];
+		for (; exp >= level * levelExp; level++) exp -= level * levelExp;
+		growth["level"] = level;
+		growth["exp"] = exp;
+	}
 
 	static JsonObject TianMingInfo(JsonObject me)
 	{
@@ -28,12 +40,9 @@ public static partial class GameServer
 		int count = (int)data["count"];
 		if (count <= 0 || count > Amount(me, fragment)) return Fail(-1);
 		AddItem(me, fragment, -count);
-		int exp = (int)t["exp"] + count * (int)cfg["exp"], level = (int)t["level"];
-		for (; exp >= level * (int)cfg["levelExp"]; level++) exp -= level * (int)cfg["levelExp"];
-		t["level"] = level;
-		t["exp"] = exp;
+		Grow(t, count * (int)cfg["exp"], (int)cfg["levelExp"]);
 		JsonObject info = TianMingInfo(me);
-		JsonObject gemBackpack = new JsonObject { ["buffLevel"] = level, ["buffExp"] = exp, ["buffGemPro"] = (int)info["CurGemPro"], ["buffNextGemPro"] = (int)info["NextGemPro"],
+		JsonObject gemBackpack = new JsonObject { ["buffLevel"] = (int)info["Level"], ["buffExp"] = (int)info["CurPro"], ["buffGemPro"] = (int)info["CurGemPro"], ["buffNextGemPro"] = (int)info["NextGemPro"],
 			["buffMaxExp"] = (int)info["MaxPro"], ["buffTM"] = (int)info["CurTM"] };
 		return Ok(new JsonObject { ["content"] = new JsonObject { ["gemBackpack"] = gemBackpack, ["vos"] = Pile(me, fragment) } });
 	}

@@ -69,4 +69,44 @@ public class RankingTests
 		Assert.Contains(Destiny + "TianMing_NextLv: Next level: gem property +6%", screens[2]);
 		Assert.Contains(Destiny + "TianMing_Cur_Value: 1", screens[2]);
 	}
+
+	const string Heart = "Loyalty(Clone)/";
+
+	// The mage (at the main task that opens it) opens the loyalty window with its fifteen pills and the tips; four
+	// typed pills grow the heart; ninety-nine typed spend only the eleven left, which raises its level and leaves the
+	// disabled button; the pills' button shows their tip; close closes it.
+	[Fact]
+	public void TheLoyalHeartGrowsWithTheTypedPillsUpToThoseTheRoleHas()
+	{
+		string output = Play.Run(Mage + "click Game/Info/Info_Loyalty\nscreen\ntype " + Heart + "Loyalty_Cost_Value 4\nclick " + Heart + "Loyalty_Upgrade_Btn\nscreen\n" +
+			"type " + Heart + "Loyalty_Cost_Value 99\nclick " + Heart + "Loyalty_Upgrade_Btn\nscreen\nclick " + Heart + "CheckInfo\nscreen\n" +
+			"click Des_Instruct/Hide\nclick " + Heart + "Close\nscreen\n");
+		string[] screens = output.Split("> screen");
+		Assert.Contains(Heart + "Loyalty_Lv: 丹心等级：1 级", screens[1]);
+		Assert.Contains(Heart + "Loyalty_Cur_Value: 15", screens[1]);
+		Assert.Contains(Heart + "Loyalty_Tips/Loyalty_Des_instruct_equip_drug_tips/null: Spirit pills grow the loyal heart", screens[1]);
+		Assert.Contains("GUI/Tip: 消耗了4颗灵丹", screens[2]);
+		Assert.Contains(Heart + "Loyalty_Progress_Text: 40/100", screens[2]);
+		Assert.Contains(Heart + "Loyalty_Cur_Value: 11", screens[2]);
+		Assert.Contains("GUI/Tip: 消耗了11颗灵丹", screens[3]);
+		Assert.Contains(Heart + "Loyalty_Lv: 丹心等级：2 级", screens[3]);
+		Assert.Contains(Heart + "Loyalty_Progress_Text: 50/200", screens[3]);
+		Assert.Contains(Heart + "Loyalty_CurLv: 当前等级：丹魂效果 +10%", screens[3]);
+		Assert.Contains(Heart + "Loyalty_Disabled_Btn: No pills", screens[3]);
+		Assert.DoesNotContain(Heart + "Loyalty_Upgrade_Btn", screens[3]);
+		Assert.Contains("Des_Instruct/Name: Spirit pill", screens[4]);
+		Assert.DoesNotContain(Heart, screens[5]);
+	}
+
+	// The window waits for its main task: the hero, before it, gets the notice; a typed nought is not spent.
+	[Fact]
+	public void TheLoyaltyWindowWaitsForItsTaskAndANoughtIsNotSpent()
+	{
+		string hero = Play.Run(Hero + "click Game/Info/Info_Loyalty\nscreen\n");
+		Assert.Contains("GUI/Tip: This opens with a later main task.", hero);
+		Assert.DoesNotContain(Heart, hero);
+		string[] screens = Play.Run(Mage + "click Game/Info/Info_Loyalty\ntype " + Heart + "Loyalty_Cost_Value 0\nclick " + Heart + "Loyalty_Upgrade_Btn\nscreen\n").Split("> screen");
+		Assert.Contains("GUI/Tip: 输入有误，请重新输入", screens[1]);
+		Assert.Contains(Heart + "Loyalty_Cur_Value: 15", screens[1]);
+	}
 }

@@ -87,6 +87,10 @@ public class Menu_Menu_Frame_SH : MonoBehaviour
 						
                         Reflect.setField(obj, "EventFrom", "UIMenuFireFight");
 						break;
+					case "Loyalty" :
+                        Reflect.setField(obj, "EventNode", "Menu");
+                        Reflect.setField(obj, "EventFrom", "UIMenuLoyalty");
+						break;
 					case "TianMing" :
                         Reflect.setField(obj, "EventNode", "TianMing");
                         Reflect.setField(obj, "EventFrom", "UITianMing");
