@@ -18,7 +18,7 @@ INSERT INTO sh_activityconfig VALUES ('activity:1', 'Daily activity');
 
 -- Menu buttons opened by a trunk task: id 'menu&<task>', content the "name,menuId" keys, des their texts.
 CREATE TABLE sh_opentaskconfig (id TEXT PRIMARY KEY, content TEXT, des TEXT);
-INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:10', '["lineup,4","bag,7","pray,76","dianjiang,70","artifact,69","map,21","ghostland,73","maze,57","bingfa,75","signin,41","onlinegift,44","everyday,22","buy_hero,40","activity,29","gem,32","moneytree,23","gang,11","rank,12"]', '["Line up your heroes","Your bag","Pray for goods","Point a hero","Grow your artifact","The world map","The ghost lands","Walk the maze","The art of war","Daily login gifts","Online reward","Daily tasks","Buy heroes together","Join the activities","Inlay gems","The money tree","Join or found a guild","The rankings"]');
+INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:10', '["lineup,4","bag,7","pray,76","dianjiang,70","artifact,69","map,21","ghostland,73","maze,57","bingfa,75","signin,41","onlinegift,44","everyday,22","buy_hero,40","activity,29","gem,32","moneytree,23","gang,11","rank,12","zodiac,34"]', '["Line up your heroes","Your bag","Pray for goods","Point a hero","Grow your artifact","The world map","The ghost lands","Walk the maze","The art of war","Daily login gifts","Online reward","Daily tasks","Buy heroes together","Join the activities","Inlay gems","The money tree","Join or found a guild","The rankings","The twelve animals"]');
 INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:20', '["fire,6","hang,9"]', '["Fire fighting","Hang up"]');
 
 -- The picture (UV) of each menu button: x, y, w, h and scale.
@@ -30,7 +30,7 @@ INSERT INTO sh_menu VALUES (4, 0, 0, 128, 128, 1, 1), (6, 128, 0, 128, 128, 1, 1
   (21, 0, 256, 128, 128, 1, 1), (73, 896, 128, 128, 128, 1, 1), (57, 896, 128, 128, 128, 1, 1), (75, 896, 128, 128, 128, 1, 1),
   (41, 128, 256, 128, 128, 1, 1), (44, 256, 256, 128, 128, 1, 1), (22, 128, 256, 128, 128, 1, 1), (40, 128, 256, 128, 128, 1, 1),
   (29, 256, 256, 128, 128, 1, 1), (32, 0, 384, 128, 128, 1, 1), (23, 384, 256, 128, 128, 1, 1), (11, 128, 256, 128, 128, 1, 1),
-  (12, 512, 256, 128, 128, 1, 1);
+  (12, 512, 256, 128, 128, 1, 1), (34, 640, 256, 128, 128, 1, 1);
 
 CREATE TABLE sh_post (id INTEGER PRIMARY KEY, name TEXT);
 INSERT INTO sh_post VALUES (1, 'Soldier');

@@ -109,4 +109,15 @@ public class RankingTests
 		Assert.Contains("GUI/Tip: 输入有误，请重新输入", screens[1]);
 		Assert.Contains(Heart + "Loyalty_Cur_Value: 15", screens[1]);
 	}
+
+	// The zodiac menu button opens the twelve animals window, none of whose scripts the first commit holds: it opens
+	// bare, without an error, and the main screen's buttons still answer.
+	[Fact]
+	public void TheZodiacButtonOpensTheBareTwelveAnimalsWindow()
+	{
+		string output = Play.Run(Hero + "screen\nclick Game/Up/Game_menu_up_Zodia\nclick Game/V/Game_menu_v_Ranking\nscreen\n");
+		Assert.Contains("Game/Up/Game_menu_up_Zodia: ", output);
+		Assert.DoesNotContain("Exception", output);
+		Assert.Contains(Row + "0/Ranking_message_txt_2: Wolf King", Play.LastScreen(output));
+	}
 }
