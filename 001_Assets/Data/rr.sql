@@ -18,7 +18,7 @@ INSERT INTO sh_activityconfig VALUES ('activity:1', 'Daily activity');
 
 -- Menu buttons opened by a trunk task: id 'menu&<task>', content the "name,menuId" keys, des their texts.
 CREATE TABLE sh_opentaskconfig (id TEXT PRIMARY KEY, content TEXT, des TEXT);
-INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:10', '["lineup,4","bag,7","pray,76","dianjiang,70","artifact,69","map,21","ghostland,73","maze,57","bingfa,75","signin,41","onlinegift,44","everyday,22","buy_hero,40","activity,29","gem,32","moneytree,23","gang,11","slave,38","sweep,10","hero,2","tips,3"]', '["Line up your heroes","Your bag","Pray for goods","Point a hero","Grow your artifact","The world map","The ghost lands","Walk the maze","The art of war","Daily login gifts","Online reward","Daily tasks","Buy heroes together","Join the activities","Inlay gems","The money tree","Join or found a guild","Catch servants","Sweep passed gates","Your heroes'''''''' properties","Gather heroes"]');
+INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:10', '["lineup,4","bag,7","pray,76","dianjiang,70","artifact,69","map,21","ghostland,73","maze,57","bingfa,75","signin,41","onlinegift,44","everyday,22","buy_hero,40","activity,29","gem,32","moneytree,23","gang,11","slave,38","sweep,10","hero,2","tips,3","rank,12","zodiac,34"]', '["Line up your heroes","Your bag","Pray for goods","Point a hero","Grow your artifact","The world map","The ghost lands","Walk the maze","The art of war","Daily login gifts","Online reward","Daily tasks","Buy heroes together","Join the activities","Inlay gems","The money tree","Join or found a guild","Catch servants","Sweep passed gates","Your heroes'''''''''''''''' properties","Gather heroes","The rankings","The twelve animals"]');
 INSERT INTO sh_opentaskconfig VALUES ('menu&tasktrunk:20', '["fire,6","hang,9"]', '["Fire fighting","Hang up"]');
 
 -- The picture (UV) of each menu button: x, y, w, h and scale.
@@ -31,7 +31,7 @@ INSERT INTO sh_menu VALUES (4, 0, 0, 128, 128, 1, 1), (6, 128, 0, 128, 128, 1, 1
   (41, 128, 256, 128, 128, 1, 1), (44, 256, 256, 128, 128, 1, 1), (22, 128, 256, 128, 128, 1, 1), (40, 128, 256, 128, 128, 1, 1),
   (29, 256, 256, 128, 128, 1, 1), (32, 0, 384, 128, 128, 1, 1), (23, 384, 256, 128, 128, 1, 1), (11, 128, 256, 128, 128, 1, 1),
   (38, 512, 256, 128, 128, 1, 1), (67, 512, 256, 128, 128, 1, 1), (10, 512, 256, 128, 128, 1, 1), (2, 640, 256, 128, 128, 1, 1),
-  (3, 640, 256, 128, 128, 1, 1);
+  (3, 640, 256, 128, 128, 1, 1), (12, 512, 256, 128, 128, 1, 1), (34, 640, 256, 128, 128, 1, 1);
 
 CREATE TABLE sh_post (id INTEGER PRIMARY KEY, name TEXT);
 INSERT INTO sh_post VALUES (1, 'Soldier');
@@ -61,6 +61,7 @@ INSERT INTO sh_playerlevelexp VALUES (1, 100), (2, 250), (3, 450), (4, 700), (5,
 CREATE TABLE sh_taskconfig (id TEXT PRIMARY KEY, type TEXT, name TEXT, link TEXT, eventType INTEGER, complete INTEGER, mopUpType TEXT, intro TEXT, icon TEXT, reward TEXT);
 INSERT INTO sh_taskconfig VALUES ('tasktrunk:10', 'TRUNK', 'The first fight', 'Beat the bandit on the road', 1, 1, '0', '', '{}', '');
 INSERT INTO sh_taskconfig VALUES ('tasktrunk:20', 'TRUNK', 'Full line-up', 'Put three heroes in your line-up', 3, 3, '0', '', '{}', '');
+INSERT INTO sh_taskconfig VALUES ('tasktrunk:1410', 'TRUNK', 'The loyal heart', 'Grow your loyal heart with pills', 1, 1, '0', '', '{}', '');
 INSERT INTO sh_taskconfig VALUES ('taskbranch:1', 'BRANCH', 'The world boss', 'Hit the world boss', 20, 1, '0', '', '{}', '');
 INSERT INTO sh_taskconfig VALUES ('taskbranch:2', 'BRANCH', 'The camp war', 'Fight in the camp war', 18, 1, '0', '', '{}', '');
 INSERT INTO sh_taskconfig VALUES ('taskdaily:1', 'DAILY', 'Road patrol', 'Win fights on the map', 13, 3, '0', 'Beat three enemies on the map today.', '{"X":1,"Y":0}', 'reward:daily1'),
@@ -132,6 +133,8 @@ INSERT INTO sh_enemy VALUES ('enemy:1', 'Bandit', 1, 80, 8), ('enemy:2', 'Wolf',
 -- Goods: name, quality, the picture (goodPoint: JSON {X, Y}), the text of its tip and its type in the bag (Equip,
 -- Consume or Materia).
 CREATE TABLE sh_itemsample (id TEXT PRIMARY KEY, name TEXT, quality INTEGER, goodPoint TEXT, des TEXT, type TEXT);
+INSERT INTO sh_itemsample VALUES ('it:tianmingcanpian', 'Destiny fragment', 2, '{"X":8,"Y":0}', 'Spent in the destiny window to raise the destiny, which strengthens the gems.', 'Materia');
+INSERT INTO sh_itemsample VALUES ('it:lingdan', 'Spirit pill', 2, '{"X":9,"Y":0}', 'Spent in the loyalty window to grow the loyal heart, which strengthens the pill souls.', 'Materia');
 INSERT INTO sh_itemsample VALUES ('item:1', 'Skip-fight token', 1, '{"X":0,"Y":0}', 'Ends a fight at once.', 'Consume'), ('item:2', 'Healing potion', 1, '{"X":1,"Y":0}', 'Gives back 100 hp.', 'Consume'),
   ('item:3', 'Iron ore', 1, '{"X":2,"Y":0}', 'Smiths forge it into arms.', 'Materia'), ('item:4', 'Silk', 2, '{"X":3,"Y":0}', 'Tailors sew it into robes.', 'Materia'), ('item:5', 'Jade', 3, '{"X":4,"Y":0}', 'A rare green stone.', 'Materia'),
   ('item:6', 'Bronze key', 1, '{"X":5,"Y":0}', 'Opens a bronze treasure.', 'Consume'), ('item:7', 'Silver key', 2, '{"X":6,"Y":0}', 'Opens a silver treasure.', 'Consume'),

@@ -132,7 +132,13 @@ public static class Player
 		GameObject root = Engine.Roots.FirstOrDefault(r => r.name == names[0] && r.active);
 		if (root == null || names.Length == 1) return root;
 		List<Transform> same = new List<Transform> { root.transform };
-		foreach (string name in names.Skip(1)) same = same.SelectMany(p => p.Cast<Transform>().Where(c => c.name == name && c.gameObject.active)).ToList();
+		foreach (string segment in names.Skip(1))
+		{
+			// "Name#N" is the N-th (from 1) of the children of that name.
+			int hash = segment.LastIndexOf('#'), nth = hash > 0 ? int.Parse(segment.Substring(hash + 1)) : 0;
+			string name = hash > 0 ? segment.Substring(0, hash) : segment;
+			same = same.SelectMany(p => p.Cast<Transform>().Where(c => c.name == name && c.gameObject.active).Where((c, i) => nth == 0 || i == nth - 1)).ToList();
+		}
 		return (same.FirstOrDefault(c => Seen(c.position)) ?? same.FirstOrDefault())?.gameObject;
 	}
 

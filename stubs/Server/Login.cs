@@ -54,6 +54,9 @@ public static partial class GameServer
 		RegisterEscort();
 		RegisterSweep();
 		RegisterGatherHero();
+		RegisterRanking();
+		RegisterTianMing();
+		RegisterDrugHeart();
 	}
 
 	static JsonObject VersionCheck(JsonObject data)

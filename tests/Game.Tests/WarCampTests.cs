@@ -30,7 +30,7 @@ public class WarCampTests
 	public void TheCampWarShowsTheCampsAndItsTabsTurnTheLists()
 	{
 		string output = Play.Run("type Login/sign_in_box1 mage\ntype Login/sign_in_box2 mage123\nclick Login/login_sign_btn\n" +
-			"click Mission/List/Mission_List_Drag_Back/MissionText(Clone)/MissionClickBack(Clone)\nscreen\n" +
+			"click Mission/List/Mission_List_Drag_Back/MissionText(Clone)#2/MissionClickBack(Clone)\nscreen\n" +
 			$"click {War}WarCamp_Left/WarCamp_Button_HeroicHigh\nclick {War}WarCamp_Center/WarCamp_Button_Personal\nscreen\n");
 		string[] screens = output.Split("> screen");
 		Assert.Contains(War + "WarCamp_Up/OverTime: 00:29:5", screens[1]);
