@@ -77,4 +77,18 @@ public class PlayerPopupTests
 		Assert.Equal("<s:0.048><c:ffff00>Mage is invited to the guild.", Shown(root, 0));
 		Assert.Equal("<s:0.048><c:ffff00>" + HxTEXT.OneString(875), Shown(root, 2));
 	}
+
+	// A ranking row opens the pop-up on that player: add friend adds him; view equipment shows his equipment.
+	[Fact]
+	public void ARankingRowOpensThePopUpOnItsPlayer()
+	{
+		const string Row = "click Ranking(Clone)/List/Ranking_message1/Ranking_message_button\n";
+		string output = Play.Run("type Login/sign_in_box1 hero\ntype Login/sign_in_box2 hero123\nclick Login/login_sign_btn\nclick Game/V/Game_menu_v_Ranking\n" +
+			Row + "screen\nclick Game_Container/Buttons/AddFriend\nscreen\n" + Row + "click Game_Container/Buttons/ViewEquip\nscreen\n");
+		string[] screens = output.Split("> screen");
+		Assert.Contains("Game_Container/Buttons/ViewEquip: View equipment", screens[1]);
+		Assert.Contains("GUI/Tip: Friend added.", screens[2]);
+		Assert.Contains("Game_people_center_Property(Clone)/Name: Wolf King", screens[3]);
+		Assert.Contains(W + "Check_equip_fight: 总战斗力:165", screens[3]);
+	}
 }
