@@ -57,8 +57,6 @@ public static partial class GameServer
 		return Ok(info);
 	}
 
-	static JsonArray Pile(JsonObject me, string sampleId) => new JsonArray(((JsonArray)me["items"]).Where(i => Str(i["sampleId"]) == sampleId).Select(i => i.DeepClone()).ToArray());
-
 	// Opens a visit (StartInit "true") from the beginning while rounds are left (cardResidue -1 says none are).
 	static JsonObject StartArtOfWar(JsonObject data)
 	{

@@ -43,7 +43,7 @@ public static partial class GameServer
 		content["success"] = success;
 		content["hasAuto"] = auto ? 1 : 0;
 		content["purse"] = Pick(me, "gold", "copper", "geste");
-		content["vos"] = new JsonArray(((JsonArray)me["items"]).Where(i => Str(i["sampleId"]) == stone).Select(i => i.DeepClone()).ToArray());
+		content["vos"] = Pile(me, stone);
 		return new JsonObject { ["code"] = code, ["content"] = content };
 	}
 }

@@ -83,7 +83,7 @@ public static partial class GameServer
 		if (recipe == null || num < 1 || Amount(me, sample) < num * (int)recipe["need"]) return Fail(-1);
 		AddItem(me, sample, -num * (int)recipe["need"]);
 		AddItem(me, Str(recipe["into"]), num);
-		JsonArray changed = new JsonArray(((JsonArray)me["items"]).Where(i => Str(i["sampleId"]) == sample || Str(i["sampleId"]) == Str(recipe["into"])).Select(i => i.DeepClone()).ToArray());
+		JsonArray changed = Pile(me, sample, Str(recipe["into"]));
 		return Ok(new JsonObject { ["items"] = changed });
 	}
 }

@@ -277,8 +277,7 @@ public static partial class GameServer
 		JsonNode prize = ((JsonArray)MyPrizes()["rewardinfo"]).FirstOrDefault(p => (int)p["id"] == (int)data["id"]);
 		if (prize == null) return Fail(-15);
 		if ((long)prize["rewardtime"] != 0) return Fail(-16);
-		JsonObject me = Me(), rewards = (JsonObject)CrossWar()["reward"].DeepClone();
-		me["copper"] = (int)me["copper"] + (int)rewards["copper"];
+		JsonObject me = Me(), rewards = Reward(me, CrossWar()["reward"]);
 		me["crossPrizes"][Str(prize["race"])] = Now() / 1000;
 		JsonObject content = MyPrizes();
 		content["rewardsResult"] = rewards;

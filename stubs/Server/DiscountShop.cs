@@ -33,7 +33,7 @@ public static partial class GameServer
 		string id = Str(good["id"]);
 		got[id] = (int)(got[id] ?? 0) + count;
 		AddItem(me, id, count);
-		JsonArray items = new JsonArray(((JsonArray)me["items"]).Where(i => changed.Append(id).Contains(Str(i["sampleId"]))).Select(i => i.DeepClone()).ToArray());
+		JsonArray items = Pile(me, changed.Append(id).ToArray());
 		return Ok(new JsonObject { ["purse"] = Pick(me, "gold", "copper", "geste"), ["items"] = items });
 	}
 

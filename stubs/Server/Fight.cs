@@ -25,9 +25,7 @@ public static partial class GameServer
 		JsonObject rewards = new JsonObject();
 		if (won)
 		{
-			rewards = (JsonObject)point["reward"].DeepClone();
-			me["copper"] = (int)me["copper"] + (int)rewards["copper"];
-			me["exp"] = (int)me["exp"] + (int)rewards["exp"];
+			rewards = Reward(me, point["reward"]);
 			JsonArray passed = (JsonArray)(gate[diff] ??= new JsonArray());
 			if (passed.All(p => Str(p) != node))
 			{

@@ -47,6 +47,17 @@ public static partial class GameServer
 		return o;
 	}
 
+	// Pays a reward's copper, gold, exp and goods to the role; returns what it paid, as the client's rewards result.
+	static JsonObject Reward(JsonObject me, JsonNode reward)
+	{
+		JsonObject r = new JsonObject();
+		foreach (string k in new[] { "copper", "gold", "exp" })
+			if (reward[k] != null) { me[k] = (int)me[k] + (int)reward[k]; r[k] = (int)reward[k]; }
+		if (reward["goods"] is JsonArray goods)
+			r["goods"] = new JsonArray(goods.Select(x => { AddItem(me, Str(x["id"]), (int)x["num"]); return (JsonNode)Good(x, "count"); }).ToArray());
+		return r;
+	}
+
 	static JsonObject RoleInfo(JsonObject data)
 	{
 		JsonObject me = Me();

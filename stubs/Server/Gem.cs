@@ -92,7 +92,7 @@ public static partial class GameServer
 		reply["gemId"] = (int)gem["id"];
 		reply["values"] = new JsonArray(values.Select(v => (JsonNode)v).ToArray());
 		reply["purse"] = Pick(me, "gold", "copper", "geste");
-		reply["items"] = new JsonArray(((JsonArray)me["items"]).Where(i => Str(i["sampleId"]) == talisman).Select(i => i.DeepClone()).ToArray());
+		reply["items"] = Pile(me, talisman);
 		return Ok(reply);
 	}
 }

@@ -132,7 +132,7 @@ public static partial class GameServer
 		JsonObject reward = new JsonObject(), passed = null;
 		if (won)
 		{
-			reward = GhostReward(me, new JsonObject { ["copper"] = star * (int)cfg["copper"], ["exp"] = star * (int)cfg["exp"] });
+			reward = Reward(me, new JsonObject { ["copper"] = star * (int)cfg["copper"], ["exp"] = star * (int)cfg["exp"] });
 			node["state"] = "PASSED";
 			int i = nodes.IndexOf(node);
 			if (i + 1 < nodes.Count) nodes[i + 1]["state"] = "OPEN";
@@ -141,7 +141,7 @@ public static partial class GameServer
 				string id = Str(g["run"]["passId"]);
 				star = nodes.Min(n => (int)n["starLv"]);
 				g["passed"][id] = Math.Max(star, (int?)g["passed"][id] ?? 0);
-				passed = GhostReward(me, new JsonObject { ["goods"] = new JsonArray(((JsonArray)cfg["items"]).Select(x => (JsonNode)new JsonObject { ["id"] = Str(x), ["num"] = star * (int)cfg["amount"] }).ToArray()) });
+				passed = Reward(me, new JsonObject { ["goods"] = new JsonArray(((JsonArray)cfg["items"]).Select(x => (JsonNode)new JsonObject { ["id"] = Str(x), ["num"] = star * (int)cfg["amount"] }).ToArray()) });
 			}
 		}
 		JsonObject vo = PassVo(g);
@@ -150,16 +150,6 @@ public static partial class GameServer
 	}
 
 	// Gives the role a reward (copper, gold, exp, goods) and returns it as the client reads it.
-	static JsonObject GhostReward(JsonObject me, JsonNode reward)
-	{
-		JsonObject r = new JsonObject();
-		foreach (string k in new[] { "copper", "gold", "exp" })
-			if (reward[k] != null) { me[k] = (int)me[k] + (int)reward[k]; r[k] = (int)reward[k]; }
-		if (reward["goods"] is JsonArray goods)
-			r["goods"] = new JsonArray(goods.Select(x => { AddItem(me, Str(x["id"]), (int)x["num"]); return (JsonNode)Good(x, "count"); }).ToArray());
-		return r;
-	}
-
 	static JsonObject BuyEntry(JsonObject data)
 	{
 		JsonObject me = Me(), g = Ghost();
@@ -187,7 +177,7 @@ public static partial class GameServer
 		if (vo == null || !(bool)vo["canDraw"] || (bool)vo["hasDraw"]) return Fail(-14);
 		((JsonArray)g["drawn"]).Add(id);
 		JsonNode reward = ((JsonArray)Cfg("ghostlands")["starRewards"]).First(r => Str(r["id"]) == id)["reward"];
-		return Ok(new JsonObject { ["RewardResult"] = GhostReward(me, reward), ["list"] = StarRewards() });
+		return Ok(new JsonObject { ["RewardResult"] = Reward(me, reward), ["list"] = StarRewards() });
 	}
 
 	static JsonObject ReceiveLayerReward(JsonObject data)
@@ -197,7 +187,7 @@ public static partial class GameServer
 		int c = int.Parse(id.Split(':')[1]);
 		if (Enumerable.Range(8 * c - 7, 8).Any(n => GateState(g, n) != "PASSED") || Drawn(g, id)) return Fail(-14);
 		((JsonArray)g["drawn"]).Add(id);
-		return Ok(new JsonObject { ["RewardResult"] = GhostReward(me, Cfg("ghostlands")["layerRewards"][id]) });
+		return Ok(new JsonObject { ["RewardResult"] = Reward(me, Cfg("ghostlands")["layerRewards"][id]) });
 	}
 
 	// The roles with stars, the most first: name, level, strength (its fighting hp) and stars.

@@ -42,8 +42,7 @@ public static partial class GameServer
 		if (r == null || ((JsonArray)me["limitTaken"]).Any(t => Str(t) == Str(r["configId"]))) return Fail(-2);
 		if (!LimitReached(me, r)) return Fail(-1);
 		((JsonArray)me["limitTaken"]).Add(Str(r["configId"]));
-		me["gold"] = (int)me["gold"] + (int)r["gold"];
-		me["copper"] = (int)me["copper"] + (int)r["copper"];
+		Reward(me, r);
 		return Ok(new JsonObject { ["configId"] = Str(r["configId"]), ["purse"] = Pick(me, "gold", "copper", "geste") });
 	}
 }

@@ -28,8 +28,8 @@ public static partial class GameServer
 		foreach (JsonNode g in (JsonArray)(day <= 7 ? Cfg("dailyLogin")["days"][day - 1] : Cfg("dailyLogin")["ext"]["dlreward0" + day]))
 			if (Str(g["type"]) == "ITEM") ((JsonArray)reward["goods"]).Add(new JsonObject { ["id"] = Str(g["code"]), ["num"] = (int)g["amount"] });
 			else reward[(int)g["code"] == 4 ? "gold" : "copper"] = (int)g["amount"];
-		JsonObject result = GhostReward(me, reward);
-		JsonArray vos = new JsonArray(((JsonArray)me["items"]).Where(i => result["goods"].AsArray().Any(x => Str(x["id"]) == Str(i["sampleId"]))).Select(i => i.DeepClone()).ToArray());
+		JsonObject result = Reward(me, reward);
+		JsonArray vos = Pile(me, result["goods"].AsArray().Select(x => Str(x["id"])).ToArray());
 		return Ok(new JsonObject { ["vos"] = vos, ["dailyReward"] = new JsonObject { ["content"] = result } });
 	}
 
@@ -46,7 +46,7 @@ public static partial class GameServer
 		JsonObject me = Me(), gift = OnlineGift(me), o = (JsonObject)me["onlineGift"];
 		if (Str(data["id"]) != Str(gift["id"]) || (long)gift["time"] > 0) return Fail(-400);
 		JsonArray gifts = (JsonArray)Cfg("onlineGift")["gifts"];
-		JsonObject result = GhostReward(me, gifts[(int)o["index"]]["reward"]);
+		JsonObject result = Reward(me, gifts[(int)o["index"]]["reward"]);
 		o["index"] = ((int)o["index"] + 1) % gifts.Count;
 		o["since"] = Now();
 		return Ok(new JsonObject { ["purse"] = Pick(me, "gold", "copper", "geste"), ["rewardsResult"] = result });

@@ -53,7 +53,7 @@ public static partial class GameServer
 		AddItem(me, stone, -need);
 		mine[loc] = lv + 1;
 		JsonObject content = MatrixInfo(me, index);
-		content["vos"] = new JsonArray(((JsonArray)me["items"]).Where(i => Str(i["sampleId"]) == stone).Select(i => i.DeepClone()).ToArray());
+		content["vos"] = Pile(me, stone);
 		return Ok(content);
 	}
 }

@@ -61,13 +61,6 @@ public static partial class GameServer
 		return true;
 	}
 
-	static JsonObject Reward(JsonObject me, JsonNode reward)
-	{
-		foreach (string k in new[] { "copper", "gold", "exp" })
-			if (reward[k] != null) me[k] = (int)me[k] + (int)reward[k];
-		return (JsonObject)reward.DeepClone();
-	}
-
 	// The chest of a passed maze: its reward, and the next maze's chest is not ready yet.
 	static JsonObject MazeChest(JsonObject me, JsonObject m)
 	{

@@ -101,6 +101,9 @@ public static partial class GameServer
 		return Ok(new JsonObject { ["purse"] = Pick(me, "gold", "copper", "geste"), ["rewardsResult"] = new JsonObject { ["goods"] = goods }, ["log"] = all.DeepClone(), ["userlog"] = pray["userlog"].DeepClone() });
 	}
 
+	// The role's piles of these samples, as the client's bag list takes the goods a reply changed.
+	static JsonArray Pile(JsonObject me, params string[] sampleIds) => new JsonArray(((JsonArray)me["items"]).Where(i => sampleIds.Contains(Str(i["sampleId"]))).Select(i => i.DeepClone()).ToArray());
+
 	// Goods go into the role's bag, on the pile of their sample where there is one.
 	static void AddItem(JsonObject me, string sampleId, int amount)
 	{

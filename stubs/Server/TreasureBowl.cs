@@ -36,7 +36,7 @@ public static partial class GameServer
 		pile["amount"] = (int)pile["amount"] - 1;
 		Obj("treasuresOpened")[me["user_id"] + key] = (int)t["times"] - (int)before["remainTimes"] + 1;
 		AddItem(me, Str(t["reward"]), 1);
-		JsonArray vos = new JsonArray(((JsonArray)me["items"]).Where(i => Str(i["sampleId"]) == key || Str(i["sampleId"]) == Str(t["reward"])).Select(i => i.DeepClone()).ToArray());
+		JsonArray vos = Pile(me, key, Str(t["reward"]));
 		return Ok(new JsonObject { ["vos"] = vos, ["purse"] = Pick(me, "gold", "copper", "geste"), ["treasureInfo"] = Treasure(t) });
 	}
 }

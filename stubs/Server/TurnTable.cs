@@ -72,7 +72,7 @@ public static partial class GameServer
 			AddItem(me, Str(drawn["id"]), (int)drawn["num"]);
 			prizes.Add(Good(drawn, "nums"));
 		}
-		JsonArray bag = new JsonArray(((JsonArray)me["items"]).Where(i => prizes.Any(p => Str(p["id"]) == Str(i["sampleId"]))).Select(i => i.DeepClone()).ToArray());
+		JsonArray bag = Pile(me, prizes.Select(p => Str(p["id"])).ToArray());
 		return Ok(new JsonObject { ["purse"] = Pick(me, "gold", "copper", "geste"), ["rouletteHuodong"] = new JsonObject { ["items"] = prizes }, ["item"] = bag, ["goldPoint"] = (int)me["goldPoint"] });
 	}
 }
