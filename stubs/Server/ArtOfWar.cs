@@ -124,8 +124,7 @@ public static partial class GameServer
 		if ((int)aw["residue"] <= 0) return Fail(-10);
 		if (goods != null)
 		{
-			if ((int)me["gold"] < (int)cfg["oneKeyGold"]) return Fail(-1);
-			me["gold"] = (int)me["gold"] - (int)cfg["oneKeyGold"];
+			if (!Pay(me, (int)cfg["oneKeyGold"])) return Fail(-1);
 			JsonArray pool = (JsonArray)cfg["pool"];
 			int left = 10 - (int)aw["mapIndex"];
 			var won = Enumerable.Range(0, left).Select(i => Str(pool[dice.Next(pool.Count)])).ToList();
@@ -153,8 +152,7 @@ public static partial class GameServer
 	static JsonObject AddVisits(JsonObject data)
 	{
 		JsonObject me = Me(), aw = MyArtOfWar();
-		if ((int)me["gold"] < (int)Cfg("artOfWar")["addGold"]) return Fail(-1);
-		me["gold"] = (int)me["gold"] - (int)Cfg("artOfWar")["addGold"];
+		if (!Pay(me, (int)Cfg("artOfWar")["addGold"])) return Fail(-1);
 		aw["residue"] = (int)aw["residue"] + 1;
 		return Ok(new JsonObject { ["residue"] = (int)aw["residue"], ["purse"] = Pick(me, "gold", "copper", "geste") });
 	}

@@ -61,8 +61,7 @@ public static partial class GameServer
 	{
 		JsonObject me = Me();
 		int gold = (int)Cfg("boss")["clearGold"];
-		if ((int)me["gold"] < gold) return Fail(-1);
-		me["gold"] = (int)me["gold"] - gold;
+		if (!Pay(me, gold)) return Fail(-1);
 		me["bossCoolEnd"] = 0L;
 		return Ok(new JsonObject { ["purse"] = Pick(me, "gold", "copper", "geste") });
 	}

@@ -43,8 +43,7 @@ public static partial class GameServer
 		int count = (int)data["count"];
 		if (good == null) return Fail(-10);
 		if (count > Left(good)) return Fail(-5);
-		if ((int)me["gold"] < count * (int)good["newprice"]) return Fail(-3);
-		me["gold"] = (int)me["gold"] - count * (int)good["newprice"];
+		if (!Pay(me, count * (int)good["newprice"])) return Fail(-3);
 		return Got(good, count);
 	}
 

@@ -132,8 +132,7 @@ public static partial class GameServer
 	{
 		JsonObject me = Me();
 		int gold = (int)EscortCfg()["clearGold"];
-		if ((int)me["gold"] < gold) return Fail(-4);
-		me["gold"] = (int)me["gold"] - gold;
+		if (!Pay(me, gold)) return Fail(-4);
 		rider["coolEnd"] = 0L;
 		return Ok(new JsonObject { ["purse"] = Pick(me, "gold", "copper", "geste") });
 	}
@@ -181,8 +180,7 @@ public static partial class GameServer
 		JsonObject me = Me(), rider = RiderOf(Obj("escortRun"), userId);
 		int gold = (int)EscortCfg()["doubleGold"];
 		if (rider?["reward"] == null || rider["doubled"] != null) return Fail(-6);
-		if ((int)me["gold"] < gold) return Fail(-4);
-		me["gold"] = (int)me["gold"] - gold;
+		if (!Pay(me, gold)) return Fail(-4);
 		me["copper"] = (int)me["copper"] + (int)rider["reward"];
 		rider["doubled"] = true;
 		return Ok(new JsonObject { ["purse"] = Pick(me, "gold", "copper", "geste") });

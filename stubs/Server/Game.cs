@@ -47,6 +47,14 @@ public static partial class GameServer
 		return o;
 	}
 
+	// Takes the gold from the role where it has that much.
+	static bool Pay(JsonObject me, int gold)
+	{
+		if ((int)me["gold"] < gold) return false;
+		me["gold"] = (int)me["gold"] - gold;
+		return true;
+	}
+
 	// Pays a reward's copper, gold, exp and goods to the role; returns what it paid, as the client's rewards result.
 	static JsonObject Reward(JsonObject me, JsonNode reward)
 	{

@@ -155,8 +155,7 @@ public static partial class GameServer
 		JsonObject me = Me(), g = Ghost();
 		int cost = (int)Cfg("ghostlands")["buyGold"];
 		if ((int)g["buys"] <= 0) return Fail(-15);
-		if ((int)me["gold"] < cost) return Fail(-12);
-		me["gold"] = (int)me["gold"] - cost;
+		if (!Pay(me, cost)) return Fail(-12);
 		g["buys"] = (int)g["buys"] - 1;
 		g["entries"] = (int)g["entries"] + 1;
 		return Ok(new JsonObject { ["leftTime"] = 0, ["countVo"] = CountVo(g), ["purse"] = Pick(me, "gold", "copper", "geste") });

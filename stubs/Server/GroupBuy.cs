@@ -41,8 +41,7 @@ public static partial class GameServer
 		JsonObject me = Me();
 		JsonNode h = GroupHero(data);
 		if (h == null || GroupBuyStatus(me, h) != 0) return Fail(-2);
-		if ((int)me["gold"] < (int)h["gold"]) return Fail(-1);
-		me["gold"] = (int)me["gold"] - (int)h["gold"];
+		if (!Pay(me, (int)h["gold"])) return Fail(-1);
 		((JsonArray)me["groupBuy"]["bought"]).Add(Str(h["sampleId"]));
 		((JsonArray)h["buyers"]).Add(Str(me["nickname"]));
 		return Ok(GroupBuyList(me));

@@ -54,13 +54,6 @@ public static partial class GameServer
 		return info;
 	}
 
-	static bool Pay(JsonObject me, int gold)
-	{
-		if ((int)me["gold"] < gold) return false;
-		me["gold"] = (int)me["gold"] - gold;
-		return true;
-	}
-
 	// The chest of a passed maze: its reward, and the next maze's chest is not ready yet.
 	static JsonObject MazeChest(JsonObject me, JsonObject m)
 	{

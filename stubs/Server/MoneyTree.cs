@@ -21,8 +21,7 @@ public static partial class GameServer
 	{
 		JsonObject me = Me(), tree = Cfg("moneyTree");
 		if ((int)MoneyTreeInfo(me)["num"] <= 0) return Fail(-1);
-		if ((int)me["gold"] < (int)tree["gold"]) return Fail(-2);
-		me["gold"] = (int)me["gold"] - (int)tree["gold"];
+		if (!Pay(me, (int)tree["gold"])) return Fail(-2);
 		me["copper"] = (int)me["copper"] + (int)tree["copper"];
 		me["moneyTreeShaken"] = ((int?)me["moneyTreeShaken"] ?? 0) + 1;
 		JsonObject info = MoneyTreeInfo(me);

@@ -48,8 +48,7 @@ public static partial class GameServer
 		string[] flags = (Str(data["changeStatus"]) ?? "").Split(',');
 		if (!flags.Contains("1")) return Fail(-3);
 		int cost = (int)Cfg("pointHero")["changeGold"];
-		if ((int)me["gold"] < cost) return Fail(-2);
-		me["gold"] = (int)me["gold"] - cost;
+		if (!Pay(me, cost)) return Fail(-2);
 		JsonArray nums = (JsonArray)mine["generalNums"];
 		for (int i = 0; i < nums.Count && i < flags.Length; i++)
 			if (flags[i] == "1") nums[i] = DrawHero();

@@ -68,8 +68,7 @@ public static partial class GameServer
 	static JsonObject BuyPrayRefresh(JsonObject data)
 	{
 		JsonObject me = Me(), pray = MyPray(), cfg = Cfg("pray");
-		if ((int)me["gold"] < (int)cfg["pay"]) return Fail(-1);
-		me["gold"] = (int)me["gold"] - (int)cfg["pay"];
+		if (!Pay(me, (int)cfg["pay"])) return Fail(-1);
 		pray["praynum"] = (int)pray["praynum"] + (int)cfg["buynum"];
 		JsonObject info = PrayInfo(false);
 		info.Remove("prayitem");
@@ -83,8 +82,7 @@ public static partial class GameServer
 		JsonObject me = Me(), pray = MyPray();
 		int num = int.Parse(Str(data["num"]) ?? "0"), cost = num * (int)Cfg("pray")["paygold"];
 		if (num <= 0) return Fail(-4);
-		if ((int)me["gold"] < cost) return Fail(-1);
-		me["gold"] = (int)me["gold"] - cost;
+		if (!Pay(me, cost)) return Fail(-1);
 		JsonArray wheel = (JsonArray)pray["items"], goods = new JsonArray(), all = (JsonArray)(Obj("prayLog")["all"] ??= new JsonArray());
 		for (int i = 0; i < num; i++)
 		{

@@ -40,8 +40,7 @@ public static partial class GameServer
 	{
 		JsonObject me = Me();
 		int gold = (int)Math.Ceiling(SweepCool(me) / 60000.0) * (int)Cfg("sweep")["clearGold"];
-		if ((int)me["gold"] < gold) return Fail(-1);
-		me["gold"] = (int)me["gold"] - gold;
+		if (!Pay(me, gold)) return Fail(-1);
 		me["sweepCoolEnd"] = 0L;
 		return Ok(new JsonObject { ["purse"] = Pick(me, "gold", "copper", "geste") });
 	}

@@ -26,8 +26,7 @@ public static partial class GameServer
 		JsonObject task = MyTask(me, Str(data["taskId"]));
 		JsonObject sample = (JsonObject)Cfg("tasks")[Str(data["taskId"])];
 		if (task == null || Str(sample["type"]) != "DAILY") return Fail(-1);
-		if ((int)me["gold"] < (int)sample["goldCost"]) return Fail(-8);
-		me["gold"] = (int)me["gold"] - (int)sample["goldCost"];
+		if (!Pay(me, (int)sample["goldCost"])) return Fail(-8);
 		task["state"] = "COMPLETE";
 		task["count"] = (int)sample["complete"];
 		return Ok(new JsonObject { ["taskId"] = (int)task["id"], ["purse"] = Pick(me, "gold", "copper", "geste") });

@@ -62,8 +62,7 @@ public static partial class GameServer
 		JsonObject me = Me(), wheel = Cfg("turntable");
 		int turns = (int)data["multip"], cost = turns * (int)wheel["gold"];
 		if (turns <= 0) return Fail(-3);
-		if ((int)me["gold"] < cost) return Fail(-1);
-		me["gold"] = (int)me["gold"] - cost;
+		if (!Pay(me, cost)) return Fail(-1);
 		me["goldPoint"] = (int)(me["goldPoint"] ?? 0) + cost;
 		JsonArray items = (JsonArray)wheel["items"], prizes = new JsonArray();
 		for (int i = 0; i < turns; i++)
