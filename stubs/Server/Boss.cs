@@ -47,6 +47,7 @@ public static partial class GameServer
 		fight["hp"] = (int)fight["hp"] - hurt;
 		me["bossHurt"] = ((int?)me["bossHurt"] ?? 0) + hurt;
 		me["bossCoolEnd"] = Now() + (int)boss["coolTime"];
+		TaskProgress(me, 20);
 		JsonObject reward = new JsonObject { ["copper"] = hurt, ["gold"] = won ? (int)boss["killGold"] : 0 };
 		me["copper"] = (int)me["copper"] + hurt;
 		me["gold"] = (int)me["gold"] + (int)reward["gold"];

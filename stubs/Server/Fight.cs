@@ -26,6 +26,8 @@ public static partial class GameServer
 		if (won)
 		{
 			rewards = Reward(me, point["reward"]);
+			TaskProgress(me, 1);
+			TaskProgress(me, 13);
 			JsonArray passed = (JsonArray)(gate[diff] ??= new JsonArray());
 			if (passed.All(p => Str(p) != node))
 			{

@@ -66,7 +66,7 @@ public static partial class GameServer
 		}
 	}
 
-	static void Push(int userId, string code, JsonObject serverData)
+	static void Push(int userId, string code, JsonNode serverData)
 	{
 		TcpClient client;
 		if (!sockets.TryGetValue(userId, out client)) return;

@@ -33,6 +33,7 @@ public static partial class GameServer
 			saved.Add(id);
 		}
 		me["lineup"] = saved;
+		TaskProgress(me, 3, saved.Count(id => Str(id) != ""));
 		return Ok(LineUp(me));
 	}
 }

@@ -24,6 +24,7 @@ public static partial class GameServer
 		if (!Pay(me, (int)tree["gold"])) return Fail(-2);
 		me["copper"] = (int)me["copper"] + (int)tree["copper"];
 		me["moneyTreeShaken"] = ((int?)me["moneyTreeShaken"] ?? 0) + 1;
+		TaskProgress(me, 19);
 		JsonObject info = MoneyTreeInfo(me);
 		info["purse"] = Pick(me, "gold", "copper", "geste");
 		return Ok(info);

@@ -1,6 +1,7 @@
 // Stand-in for the game's PHP server: the role's tasks (9_*) — the task list (9_1), a daily task finished with gold
-// (9_2), a finished task's reward (9_3). The role's "tasks" hold its current tasks with their progress; the state's
-// "tasks" say each task's type, how much finishes it, its gold cost, its reward and the trunk task after it.
+// (9_2), a finished task's reward (9_3), and a task's progress pushed as the role does what it counts (9_-1). The
+// role's "tasks" hold its current tasks with their progress; the state's "tasks" say each task's type, what it counts
+// (its eventType), how much finishes it, its gold cost, its reward and the trunk task after it.
 // Not the real game rules.
 using System.Linq;
 using System.Text.Json.Nodes;
@@ -18,6 +19,23 @@ public static partial class GameServer
 	static JsonObject TaskVo(JsonObject t) => new JsonObject { ["id"] = (int)t["id"], ["taskId"] = Str(t["taskId"]), ["state"] = Str(t["state"]), ["content"] = new JsonObject { ["COUNT"] = (int?)t["count"] ?? 0 }, ["keys"] = new JsonArray() };
 
 	static JsonObject MyTask(JsonObject me, string taskId) => (JsonObject)((JsonArray)me["tasks"]).FirstOrDefault(t => Str(t["taskId"]) == taskId);
+
+	// The role did what its tasks of this event type count: once more, or (with a total) as many as it holds now. Each
+	// task that moves on is pushed to the client with its count, and once it is complete with the state COMPLETE.
+	static void TaskProgress(JsonObject me, int eventType, int? total = null)
+	{
+		JsonArray moved = new JsonArray();
+		foreach (JsonObject task in ((JsonArray)me["tasks"]).Cast<JsonObject>())
+		{
+			JsonObject sample = Cfg("tasks")[Str(task["taskId"])] as JsonObject;
+			int count = (int?)task["count"] ?? 0, complete = (int?)sample?["complete"] ?? 0;
+			if ((int?)sample?["eventType"] != eventType || Str(task["state"]) == "COMPLETE" || (total ?? count + 1) == count) continue;
+			task["count"] = System.Math.Min(total ?? count + 1, complete);
+			if ((int)task["count"] >= complete) task["state"] = "COMPLETE";
+			moved.Add(TaskVo(task));
+		}
+		if (moved.Count > 0) Push(userId, "9_-1", moved);
+	}
 
 	// Gold finishes a daily task at once.
 	static JsonObject FinishDailyByGold(JsonObject data)

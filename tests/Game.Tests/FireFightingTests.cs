@@ -1,11 +1,12 @@
 using Xunit;
 
 // Fire fighting, the arena (issue 16), through the Player against the server stand-in. It opens with the second trunk
-// task, which the hero's finished first task brings.
+// task, which the hero's finished first task brings with the new-function window.
 public class FireFightingTests
 {
 	const string Open = "type Login/sign_in_box1 hero\ntype Login/sign_in_box2 hero123\nclick Login/login_sign_btn\n" +
-		"click Mission/List/Mission_List_Drag_Back/MissionPraise(Clone)\nclick Game/V/Game_menu_v_FireFighting\n";
+		"click Mission/List/Mission_List_Drag_Back/MissionPraise(Clone)\nclick Game_New_Function(Clone)/Game_new_animation/Game_New_Function_Button_Sure\nwait 1\n" +
+		"click Game/V/Game_menu_v_FireFighting\n";
 	const string Win = "FireFighting(Clone)/";
 
 	// A won challenge pays copper and takes the rival's place; its report replays through the fight window; the

@@ -8,6 +8,7 @@ public class TasksTests
 	const string Daily = "Daily(Clone)/Panel/";
 	const string Rows = Daily + "List/Content/Daily_cut_item";
 	const string List = "Mission/List/Mission_List_Drag_Back/";
+	const string NewFunction = "Game_New_Function(Clone)/Game_new_animation/";
 
 	// The daily tasks: a tapped row shows its task and reward; a finished task's reward is taken and the list closes
 	// up; a task finished with gold asks first, then shows its full progress and takes the gold.
@@ -50,12 +51,14 @@ public class TasksTests
 	}
 
 	// The mission list: the finished trunk task waits with its reward button (the hidden list flashes for it); the
-	// reward brings the next trunk task, whose link opens its target, the battle array.
+	// reward brings the next trunk task and the new-function window with the menu entries it opens, which holds the
+	// clicks until its confirm; then the task's link opens its target, the battle array.
 	[Fact]
-	public void TheMissionListGivesTheTrunkRewardAndItsLinkOpensTheTarget()
+	public void TheMissionListGivesTheTrunkRewardItsNewFunctionsAndItsLinkOpensTheTarget()
 	{
 		string output = Play.Run(SignIn + "click Mission/Hide\nscreen\nclick Mission/Hide\n" +
-			$"click {List}MissionPraise(Clone)\nscreen\nclick {List}MissionText(Clone)/MissionClickBack(Clone)\nscreen\n");
+			$"click {List}MissionPraise(Clone)\nclick {List}MissionText(Clone)/MissionClickBack(Clone)\nscreen\n" +
+			$"click {NewFunction}Game_New_Function_Button_Sure\nwait 1\nclick {List}MissionText(Clone)/MissionClickBack(Clone)\nscreen\n");
 		string[] screens = output.Split("> screen");
 		Assert.Contains(List + "MissionText(Clone)/null: [Main] The first fight", screens[1]);
 		Assert.Contains(List + "MissionPraise(Clone): Get reward", screens[1]);
@@ -64,6 +67,26 @@ public class TasksTests
 		Assert.Contains(List + "MissionText(Clone)/link: [Main] Full line-up", screens[2]);
 		Assert.Contains(List + "MissionText(Clone)/link: Put three heroes in your line-up", screens[2]);
 		Assert.DoesNotContain("MissionPraise", screens[2]);
+		Assert.Contains(NewFunction + "Function0: Fire fighting", screens[2]);
+		Assert.Contains(NewFunction + "Function1: Hang up", screens[2]);
+		Assert.DoesNotContain("BattleArray(Clone)", screens[2]);
+		Assert.DoesNotContain("Game_New_Function", screens[3]);
 		Assert.Contains("BattleArray(Clone)/Title: Battle array", screens[3]);
+	}
+
+	// A new role's first trunk task moves on when it beats the bandit on the map: the mission list shows its reward,
+	// which is paid and brings the next trunk task.
+	[Fact]
+	public void ANewRoleWinsItsFirstTrunkTaskOnTheMap()
+	{
+		string output = Play.Run("type Login/sign_in_box1 newbie\ntype Login/sign_in_box2 pw\nclick Login/login_sign_btn\ntype GUI/Name Brave\nclick GUI/Create_Role\n" +
+			"click Mission/Hide\nscreen\nclick MainScence/Content3D/bandit(Clone)/2d people info/VB\nclick Battle_Array_Before_Battle_Prepare(Clone)/Fight\nclick Fighter\n" +
+			$"click Game_Point_Gift(Clone)/Game_Point_Gift_child/Receive\nwait 2\nscreen\nclick {List}MissionPraise(Clone)\nscreen\n");
+		string[] screens = output.Split("> screen");
+		Assert.Contains(List + "MissionText(Clone)/link: [Main] The first fight", screens[1]);
+		Assert.DoesNotContain("MissionPraise", screens[1]);
+		Assert.Contains(List + "MissionPraise(Clone): Get reward", screens[2]);
+		Assert.Contains("Game/Info/Copper: 1150", screens[3]);
+		Assert.Contains(List + "MissionText(Clone)/link: [Main] Full line-up", screens[3]);
 	}
 }
