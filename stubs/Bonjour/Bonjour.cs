@@ -40,9 +40,8 @@ public class Bonjour
 	public static string getPlayerID() => Environment.GetEnvironmentVariable("GAME_PLATFORM_ACCOUNT") is string a && a.Length > 0 ? a : "null";
 	public static void PostRoleInfo(bool created, string userId, string userName, string areaId) => Debug.Log("Role " + userId + " " + userName + " on " + areaId);
 
-	// No payment is made: the order answers unpaid to the game's message object.
-	public static void SavePayOrder(string orderid, string type, string ordername, double price, double saleprice, int nums, string desc, string custom_info, string notify_url, string areaId)
-	{
-		CallBack("kNdCPBuyResultNotification", "false|" + orderid);
-	}
+	// The order is only logged: it is answered when the game's recharge scene has the platform pay it.
+	public static void SavePayOrder(string orderid, string type, string ordername, double price, double saleprice, int nums, string desc, string custom_info, string notify_url, string areaId) => Debug.Log("Order " + orderid + " saved");
+	// The pay page: no payment is made, the order answers unpaid to the game's message object.
+	public static void pay(string orderid) => CallBack("kNdCPBuyResultNotification", "false|" + orderid);
 }
