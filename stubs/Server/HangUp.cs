@@ -8,7 +8,7 @@ public static partial class GameServer
 {
 	static void RegisterHangUp()
 	{
-		codes["40_2"] = data => HangUpOpen() ? Ok(HangUpInfo(Me())) : Fail(-400);
+		codes["40_2"] = data => HangUpOpen() ? Ok(HangUpInfo(Me())) : new JsonObject { ["code"] = 0 }; // no content: no hang-up yet
 		codes["40_1"] = GainHangUpExp;
 		codes["40_3"] = SpeedHangUp;
 	}

@@ -19,15 +19,15 @@ public class MainSceneTests
 		Assert.DoesNotContain("GUI/Tip: The request was refused.", screen);
 	}
 
-	// A new role: the server refuses its hang-up (below the level it opens at) and the notice shows; the guide's
-	// first step points at Become strong, and opening it takes the step away; the window opens.
+	// A new role: no refusal notice (below the level the hang-up opens at, it has no hang-up yet); the guide's first
+	// step points at Become strong, and opening it takes the step away; the window opens.
 	[Fact]
-	public void ANewRoleSeesTheGuideAndARefusalNoticeAndAMenuButtonOpensItsWindow()
+	public void ANewRoleSeesTheGuideAndNoRefusalNoticeAndAMenuButtonOpensItsWindow()
 	{
 		string output = Play.Run("type Login/sign_in_box1 newbie\ntype Login/sign_in_box2 pw\nclick Login/login_sign_btn\ntype GUI/Name Brave\nclick GUI/Create_Role\nscreen\n" +
 			"click Game/Down/Game_menu_down_BecomeStrong\nscreen\n");
 		string[] screens = output.Split("> screen");
-		Assert.Contains("GUI/Tip: The request was refused.", screens[1]);
+		Assert.DoesNotContain("GUI/Tip: The request was refused.", screens[1]);
 		Assert.Contains(": Tap Become strong to see how your heroes grow.", screens[1]);
 		Assert.DoesNotContain("Tap Become strong", screens[2]);
 		Assert.Contains("BecomeStrong(Clone)/Title: Become strong", screens[2]);
