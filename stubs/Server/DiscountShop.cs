@@ -1,6 +1,7 @@
 // Stand-in for the game's PHP server: the discount store (1_3 to 1_6). Its goods (the state's "discountShop" goods)
 // sell for gold at their new price, and its exchange goods cost other goods from the bag; each good has a number the
-// role may still get. Not the real game rules.
+// role may still get; each list's time runs to its end from the store's first look. Not the real game rules.
+using System;
 using System.Linq;
 using System.Text.Json.Nodes;
 
@@ -18,7 +19,8 @@ public static partial class GameServer
 	static JsonArray ShopList(string list)
 	{
 		JsonArray goods = (JsonArray)Cfg("discountShop")[list].DeepClone();
-		foreach (JsonObject g in goods) { g["num"] = Left(g); g["onsale"] = 1; }
+		long gone = (Now() - (long)(Cfg("discountShop")["since"] ??= Now())) / 1000;
+		foreach (JsonObject g in goods) { g["num"] = Left(g); g["onsale"] = 1; g["lefttime"] = Math.Max(0, (int)g["lefttime"] - gone); }
 		return goods;
 	}
 
