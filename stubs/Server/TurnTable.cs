@@ -26,7 +26,7 @@ public static partial class GameServer
 	{
 		JsonObject table = Cfg("diamondsTable"), mine = MyDiamonds();
 		JsonArray items = new JsonArray(((JsonArray)table["items"]).Select(i => (JsonNode)Good(i, "itemNums")).ToArray());
-		return new JsonObject { ["firstlogin"] = false, ["level"] = (int)table["level"], ["total"] = (int)mine["total"], ["gotnum"] = (int)mine["gotnum"], ["maxnum"] = (int)table["maxnum"],
+		return new JsonObject { ["firstlogin"] = false, ["level"] = (int)table["level"], ["total"] = (int)Me()["vipLevel"] < (int)table["level"] ? 0 : (int)mine["total"], ["gotnum"] = (int)mine["gotnum"], ["maxnum"] = (int)table["maxnum"],
 			["pergold"] = 0, ["starttime"] = Str(table["starttime"]), ["endtime"] = Str(table["endtime"]), ["item"] = items, ["log"] = Obj("diamondsLog")["all"]?.DeepClone() ?? new JsonArray() };
 	}
 
