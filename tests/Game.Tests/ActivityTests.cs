@@ -64,7 +64,7 @@ public class ActivityTests
 		string output = Play.Run(Hero + "click Game/Up/Game_menu_up_Activity\nclick " + Item + "Activity_HeroHead\nscreen\nclick ActivityoExplain(Clone)\n" + Join + Join);
 		string[] screens = output.Split("> screen");
 		Assert.Contains(Item + "Activity_Button/Activity_Text_ButtonTf: 参加", screens[1]);
-		Assert.Contains(Item + "Activity_Item_Text: 已结束", screens[1]);
+		Assert.Contains(Item + "Activity_Button/Activity_Text_ButtonTf: 挑战", screens[1]);
 		Assert.Contains(Item + "Activity_Item_Text: 非活动时间", screens[1]);
 		Assert.Contains("ActivityoExplain(Clone)/ActivityoExplain_Text: Escort your gang's cart", screens[1]);
 		Assert.DoesNotContain("ActivityoExplain", screens[2]);
