@@ -9,13 +9,14 @@ public class SweepTests
 	const string P = "People_Property(Clone)/";
 
 	// The lists show the drops of the passed gate by type, a drop's tip; sweep ten is refused below level 40; a sweep
-	// pays and shows its result, then the cool-down counts down and a sweep meanwhile is refused; close closes.
+	// pays and shows its result (the exp fills the bar), then the cool-down counts down, a sweep meanwhile is refused
+	// and clearing it asks for the minutes left; close closes.
 	[Fact]
 	public void TheSweepListsTheDropsSweepsAPassedGateAndCoolsDown()
 	{
 		string output = Play.Run(Hero + "click Game/H/Game_menu_h_Sweep\nscreen\nclick " + W + "Clothes\nscreen\nclick " + W + "Weapons\nclick " + W + "Row1\nscreen\n" +
-			"click Des_Instruct/Hide\nclick " + W + "Row1/SweepTen\nscreen\nclick " + W + "Row1/Sweep\nscreen\nclick " + W + "Result/OK\nwait 30\nclick " + W + "Row0/Sweep\nscreen\n" +
-			"click " + W + "Close\nscreen\n");
+			"click Des_Instruct/Hide\nclick " + W + "Row1/SweepTen\nscreen\nclick " + W + "Row1/Sweep\nscreen\nclick " + W + "Result/OK\nwait 70\nclick " + W + "Row0/Sweep\nclick " + W + "ClearCool\nscreen\n" +
+			"click " + W + "Tip/Cancel\nclick " + W + "Close\nscreen\n");
 		string[] screens = output.Split("> screen");
 		Assert.Contains(W + "Row0: Green sword", screens[1]);
 		Assert.Contains(W + "Row1: Iron sword", screens[1]);
@@ -28,9 +29,11 @@ public class SweepTests
 		Assert.Contains(W + "Result/Reward: Copper +50  Exp +20", screens[5]);
 		Assert.Matches(new Regex(W.Replace("(", "\\(").Replace(")", "\\)") + "Result/Goods: (Iron sword|Green sword|Leather armour) x1"), screens[5]);
 		Assert.Contains("Game/Info/Copper: 5050", screens[5]);
+		Assert.Contains("Game/Exp/Exp_text: 140/450", screens[5]);
 		Assert.Contains(W + "Cool: Cool-down: 2:00", screens[5]);
 		Assert.Contains("GUI/Tip: Still cooling down.", screens[6]);
-		Assert.Contains(W + "Cool: Cool-down: 1:2", screens[6]);
+		Assert.Contains(W + "Cool: Cool-down: 0:4", screens[6]);
+		Assert.Contains(W + "Tip/Text: Spend gold to clear the cool-down of 1 minutes?", screens[6]);
 		Assert.DoesNotContain(W + "Result/Reward", screens[6]);
 		Assert.DoesNotContain(W + "Cool:", screens[7]);
 	}

@@ -6,7 +6,9 @@ public class HxSweepControl : global::haxe.lang.HxObject
 	public static global::HxSweepControl m_instance;
 	public global::HxSweep sweep;
 	public int initType;
-	public double CDTime;
+	public double coolEnd;
+	// The cool-down left, in milliseconds: it runs out on the game's clock.
+	public double CDTime { get { return Math.Max(0, this.coolEnd - global::Date.now().getTime()); } set { this.coolEnd = global::Date.now().getTime() + value; } }
 	public global::Array mopup;
 	public HxSweepControl()
 	{
@@ -85,7 +87,7 @@ public class HxSweepControl : global::haxe.lang.HxObject
 		this.CDTime = global::haxe.lang.Runtime.toDouble(global::haxe.lang.Runtime.getField(content, "time", 1291635725, true));
 		global::HxRewardsResult rewards = new global::HxRewardsResult();
 		rewards.setRewards(global::haxe.lang.Runtime.getField(content, "rewardsResult", 1984689697, true));
-		rewards.Deal(new global::haxe.lang.Null<int>(0, true));
+		global::HxRoleUser.instance().setexp(global::HxRoleUser.instance().exp + rewards.getExp());
 		this.sweep.sweepOut(new global::haxe.lang.Null<int>(global::HxSweep.Sweep_Result, true), content);
 	}
 	public virtual void clearCD()
