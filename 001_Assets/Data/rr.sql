@@ -122,13 +122,15 @@ INSERT INTO sh_pointconfig VALUES ('point:201', 'stage:2', 'Mountain wolf', '{"E
 -- 1 weapons, 2 clothes, 3 ornaments, 4 belts, 5 boots, 6 cloaks, 903 stone stars).
 CREATE TABLE sh_mopupconfig (nodeId TEXT, level TEXT, dropId TEXT, type INTEGER);
 INSERT INTO sh_mopupconfig VALUES ('stage:1', 'NORMAL', 'item:12', 1), ('stage:1', 'NORMAL', 'it:qingfengjian', 1), ('stage:1', 'NORMAL', 'item:13', 2);
--- The enemies a point's fight brings (enemies: JSON list of sh_enemy ids); a hero's sample: its legend's foe.
+-- The enemies a point's fight brings (enemies: JSON list of sh_enemy ids); a hero's sample: its legend's foe; a ghost node's.
 CREATE TABLE sh_enemygroup (id TEXT PRIMARY KEY, enemies TEXT);
 INSERT INTO sh_enemygroup VALUES ('point:101', '["enemy:1"]'), ('point:102', '["enemy:2"]'), ('point:103', '["enemy:1","enemy:3"]'), ('point:201', '["enemy:2"]'),
-  ('herosample:2', '["enemy:legend2"]'), ('herosample:4', '["enemy:legend4"]'), ('herosample:5', '["enemy:legend5"]'), ('herosample:6', '["enemy:legend6"]');
+  ('herosample:2', '["enemy:legend2"]'), ('herosample:4', '["enemy:legend4"]'), ('herosample:5', '["enemy:legend5"]'), ('herosample:6', '["enemy:legend6"]'),
+  ('ghostnode:1', '["enemy:ghost1"]'), ('ghostnode:2', '["enemy:ghost2"]'), ('ghostnode:3', '["enemy:ghost3"]'), ('ghostnode:4', '["enemy:ghost4"]'), ('ghostnode:5', '["enemy:ghost5"]');
 CREATE TABLE sh_enemy (id TEXT PRIMARY KEY, name TEXT, level INTEGER, hp INTEGER, attack INTEGER);
 INSERT INTO sh_enemy VALUES ('enemy:1', 'Bandit', 1, 80, 8), ('enemy:2', 'Wolf', 1, 60, 10), ('enemy:3', 'Bandit Chief', 2, 150, 12),
-  ('enemy:legend2', 'Hua Xiong', 3, 150, 12), ('enemy:legend4', 'Sima Yi', 3, 120, 15), ('enemy:legend5', 'Cao Ren', 3, 140, 12), ('enemy:legend6', 'Dong Zhuo', 3, 180, 14);
+  ('enemy:legend2', 'Hua Xiong', 3, 150, 12), ('enemy:legend4', 'Sima Yi', 3, 120, 15), ('enemy:legend5', 'Cao Ren', 3, 140, 12), ('enemy:legend6', 'Dong Zhuo', 3, 180, 14),
+  ('enemy:ghost1', 'Wandering ghost', 1, 20, 5), ('enemy:ghost2', 'Shadow wolf', 1, 24, 6), ('enemy:ghost3', 'Bone bandit', 1, 28, 6), ('enemy:ghost4', 'Skeleton guard', 1, 32, 7), ('enemy:ghost5', 'Ghost chief', 1, 40, 8);
 
 -- Goods: name, quality, the picture (goodPoint: JSON {X, Y}), the text of its tip and its type in the bag (Equip,
 -- Consume or Materia).

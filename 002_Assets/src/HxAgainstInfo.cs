@@ -43,8 +43,10 @@ public class HxAgainstInfo : global::haxe.lang.HxObject
 		object point = global::HxDataManager.instance().getPointSO(global::Std.@string(global::haxe.lang.Runtime.getField(obj, "point", 1183822928, true)));
 		this.Open(obj, new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{global::haxe.lang.FieldLookup.hash("ChapterPraise"), global::haxe.lang.FieldLookup.hash("FirstPassPlayer")}), new global::Array<object>(new object[]{global::Std.@string(global::haxe.lang.Runtime.getField(point, "name", 1224700491, true)), global::Std.@string(global::haxe.lang.Runtime.getField(obj, "playerName", 734088780, true))}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{})));
 	}
+	// A ghost node: the enemy group of its star level.
 	public virtual void OpenGhostlands(object obj)
 	{
+		global::haxe.lang.Runtime.setField(obj, "point", 1183822928, global::haxe.lang.Runtime.getField(obj, "enemyGroup", 1425525719, true));
 		this.Open(obj, null);
 	}
 	// A gathered hero's strengthening (HxGatherHero): the enemies of its legend (the enemy group of its sample).
