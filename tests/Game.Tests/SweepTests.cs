@@ -79,4 +79,16 @@ public class SweepTests
 		Assert.DoesNotContain(P + "Hero0: ", screens[3]);
 		Assert.Contains(P + "Hero2: Huang Zhong", screens[4]);
 	}
+
+	// A recruited fifth hero is listed with the four, and the last of them still shows its properties.
+	[Fact]
+	public void ThePeoplePropertyListsEveryHeroOfTheRole()
+	{
+		const string G = "GatherHero(Clone)/";
+		string screen = Play.LastScreen(Play.Run(Hero + "click Game/V/Game_menu_v_GatherHero\nclick " + G + "List/Hero0/Buy\nclick " + G + "BuyWindow/Copper\nclick " + G + "GatherSuccess/OK\n" +
+			"click " + G + "Close\nclick Game/V/Game_menu_v_PeopleProperty\nclick " + P + "Hero4\nscreen\n"));
+		Assert.Contains(P + "Hero0: Zhao Yun", screen);
+		Assert.Contains(P + "Hero4: Wanderer", screen);
+		Assert.Contains(P + "Attack: Attack: 30", screen);
+	}
 }
