@@ -190,7 +190,7 @@ public class HxBagControl : global::haxe.lang.HxObject
 	{
 		global::Array worn = (global::Array)global::haxe.lang.Runtime.getField(this.equip, "equips", 1073284035, true);
 		int index = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(param, "Index", 1363282674, true));
-		this.tips(worn[index], index, "Center", "UnWear");
+		this.tips(worn[global::HxArraySort.GetArrayIndex(worn, global::haxe.lang.Runtime.getField(param, "Id", 16379, true), "id")], index, "Center", "UnWear");
 	}
 	// A tap on a good of the bag: in sell mode it is chosen or let go, else its tip shows with the button for its type.
 	public virtual void DoRight_click(object param)
@@ -310,7 +310,7 @@ public class HxBagControl : global::haxe.lang.HxObject
 	{
 		this.updateBagList(((global::Array) (global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "content", 427265337, true), "items", 1108126720, true)) ));
 	}
-	// The hero's equipment beside the bag: the hero's name and each piece's name.
+	// The hero's equipment beside the bag: the hero's name and each piece's name, in the slot of its part.
 	public virtual void D_GET_HERO_EQU(object _v)
 	{
 		this.equip = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
@@ -322,7 +322,7 @@ public class HxBagControl : global::haxe.lang.HxObject
 		global::Array<object> pieces = new global::Array<object>(new object[]{});
 		for (int i = 0; i < worn.length; i++)
 		{
-			pieces.push(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{16379, 1363282674, 869834347}), new global::Array<object>(new object[]{global::haxe.lang.Runtime.getField(worn[i], "id", 23515, true), i, global::HxBagControl.sampleOf(worn[i]).getName()}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{})));
+			pieces.push(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{16379, 1363282674, 869834347}), new global::Array<object>(new object[]{global::haxe.lang.Runtime.getField(worn[i], "id", 23515, true), global::HxEquipConstant.toUIPartKey(global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(worn[i], "part", 1246880755, true))), global::HxBagControl.sampleOf(worn[i]).getName()}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{})));
 		}
 		global::Hx_Hero_Hero hero = global::Hx_Hero_HeroManager.instance().getHeroById(global::Std.@string(this.heroId));
 		this.bag.bagInitOut(new global::haxe.lang.Null<int>(6, true), new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{803496986, 1955428323}), new global::Array<object>(new object[]{global::haxe.lang.Runtime.getField(hero.hmodel.proto, "name", 1224700491, true), pieces}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{})));

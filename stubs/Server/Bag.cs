@@ -1,6 +1,6 @@
 // Stand-in for the game's PHP server: the bag (sell, use, combine) and the heroes' equipment (wear, take off). Goods
 // sell at state.json bag.sellPrice copper each; bag.uses says what a used good gives, bag.combines how many of a good
-// make one of another, bag.equips which goods are worn. A hero's pieces are the role's "equips"; a piece worn stays
+// make one of another, bag.equips which goods are worn and on which part (1 weapon, 2 clothes). A hero's pieces are the role's "equips"; a piece worn stays
 // in the bag's list with amount 0, so the list's ids stay as they are.
 using System.Linq;
 using System.Text.Json.Nodes;
@@ -23,10 +23,12 @@ public static partial class GameServer
 		return (JsonArray)(equips[hero] ??= new JsonArray());
 	}
 
-	// The hero's pieces and the bag's goods that changed.
+	// The hero's pieces, each with its part, and the bag's goods that changed.
 	static JsonObject Equipment(JsonObject me, string hero, JsonArray items)
 	{
-		return new JsonObject { ["heroId"] = hero, ["equips"] = me["equips"]?[hero]?.DeepClone() ?? new JsonArray(), ["items"] = items };
+		JsonArray worn = (JsonArray)me["equips"]?[hero]?.DeepClone() ?? new JsonArray();
+		foreach (JsonNode piece in worn) piece["part"] = Cfg("bag")["equips"][Str(piece["sampleId"])]?.DeepClone();
+		return new JsonObject { ["heroId"] = hero, ["equips"] = worn, ["items"] = items };
 	}
 
 	static JsonNode Piece(JsonArray list, string id) => list.FirstOrDefault(i => Str(i["id"]) == id && (int)i["amount"] > 0);
@@ -38,7 +40,7 @@ public static partial class GameServer
 		string hero = Str(data["heroId"]), id = Str(data["itemId"]);
 		JsonArray items = (JsonArray)me["items"], worn = Worn(me, hero);
 		JsonNode piece = Piece(on ? items : worn, id);
-		if (piece == null || !((JsonArray)Cfg("bag")["equips"]).Any(e => Str(e) == Str(piece["sampleId"]))) return Fail(-1);
+		if (piece == null || Cfg("bag")["equips"][Str(piece["sampleId"])] == null) return Fail(-1);
 		JsonNode inBag = items.FirstOrDefault(i => Str(i["id"]) == id);
 		if (on) worn.Add(piece.DeepClone());
 		else { worn.Remove(piece); if (inBag == null) items.Add(inBag = piece.DeepClone()); }

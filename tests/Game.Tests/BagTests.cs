@@ -11,7 +11,7 @@ public class BagTests
 
 	// The bag shows the goods, its size and money and the first hero's equipment; a pouch's tip offers Use, whose count
 	// stops at what the bag holds, and using gives copper; goods chosen in sell mode sell; a sword dragged onto the hero
-	// is worn, and its tip there takes it off.
+	// is worn in the weapon's slot, the armour's tip there takes the armour off, and the sword stays in its slot.
 	[Fact]
 	public void TheBagUsesSellsWearsAndTakesOff()
 	{
@@ -19,11 +19,11 @@ public class BagTests
 			"click Des_Instruct/Use\nclick " + Pop + "Use/Plus\nclick " + Pop + "Use/Plus\nclick " + Pop + "Use/Plus\nclick " + Pop + "Use/Minus\nscreen\n" +
 			"click " + Pop + "Use/Use\nscreen\n" +
 			"click " + Bag + "Bag_frame_Sell_Button\nclick " + Prop + "20/Bag_frame_right_frame_button2\nscreen\nclick " + Bag + "Bag_frame_Sell_Button\nscreen\n" +
-			"click " + Bag + "Equip\ndrag " + Prop + "20/Bag_frame_right_frame_button2 " + Center + "Equip1\nscreen\n" +
+			"click " + Bag + "Equip\ndrag " + Prop + "20/Bag_frame_right_frame_button2 " + Center + "Equip3\nscreen\n" +
 			"click " + Center + "Equip1\nscreen\nclick Des_Instruct/UnWear\nscreen\n");
 		string[] screens = output.Split("> screen");
 		Assert.Contains(Center + "Hero: Wanderer", screens[1]);
-		Assert.Contains(Center + "Equip0: Leather armour", screens[1]);
+		Assert.Contains(Center + "Equip1: Leather armour", screens[1]);
 		Assert.Contains(Prop + "24/Bag_frame_right_frame_button/Level_Text: +2", screens[1]);
 		Assert.Contains(Bag + "Bag_frame_value_txt_1: 背包容量 :8", screens[1]);
 		Assert.Contains(Bag + "Bag_frame_value_txt_2: 5000", screens[1]);
@@ -36,11 +36,12 @@ public class BagTests
 		Assert.Contains(Bag + "Bag_frame_Sell_Button/Bag_frame_Sell_txt: 确认出售", screens[5]);
 		Assert.Contains(Bag + "Bag_frame_value_txt_2: 5220", screens[6]);
 		Assert.Contains(Bag + "Bag_frame_Sell_Button/Bag_frame_Sell_txt: 出售", screens[6]);
-		Assert.Contains(Center + "Equip1: Iron sword", screens[7]);
+		Assert.Contains(Center + "Equip2: Iron sword", screens[7]);
 		Assert.DoesNotContain(Prop + "20/Bag_frame_right_frame_button/Num_Text: 1", screens[7]);
 		Assert.Contains("Des_Instruct/UnWear: Take off", screens[8]);
 		Assert.Contains(Center + "Equip1: \n", screens[9]);
-		Assert.Contains(Prop + "20/Bag_frame_right_frame_button/Level_Text: +2", screens[9]);
+		Assert.Contains(Center + "Equip2: Iron sword", screens[9]);
+		Assert.Contains(Prop + "20/Bag_frame_right_frame_button/Num_Text: 1", screens[9]);
 	}
 
 	// Sell mode left with nothing chosen sells nothing; combining more shards than make a jade is refused and keeps

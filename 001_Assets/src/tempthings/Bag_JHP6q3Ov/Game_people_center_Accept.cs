@@ -3,8 +3,8 @@ using Boo.Lang.Runtime;
 using UnityEngine;
 
 // The hero's equipment beside the bag (window "Game_people_center"): EquipInit (on_HxPeoplePropertyCenter, from
-// Bag_frame_Accept) names the hero and puts each piece worn in a slot of Equips, by its name; the window goes when the
-// bag hides (on_HxPeopleCenterShowClose).
+// Bag_frame_Accept) names the hero and puts each piece worn in the slot of Equips its Index names (its part's); the
+// window goes when the bag hides (on_HxPeopleCenterShowClose).
 [Serializable]
 public class Game_people_center_Accept : MonoBehaviour
 {
@@ -29,7 +29,8 @@ public class Game_people_center_Accept : MonoBehaviour
 		object pieces = Reflect.field(info, "Equips");
 		for (int i = 0; i < Equips.Length; i++)
 		{
-			object piece = i < HxArray.getLength(pieces) ? HxArray.getChildByIndex(pieces, i) : null;
+			object piece = null;
+			for (int j = 0; j < HxArray.getLength(pieces); j++) if (RuntimeServices.EqualityOperator(Reflect.field(HxArray.getChildByIndex(pieces, j), "Index"), i)) piece = HxArray.getChildByIndex(pieces, j);
 			((TextMesh)Equips[i].GetComponent(typeof(TextMesh))).text = piece == null ? string.Empty : (string)Reflect.field(piece, "Name");
 			((Game_people_center_Button)Equips[i].GetComponent(typeof(Game_people_center_Button))).set_Prop_param(piece == null ? string.Empty : (string)Reflect.field(piece, "Id"), piece == null ? -1 : i);
 		}
