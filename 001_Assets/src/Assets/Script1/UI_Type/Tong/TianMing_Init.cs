@@ -2,7 +2,7 @@ using Boo.Lang.Runtime;
 using UnityEngine;
 
 // The destiny window's display (Init): its level, the exp towards the next, the gem property of this level and the
-// next, and the destiny fragments the role has (which the count buttons go up to).
+// next, and the destiny fragments the role has (which the count buttons go up to, and the count stays within).
 [System.Serializable]
 public class TianMing_Init : MonoBehaviour
 {
@@ -20,5 +20,7 @@ public class TianMing_Init : MonoBehaviour
 		((TextMesh)transform.Find("TianMing_CurLv").GetComponent(typeof(TextMesh))).text = "Gem property +" + Reflect.field(data, "CurGemPro");
 		((TextMesh)transform.Find("TianMing_NextLv").GetComponent(typeof(TextMesh))).text = "Next level: gem property +" + Reflect.field(data, "NextGemPro");
 		((TextMesh)transform.Find("TianMing_Cur_Value").GetComponent(typeof(TextMesh))).text = string.Empty + Reflect.field(data, "CurTM");
+		TextMesh num = (TextMesh)transform.Find("TianMing_Num").GetComponent(typeof(TextMesh));
+		num.text = System.Math.Min(UnityScript.Lang.UnityBuiltins.parseInt(num.text), haxe.lang.Runtime.toInt(Reflect.field(data, "CurTM"))).ToString();
 	}
 }
