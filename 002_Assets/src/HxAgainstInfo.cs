@@ -89,8 +89,8 @@ public class HxAgainstInfo : global::haxe.lang.HxObject
 		object head = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{88, 89}), new global::Array<object>(new object[]{0, 0}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 		return new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{global::haxe.lang.FieldLookup.hash("HeroId"), global::haxe.lang.FieldLookup.hash("HeroName"), global::haxe.lang.FieldLookup.hash("HeroType"), global::haxe.lang.FieldLookup.hash("HeadMap"), global::haxe.lang.FieldLookup.hash("Color"), global::haxe.lang.FieldLookup.hash("info")}), new global::Array<object>(new object[]{global::Reflect.field(enemy, "id"), global::Reflect.field(enemy, "name"), "Enemy", head, "Red", text}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 	}
-	// The Fight button starts the fight; a head map tapped shows that hero's or enemy's info (HxLineupControl takes
-	// the heroes moved on the role's table).
+	// The Fight button starts the fight, the close button closes the window unfought; a head map tapped shows that
+	// hero's or enemy's info (HxLineupControl takes the heroes moved on the role's table).
 	public virtual void event_in(object _v)
 	{
 		if (!global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventNode", 434762524, true), "Battle_Array_Before_Battle_Prepare"))
@@ -105,6 +105,10 @@ public class HxAgainstInfo : global::haxe.lang.HxObject
 			if (global::Reflect.field(this.against, "SampleId") != null) global::HxGatherHeroControl.instance().sendCodeHeroStrength(global::Std.@string(global::Reflect.field(this.against, "SampleId")));
 			else if (global::HxDuplicate.instance().isDuplicate == 2) global::HxGhostlands.instance().fightEnemy(this.against);
 			else global::HxDuplicate.instance().duplicateFight(this.against);
+		}
+		else if (global::haxe.lang.Runtime.eq(things, "Hide"))
+		{
+			this.Out("Hide", null);
 		}
 		else if (global::haxe.lang.Runtime.eq(things, "GetHeroInfo") && global::haxe.lang.Runtime.eq(global::Reflect.field(param, "HeroType"), "Me"))
 		{

@@ -6,6 +6,7 @@ public class HxCampWar : global::haxe.lang.HxObject
 	public static global::HxCampWar m_instance;
 	public object root;
 	public object war;
+	public double time;
 	public HxCampWar()
 	{
 		global::HxCampWar.__hx_ctor(this);
@@ -33,8 +34,15 @@ public class HxCampWar : global::haxe.lang.HxObject
 	{
 		global::haxe.root.HxMain.Out(this.root, "WarCamp", "HxWarCamp", "Show", null);
 		this.check_start();
+		global::HxTimer.Register(this);
 	}
-	// The window's events: a player's name watched (his pop-up), a tab of the window (its list again).
+	// Each second the war's time left (the war has started).
+	public virtual void TimeRunning(int _time)
+	{
+		this.time = Math.Max(0, this.time - _time);
+		global::haxe.root.HxMain.Out(this.root, "WarCamp", "HxWarCamp", "RefreshTime", new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{475905279, 936769581}), new global::Array<object>(new object[]{global::HxMainPromptBean.getFormatTime(0), global::HxMainPromptBean.getFormatTime(this.time)}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{})));
+	}
+	// The window's events: a player's name watched (his pop-up), a tab of the window (its list again), its close.
 	public virtual void event_in(object _v)
 	{
 		if (!global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventNode", 434762524, true), "WarCamp"))
@@ -45,6 +53,11 @@ public class HxCampWar : global::haxe.lang.HxObject
 		if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventFrom", 346197636, true), "UIWarCampWatch"))
 		{
 			global::HxWatchHero.Watch(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true));
+		}
+		else if (func == "Hide")
+		{
+			global::HxTimer.Release(this);
+			global::haxe.root.HxMain.Out(this.root, "WarCamp", "HxWarCamp", func, null);
 		}
 		else if (func == "All" || func == "Person")
 		{
@@ -61,7 +74,8 @@ public class HxCampWar : global::haxe.lang.HxObject
 	public virtual void D_check_start(object _v)
 	{
 		this.war = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
-		global::haxe.lang.Runtime.setField(global::haxe.lang.Runtime.getField(this.war, "State", 389604849, true), "Time", 936769581, global::HxMainPromptBean.getFormatTime(global::haxe.lang.Runtime.toDouble(global::haxe.lang.Runtime.getField(this.war, "time", 1291635725, true))));
+		this.time = global::haxe.lang.Runtime.toDouble(global::haxe.lang.Runtime.getField(this.war, "time", 1291635725, true));
+		global::haxe.lang.Runtime.setField(global::haxe.lang.Runtime.getField(this.war, "State", 389604849, true), "Time", 936769581, global::HxMainPromptBean.getFormatTime(this.time));
 		foreach (string key in new string[]{"HeroicLowLv", "HeroicHighLv", "JusticeLowLv", "JusticeHighLv", "All", "Person"})
 		{
 			global::Array list = (global::Array)global::haxe.lang.Runtime.getField(this.war, key, global::haxe.lang.FieldLookup.hash(key), true);

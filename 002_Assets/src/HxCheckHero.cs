@@ -4,7 +4,7 @@ using haxe.lang;
 // Another player's equipment (WIN_ViewEquip), asked for by name (4_6) from the player pop-up, the chat's player menu
 // and a friend's row: the server names the player and the lead hero with the pieces it wears. The window shows the
 // player and the hero, the level of each piece in its slot (a tapped piece shows its tip), the hero's properties and
-// power; the window it was opened from (windId) comes back when it closes.
+// power; the window it was opened from (windId) comes back when it closes, or at once when the server refuses.
 public class HxCheckHero : global::haxe.lang.HxObject
 {
 	public static global::HxCheckHero m_instance;
@@ -54,6 +54,7 @@ public class HxCheckHero : global::haxe.lang.HxObject
 		if (!global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "code", 1103409453, true), 0))
 		{
 			global::HxMessageManager.Notice(global::HxTEXT.OneString(379), null);
+			global::haxe.root.HxMain.Out(this.root, "CheckEquip", "HxCheckEquipTurbo", "Hide", new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{119596771}), new global::Array<object>(new object[]{this.windId}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{})));
 			return;
 		}
 		this.enemy = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);

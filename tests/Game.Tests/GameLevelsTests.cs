@@ -32,23 +32,25 @@ public class GameLevelsTests
 		Assert.Contains("MainScence/Content3D/wolf(Clone)/2d people info/Name/null: Mountain wolf", screens[4]);
 	}
 
-	// Winning the gate's last point opens its reward box with the story reward waiting; receiving it brings the goods
-	// and closes the box; opened again, the box shows it received and its button takes no second tap.
+	// A figure's before-battle window closes unfought; winning the gate's last point opens its reward box with the story
+	// reward waiting; receiving it brings the goods and closes the box; opened again, the box shows it received and its
+	// button takes no second tap.
 	[Fact]
 	public void ClearingAGateOpensItsRewardBoxAndItsRewardIsReceivedOnce()
 	{
-		const string Item = "GameLevelsReward(Clone)/GateRewardItem(Clone)/";
+		const string Item = "GameLevelsReward(Clone)/GateRewardItem(Clone)/", Wolf = "click MainScence/Content3D/wolf(Clone)/2d people info/VB\n";
 		string output = Play.Run(Hero + "click Game/H/Game_menu_h_GameLevels\nclick " + Map + "GameLevelsItem(Clone)/GameLevels_TitleBg\n" +
-			"click " + Select + "GameLevelsSelectItem(Clone)/GameLevelsSelect_Button\nclick MainScence/Content3D/wolf(Clone)/2d people info/VB\n" +
-			"click Battle_Array_Before_Battle_Prepare(Clone)/Fight\nclick Fighter\nscreen\n" +
+			"click " + Select + "GameLevelsSelectItem(Clone)/GameLevelsSelect_Button\n" + Wolf + "click Battle_Array_Before_Battle_Prepare(Clone)/Close\nscreen\n" +
+			Wolf + "click Battle_Array_Before_Battle_Prepare(Clone)/Fight\nclick Fighter\nscreen\n" +
 			"click " + Item + "Reward_Button_Receive\nscreen\nclick Game/Down/Game_menu_down_GameLevelsReward\nclick " + Item + "Reward_Button_Receive\nscreen\n");
 		string[] screens = output.Split("> screen");
-		Assert.Contains(Item + "RewardProgress_Text: 故事通关进度：1/1（可领取）", screens[1]);
-		Assert.Contains(Item + "RewardProgress_Text: 故事通关进度：0/1（未通关）", screens[1]);
-		Assert.Contains("GUI/Tip: Item: Silk x1", screens[2]);
-		Assert.DoesNotContain("GameLevelsReward(Clone)/Close: Close", screens[2]);
-		Assert.Contains(Item + "RewardProgress_Text: 故事通关进度：1/1", screens[3]);
-		Assert.Contains(Item + "Reward_ButtonTf: 已领取", screens[3]);
+		Assert.DoesNotContain("Battle_Array_Before_Battle_Prepare(Clone)/Fight: Fight", screens[1]);
+		Assert.Contains(Item + "RewardProgress_Text: 故事通关进度：1/1（可领取）", screens[2]);
+		Assert.Contains(Item + "RewardProgress_Text: 故事通关进度：0/1（未通关）", screens[2]);
+		Assert.Contains("GUI/Tip: Item: Silk x1", screens[3]);
+		Assert.DoesNotContain("GameLevelsReward(Clone)/Close: Close", screens[3]);
+		Assert.Contains(Item + "RewardProgress_Text: 故事通关进度：1/1", screens[4]);
+		Assert.Contains(Item + "Reward_ButtonTf: 已领取", screens[4]);
 	}
 
 	// A difficulty above the gate's pass is not entered: the current gate stays.

@@ -9,14 +9,14 @@ public class MazeTests
 
 	static string HelpDice(int num) => "click Maze(Clone)/Game/Help\nclick Maze(Clone)/Helping/Num" + num + "\nclick Maze(Clone)/Helping/Sure\nwait 17\n";
 
-	// The help dice walk the role onto a guard, which a key (none yet) cannot pass and a lost fight cools down; gold
-	// ends the cool-down; the boss keeps the hp it lost and falls in the fight after its cool-down is bought off; the
+	// The help dice walk the role onto a guard, which a key (none yet) cannot pass and a lost fight cools down (the
+	// maze takes no tap until the fight's result is tapped); gold ends the cool-down; the boss keeps the hp it lost and falls in the fight after its cool-down is bought off; the
 	// die uses the last move, a move is bought, the ranking lists the role and gold clears the maze at once.
 	[Fact]
 	public void TheMazeIsWalkedFoughtAndClearedWithGold()
 	{
 		string output = Play.Run(Open + "screen\n" + HelpDice(6) + "screen\n" +
-			"click Maze(Clone)/Break/Key\nscreen\nclick Maze(Clone)/Break/Fight\nscreen\nclick Fighter\n" +
+			"click Maze(Clone)/Break/Key\nscreen\nclick Maze(Clone)/Break/Fight\nclick " + Game + "Maze_Game_Cool_Up_Btn\nscreen\nclick Fighter\n" +
 			"click " + Game + "Maze_Game_Cool_Up_Btn\nscreen\nclick Maze(Clone)/Tip/Sure\nscreen\n" + HelpDice(6) +
 			"click Maze(Clone)/Boss/Attack\nscreen\nclick Fighter\nclick Maze(Clone)/Boss/Maze_Hit_Boss_Cool_Up_Btn\nscreen\nclick Maze(Clone)/Tip/Sure\n" +
 			"click Maze(Clone)/Boss/Attack\nscreen\nclick Fighter\n" +
@@ -31,6 +31,7 @@ public class MazeTests
 		Assert.Contains("Game/Info/Gold: 190", screens[2]);
 		Assert.Contains("GUI/Tip: No key left: buy one.", screens[3]);
 		Assert.Contains("Fighter: Defeat. Tap to go on.", screens[4]);
+		Assert.DoesNotContain("Maze(Clone)/Tip/Text", screens[4]);
 		Assert.Contains("Maze(Clone)/Tip/Text/null: Spend 6 gold to end the cool-down?", screens[5]);
 		Assert.Contains("Game/Info/Gold: 184", screens[6]);
 		Assert.Contains("Maze(Clone)/Boss/BloodText: 280/1000", screens[7]);

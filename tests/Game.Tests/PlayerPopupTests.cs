@@ -42,14 +42,18 @@ public class PlayerPopupTests
 		Assert.Contains(C + "Channel: Mage", screens[3]);
 	}
 
-	// A player the server does not know is noticed, and no window opens.
+	// A player the server does not know is noticed, and no window opens: the window asked from comes back.
 	[Fact]
 	public void APlayerWhoDoesNotExistOpensNoWindow()
 	{
 		HxMessageManagerTests.Root root = Root();
+		HxCheckHero.instance().root = root;
+		HxCheckHero.instance().windId = 12;
 		HxCheckHero.instance().ViewEquip(haxe.Json.parse("{\"code\":-1,\"content\":{}}"));
-		Assert.Single(root.shown);
+		Assert.Equal(2, root.shown.Count);
 		Assert.Equal("<s:0.048><c:ffff00>" + HxTEXT.OneString(379), Shown(root, 0));
+		Assert.Equal("Hide", Runtime.getField(root.shown[1], "EventThingsName", 1171064394, true));
+		Assert.Equal(12, Runtime.getField(Shown(root, 1), "WindId", 119596771, true));
 	}
 
 	// The pop-up shows for another player with the player's name, not for the role itself.
@@ -78,17 +82,21 @@ public class PlayerPopupTests
 		Assert.Equal("<s:0.048><c:ffff00>" + HxTEXT.OneString(875), Shown(root, 2));
 	}
 
-	// A ranking row opens the pop-up on that player: add friend adds him; view equipment shows his equipment.
+	// A ranking row opens the pop-up on that player: add friend adds him; view equipment shows his equipment, also of a
+	// guild's member who has no role.
 	[Fact]
 	public void ARankingRowOpensThePopUpOnItsPlayer()
 	{
 		const string Row = "click Ranking(Clone)/List/Ranking_message1/Ranking_message_button\n";
 		string output = Play.Run("type Login/sign_in_box1 hero\ntype Login/sign_in_box2 hero123\nclick Login/login_sign_btn\nclick Game/V/Game_menu_v_Ranking\n" +
-			Row + "screen\nclick Game_Container/Buttons/AddFriend\nscreen\n" + Row + "click Game_Container/Buttons/ViewEquip\nscreen\n");
+			Row + "screen\nclick Game_Container/Buttons/AddFriend\nscreen\n" + Row + "click Game_Container/Buttons/ViewEquip\nscreen\n" +
+			"click Check_equip(Clone)/Close\nclick Ranking(Clone)/List/Ranking_message3/Ranking_message_button\nclick Game_Container/Buttons/ViewEquip\nscreen\n");
 		string[] screens = output.Split("> screen");
 		Assert.Contains("Game_Container/Buttons/ViewEquip: View equipment", screens[1]);
 		Assert.Contains("GUI/Tip: Friend added.", screens[2]);
 		Assert.Contains("Game_people_center_Property(Clone)/Name: Wolf King", screens[3]);
 		Assert.Contains(W + "Check_equip_fight: 总战斗力:165", screens[3]);
+		Assert.Contains("Game_people_center_Property(Clone)/Name: Grey Fang", screens[4]);
+		Assert.Contains("Game_people_center_Property(Clone)/Level: 9", screens[4]);
 	}
 }

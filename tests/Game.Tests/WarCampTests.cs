@@ -25,13 +25,15 @@ public class WarCampTests
 	}
 
 	// The camp-war task's link opens the war: its time, goals, power, gains and reward, each camp's ranking and its
-	// low-level players; the tabs bring the high-level players and the role's own fights.
+	// low-level players; the tabs bring the high-level players and the role's own fights; the time counts down; the
+	// close button takes the war away and the main screen's menu answers again.
 	[Fact]
 	public void TheCampWarShowsTheCampsAndItsTabsTurnTheLists()
 	{
 		string output = Play.Run("type Login/sign_in_box1 mage\ntype Login/sign_in_box2 mage123\nclick Login/login_sign_btn\n" +
 			"click Mission/List/Mission_List_Drag_Back/MissionText(Clone)#2/MissionClickBack(Clone)\nscreen\n" +
-			$"click {War}WarCamp_Left/WarCamp_Button_HeroicHigh\nclick {War}WarCamp_Center/WarCamp_Button_Personal\nscreen\n");
+			$"click {War}WarCamp_Left/WarCamp_Button_HeroicHigh\nclick {War}WarCamp_Center/WarCamp_Button_Personal\nscreen\n" +
+			$"wait 30\nscreen\nclick {War}Close\nclick Game/V/Game_menu_v_Ranking\nscreen\n");
 		string[] screens = output.Split("> screen");
 		Assert.Contains(War + "WarCamp_Up/OverTime: 00:29:5", screens[1]);
 		Assert.Contains(War + "WarCamp_Up/HeroicGoals: 120", screens[1]);
@@ -47,6 +49,9 @@ public class WarCampTests
 		Assert.DoesNotContain("Wolf King", screens[2]);
 		Assert.Contains(War + "WarCamp_Center/FightInfoText/null: Li Jing beat Mage.", screens[2]);
 		Assert.DoesNotContain("Li Jing beat Mu Lan.", screens[2]);
+		Assert.Contains(War + "WarCamp_Up/OverTime: 00:29:2", screens[3]);
+		Assert.DoesNotContain(War, screens[4]);
+		Assert.Contains("Ranking(Clone)/List/Ranking_message0/Ranking_message_txt_2: Knight", screens[4]);
 	}
 
 	public class Root

@@ -1,7 +1,8 @@
 using System;
 using UnityEngine;
 
-// The war-camp window's show: its buttons take the clicks from then on.
+// The war-camp window's show: its buttons take the clicks from then on; its hide takes it away and gives the clicks
+// back to the main screen.
 [Serializable]
 public class WarCamp_ShowClose : MonoBehaviour
 {
@@ -12,6 +13,12 @@ public class WarCamp_ShowClose : MonoBehaviour
 
 	public virtual void on_HxWarCampShowClose(Notification e)
 	{
-		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Reflect.field(e.data, "EventThingsName"), "Show")) ClickLayer.NowClickLayer = 1;
+		object things = Reflect.field(e.data, "EventThingsName");
+		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(things, "Show")) ClickLayer.NowClickLayer = 1;
+		else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(things, "Hide"))
+		{
+			ClickLayer.NowClickLayer = 0;
+			Destroy(gameObject);
+		}
 	}
 }

@@ -5,8 +5,9 @@ using UnityEngine;
 // The fight's window. HxFighter hands the fight out step by step as "Fighter" events (EventOut has no route for
 // them, so the window hears on_event_out itself) and waits for the UI to answer each step (UIFighter); the fight's
 // 3-D scene and its animations are not in the game's files, so each step is answered at once (the last on the next
-// frame). The window shows the result on its TextMesh; a tap closes it, gives back the click layer it found, ends the
-// fight and tells the map it was fought on (battle_finish).
+// frame). The window holds the clicks (a layer of its own) from the fight's start until its result is tapped; it shows
+// the result on its TextMesh; a tap closes it, gives back the click layer it found, ends the fight and tells the map it
+// was fought on (battle_finish). A fight refused before it started (its loading hidden) gives the clicks back at once.
 // It is hidden off the screen, as the game hides its windows.
 [Serializable]
 public class Fighter_Accept : MonoBehaviour
@@ -22,10 +23,33 @@ public class Fighter_Accept : MonoBehaviour
 		NotificationCenter.DefaultCenter().AddObserver(this, "system_show_battle_loading");
 	}
 
-	// The battle loading is shown: the battle is ready, the fighter may start once its report is in too.
+	// The battle loading is shown: the battle is ready, the fighter may start once its report is in too. Hidden while
+	// the fighter has not started, the fight was refused: the fighter is left as it was found.
 	public virtual void system_show_battle_loading(Notification e)
 	{
-		if (RuntimeServices.EqualityOperator(Reflect.field(e.data, "State"), "Show")) HxFighter.Start();
+		if (RuntimeServices.EqualityOperator(Reflect.field(e.data, "State"), "Show"))
+		{
+			hold();
+			HxFighter.Start();
+		}
+		else if (!HxFighter.GetFightState())
+		{
+			HxFighter.instance().destory();
+			giveBack();
+		}
+	}
+
+	// Takes the clicks; a layer another window set meanwhile is the one to give back.
+	private void hold()
+	{
+		if (ClickLayer.NowClickLayer == CurPageLayer) return;
+		backLayer = ClickLayer.NowClickLayer;
+		ClickLayer.NowClickLayer = CurPageLayer;
+	}
+
+	private void giveBack()
+	{
+		if (ClickLayer.NowClickLayer == CurPageLayer) ClickLayer.NowClickLayer = backLayer;
 	}
 
 	public virtual void on_event_out(Notification e)
@@ -41,13 +65,12 @@ public class Fighter_Accept : MonoBehaviour
 		{
 			((TextMesh)GetComponent(typeof(TextMesh))).text = RuntimeServices.EqualityOperator(things, "ShowWin") ? WinText : FailText;
 			transform.localPosition = Vector3.zero;
-			backLayer = ClickLayer.NowClickLayer;
-			ClickLayer.NowClickLayer = CurPageLayer;
+			hold();
 		}
 		else if (RuntimeServices.EqualityOperator(things, "Hide"))
 		{
 			transform.localPosition = new Vector3(-10000, 0, 0);
-			ClickLayer.NowClickLayer = backLayer;
+			giveBack();
 		}
 	}
 
