@@ -10,14 +10,15 @@ public class GatherHeroTests
 
 	// The window opens on the furthest chapter; gathering a hero not recruited is refused; recruiting a hero for gold the
 	// role lacks is refused, for copper it pays and the success window says so; a recruited hero's legend fight (after
-	// the refused one) gathers it; on the chapter before, a
-	// gathered hero's strengthening fight (from the before-battle window) raises its level.
+	// the refused one) gathers it; on the chapter before, a gathered hero's strengthening fight (from the before-battle
+	// window, which closes back to the gather window) raises its level.
 	[Fact]
 	public void RecruitingPaysTheLegendFightGathersAndStrengtheningRaisesTheLevel()
 	{
 		string output = Play.Run(Hero + "click Game/V/Game_menu_v_GatherHero\nclick " + G + "List/Hero0/Gather\nscreen\nclick " + G + "List/Hero0/Buy\nclick " + G + "BuyWindow/Gold\nscreen\n" +
 			"click " + G + "BuyWindow/Copper\nscreen\nclick " + G + "GatherSuccess/OK\nclick " + G + "List/Hero1/Gather\nclick Fighter\nscreen\n" +
-			"click " + G + "GatherSuccess/OK\nclick " + G + "Before\nclick " + G + "List/Hero0/Strengthen\nclick Battle_Array_Before_Battle_Prepare(Clone)/Fight\nclick Fighter\nscreen\n");
+			"click " + G + "GatherSuccess/OK\nclick " + G + "Before\nclick " + G + "List/Hero0/Strengthen\nclick Battle_Array_Before_Battle_Prepare(Clone)/Close\nwait 1\n" +
+			"click " + G + "List/Hero0/Strengthen\nclick Battle_Array_Before_Battle_Prepare(Clone)/Fight\nclick Fighter\nscreen\n");
 		string[] screens = output.Split("> screen");
 		Assert.Contains(G + "Chapter: Chapter 2", screens[1]);
 		Assert.Contains(G + "List/Hero0/State: Not recruited", screens[1]);
