@@ -35,7 +35,6 @@ public class HxChargeGift : global::haxe.lang.HxObject
 	// the menu's package button shows its type, or goes when none is left.
 	public virtual void setGift(object chargeGift)
 	{
-		string button = (this.gift == null) ? "Init" : "Refresh";
 		this.gift = null;
 		if (chargeGift == null)
 		{
@@ -52,7 +51,9 @@ public class HxChargeGift : global::haxe.lang.HxObject
 		}
 		int type = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(chargeGift, "type", 1292432058, true));
 		this.gift = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{16379, 389604849, 937565914, 1068404623}), new global::Array<object>(new object[]{global::haxe.lang.Runtime.getField(chargeGift, "id", 23515, true), global::haxe.lang.Runtime.getField(chargeGift, "state", 67859985, true), type, reward}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
-		global::HxMainMenu.instance().chargeButton(type, button);
+		// Each entry into the main scene makes the button anew where there is none; one that stands takes the new picture.
+		global::HxMainMenu.instance().chargeButton(type, "Init");
+		global::HxMainMenu.instance().chargeButton(type, "Refresh");
 	}
 	// The package window: its button receives a completed package (Mark 1) and goes to recharge for one in progress;
 	// a reward's picture shows its tip.

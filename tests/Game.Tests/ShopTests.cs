@@ -45,18 +45,19 @@ public class ShopTests
 
 	// Recharge: the VIP diamonds table's button opens it; an amount asks the server for its signed order and hands it
 	// to the platform, whose pay page (the recharge scene, 4) answers unpaid; the game comes back to the main scene
-	// with the same gold, and the menu's windows open again.
+	// with the same gold, and the menu's windows and the recharge package button open again.
 	[Fact]
 	public void AnAmountGoesToThePayPageAndComesBackUnpaid()
 	{
 		string output = Play.Run(Hero + "click Game/H/Info_DiamondsTable\nclick DiamondsTable(Clone)/Recharge\nscreen\nclick Recharge(Clone)/Amount2\nscreen\n" +
-			"click Game/H/Info_DiamondsTable\nscreen\n");
+			"click Game/H/Info_DiamondsTable\nscreen\nclick DiamondsTable(Clone)/Close\nclick Game/Info/Info_RechargePackage\nscreen\n");
 		string[] screens = output.Split("> screen");
 		Assert.Contains("Recharge(Clone)/Amount2: 300 gold", screens[1]);
 		Assert.Contains("scene: 3", screens[2]);
 		Assert.Contains("Game/Info/Gold: 200", screens[2]);
 		Assert.DoesNotContain("Recharge(Clone)", screens[2]);
 		Assert.Contains("DiamondsTable(Clone)/Title: Diamonds table", screens[3]);
+		Assert.Contains("RechargePackage(Clone)/RechargePackage/Title: First recharge package", screens[4]);
 	}
 
 	// Recharge package: its button stands by the role's info; the role has recharged enough for the first package,
