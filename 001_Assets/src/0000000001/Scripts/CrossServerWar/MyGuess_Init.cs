@@ -258,7 +258,7 @@ public class MyGuess_Init : MonoBehaviour {
 			tempTextMesh.text = ( RuntimeServices.op_Addition("大区赛总计领取铜钱：", totalMoney) );
 		}
 		else{
-			if((gameType=="G")){
+			if((gameType=="M")){
 				tempTextMesh.text = ( RuntimeServices.op_Addition("全球赛总计领取铜钱：", totalMoney) );
 			}
 		}
