@@ -89,6 +89,9 @@ public class Login_sign_Btn_Down_RT : MonoBehaviour {
 		}		
 		if (w.error != null) {
 			NotificationCenter.DefaultCenter().PostNotification(this, "reconnect_server_show_tip", null);
+			if (_login_type == "auto") {
+				auto_login_fail();
+			}
 			yield break; 
 		}
 		string Result = WWW.UnEscapeURL(w.text);
