@@ -18,6 +18,7 @@ public class Set_Page_Info : UnityEngine.MonoBehaviour
 	public System.Collections.ArrayList EquipHeroInfo;
 	public UnityEngine.GameObject MyPowerObj;
 	public UnityEngine.GameObject EnemyPowerObj;
+	private int LeftHeadCount;
 	public Set_Page_Info() : base()
 	{
 		this.MsgType = String.Empty;
@@ -35,6 +36,7 @@ public class Set_Page_Info : UnityEngine.MonoBehaviour
 	public virtual void  init()
 	{
 		this.EquipHeroInfo = new System.Collections.ArrayList();
+		this.LeftHeadCount = 0;
 		for (int i = 0; i < this.LeftHeroPosition.Length; i++)
 		{
 			this.LeftHeroCenterPoint[i] = this.LeftHeroPosition[i].transform.Find("Battle_Array_Empty_Head_Bmp_CenterPoint").gameObject;
@@ -115,6 +117,7 @@ public class Set_Page_Info : UnityEngine.MonoBehaviour
 				now_current_need_set_info.HeroInfo = null;
 			}
 		}
+		this.LeftHeadCount = now_use_table_pos;
 		// -----------------------------------------右边的上阵处理-------------------------------------/
 		for (int i = 0; i < HxArray.getLength((System.Array) right_table_info); i++)
 		{
@@ -196,7 +199,7 @@ public class Set_Page_Info : UnityEngine.MonoBehaviour
 			if (Reflect.field(tempPageTransData, "EquipHeroInfo") != null)
 			{
 				push_count++;
-				if ((int) now_use_table_pos < this.EquipHeroInfo.Count)
+				if ((int) now_use_table_pos < this.LeftHeadCount)
 				{
 					UnityEngine.GameObject temp_head_map = this.EquipHeroInfo[now_use_table_pos] as UnityEngine.GameObject;
 					//修改之前的拖动事件
@@ -217,7 +220,7 @@ public class Set_Page_Info : UnityEngine.MonoBehaviour
 					//生成的直接放在父结点的下面,保持移动的位置统一
 					tempHeroHeadMap.transform.parent = this.LeftHeroPosition[now_table_id - 1].transform;
 					this.set_single_hero_info(tempHeroHeadMap, temp_vertor, Reflect.field(tempPageTransData, "EquipHeroInfo") as haxe.lang.DynamicObject, false, "Me");
-					this.EquipHeroInfo.Add(tempHeroHeadMap);
+					this.EquipHeroInfo.Insert(now_use_table_pos, tempHeroHeadMap);
 					now_current_need_set_info.HeroInfo = tempHeroHeadMap;
 					now_current_need_set_info.Is_Equiped_Hero = true;
 					now_use_table_pos++;
@@ -229,6 +232,16 @@ public class Set_Page_Info : UnityEngine.MonoBehaviour
 				now_current_need_set_info.HeroInfo = null;
 			}
 		}
+		if (push_count < this.LeftHeadCount)
+		{
+			for (int i = push_count; i < this.LeftHeadCount; i++)
+			{
+				UnityEngine.GameObject temp_destroy_game_object = this.EquipHeroInfo[i] as UnityEngine.GameObject;
+				UnityEngine.Object.DestroyImmediate(temp_destroy_game_object);
+			}
+			this.EquipHeroInfo.RemoveRange(push_count, this.LeftHeadCount - push_count);
+		}
+		this.LeftHeadCount = push_count;
 	}
 	
 	public virtual void  set_single_hero_info(UnityEngine.GameObject HeroHeadMap, UnityEngine.Vector3 _position, haxe.lang.DynamicObject _hero_info, bool set_state, System.String hero_type)
