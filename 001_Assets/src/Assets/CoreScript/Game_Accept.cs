@@ -162,7 +162,7 @@ public class Game_Accept : MonoBehaviour {
 		}
 	}
 	public virtual void on_HxBuffDrug_Create(int large) {
-		for (int drug_index = Drug_Length; drug_index < large; drug_index++) {
+		for (int drug_index = Convert.ToInt32((int)Drug_Arrlist.length); drug_index < large; drug_index++) {
 			Vector3 pos_save;
 			pos_save = new Vector3();
 			pos_save.x = Convert.ToSingle(((Transform)Drug_start).transform.position.x + drug_index * 0.323247f);
@@ -988,7 +988,9 @@ public class Game_Accept : MonoBehaviour {
 				break;
 			}
 		}
-		Menu_list_V.splice(count, 0, new object[] {m_p});
+		if (menu_id != Convert.ToInt32((int)13)) {
+			Menu_list_V.splice(count, 0, new object[] {m_p});
+		}
 	}
 	public virtual void on_HxGameMenuAccept_h_set(int count, int menu_id, int x, int y, int width, int height, float scalex, float scaley, bool IsGray) {
 		Menu_Param m_p = new Menu_Param();
@@ -1500,6 +1502,9 @@ public class Game_Accept : MonoBehaviour {
 		Menu_list_H.Clear();
 		Menu_list_UP.Clear();
 		Menu_list_Down.Clear();
+		Menu_list_AC.Clear();
+		Menu_list_NS.Clear();
+		Menu_list_NS2.Clear();
 	}
 	public virtual void on_HxGameMenuAccept_Material(int type, int insert) {
 		if (insert != -1) {
