@@ -1,4 +1,5 @@
-// Stand-in for the Unity engine (UnityEngine): WWW and WWWForm doing real HTTP in the background.
+// Stand-in for the Unity engine (UnityEngine): WWW and WWWForm doing real HTTP in the background; a downloaded package
+// (AssetBundle) holds the pictures it is asked for as blank ones, as the art is not shipped.
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -50,7 +51,13 @@ namespace UnityEngine
 		public string text => arrived ? _text ?? "" : "";
 		public byte[] bytes => arrived ? _bytes ?? new byte[0] : new byte[0];
 		public string error => arrived ? _error : null;
+		public AssetBundle assetBundle => arrived ? new AssetBundle() : null;
 		public static string EscapeURL(string s) => WebUtility.UrlEncode(s);
 		public static string UnEscapeURL(string s) => WebUtility.UrlDecode(s);
+	}
+
+	public class AssetBundle : Object
+	{
+		public Object Load(string name, Type type) => (Object)Activator.CreateInstance(type);
 	}
 }

@@ -28,7 +28,7 @@ public class ResourceBox
 	private IEnumerator show(string name, MonoBehaviour mesh)
 	{
 		yield return www;
-		Texture2D texture = new Texture2D();
+		Texture2D texture = www.assetBundle.Load(name, typeof(Texture2D)) as Texture2D;
 		texture.name = name;
 		mesh.renderer.material.mainTexture = texture;
 		mesh.SendMessage("set_mesh_uv", SendMessageOptions.DontRequireReceiver);
