@@ -137,7 +137,7 @@ public class SignInOut_State_Machine:MonoBehaviour	{
 			//直接用硬盘数据登录游戏
 			if (!is_user_logined())	{
 				//硬盘数据没有记录
-				sdk_common(_PLAT_INDEX,"show_login_window");
+				sdk_common(SELF_INDEX,"show_login_window");
 				_change_signinout_state(LOGIN_WAIT_STATE);
 				return ;
 			}
@@ -323,6 +323,16 @@ public class SignInOut_State_Machine:MonoBehaviour	{
 			string Result = WWW.UnEscapeURL(www.text);
 			object __0 = haxe.Json.parse(Result);
 			haxe.lang.DynamicObject _v = (haxe.lang.DynamicObject)(__0 is haxe.lang.DynamicObject ? (__0) : Boo.Lang.Runtime.RuntimeServices.Coerce(__0, typeof(haxe.lang.DynamicObject)));
+			int _code = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Reflect.field(Reflect.field(_v, "ServerData"), "code"));
+			if (_code != 0)
+			{
+				haxe.lang.DynamicObject _php_Error_data = new haxe.lang.DynamicObject();
+				Reflect.setField(_php_Error_data, "code", _code);
+				Reflect.setField(_php_Error_data, "isReconnect", true);
+				NotificationCenter.DefaultCenter().PostNotification(this, "php_Error_code_handle", _php_Error_data);
+				_change_plate_to_state_by_common(_PLAT_INDEX,"login_button_text_change_login",LOGIN_WAIT_STATE);
+				yield break;
+			}
 			object __1 = Reflect.field(Reflect.field(Reflect.field(_v, "ServerData"), "content"), "sessionid");
 			PLATFORM_SDK_SESSIONID[_PLAT_INDEX] = (string)(__1 is string ? (__1) : Boo.Lang.Runtime.RuntimeServices.Coerce(__1, typeof(string)));
 			SHUserInfo.Game_Login_id = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Reflect.field(Reflect.field(Reflect.field(_v, "ServerData"), "content"), "id"));
