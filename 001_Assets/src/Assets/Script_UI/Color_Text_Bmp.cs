@@ -109,7 +109,7 @@ public partial class Color_Text_Bmp
 
     private void reflash_box_click()
     {
-        if (_current_text_mesh.name == "link")
+        if ((bool)_current_text_mesh && _current_text_mesh.name == "link")
         {
             UnityEngine.Bounds bounds = _current_text_mesh.GetComponent(typeof(UnityEngine.TextMesh)).renderer.bounds;
             UnityEngine.BoxCollider boxCollider = ((UnityEngine.BoxCollider)_current_text_mesh.GetComponent(typeof(UnityEngine.BoxCollider)));
