@@ -42,7 +42,7 @@ public class Page_Drag_New : MonoBehaviour
         {
             return;
         }
-        float dis = Input.mousePosition.x - PressX;
+        float dis = Camera.main.ScreenToWorldPoint(Input.mousePosition).x - Camera.main.ScreenToWorldPoint(new Vector3(PressX, 0, 0)).x;
         if (Mathf.Abs(dis) > 0.05f)
         {
             BackHasDrag = true;
