@@ -2,5 +2,5 @@
 namespace UnityEngine
 {
 	public class Mesh : Object { public Vector2[] uv { get; set; } = new Vector2[4]; }
-	public class MeshFilter : Component { public Mesh mesh { get; set; } = new Mesh(); }
+	public class MeshFilter : Component { public Mesh mesh { get; set; } = new Mesh(); public Mesh sharedMesh => mesh; }
 }

@@ -18,7 +18,7 @@ public class The_2D_Tile_Sprite_MeshUV : MonoBehaviour
 
     public virtual void create_mesh()
     {
-        ((MeshFilter)GetComponent(typeof(MeshFilter))).mesh = new Mesh();
+        ((MeshFilter)GetComponent(typeof(MeshFilter))).mesh = (Mesh)Instantiate(((MeshFilter)GetComponent(typeof(MeshFilter))).sharedMesh);
         set_mesh_uv();
     }
 
