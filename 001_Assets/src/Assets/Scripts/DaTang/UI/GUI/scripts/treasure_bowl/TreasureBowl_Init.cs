@@ -120,6 +120,7 @@ public class TreasureBowl_Init : MonoBehaviour
 			{
 				MaxLenght = length;
 				treasureBowl_Init.Create_List_Ietm(length);
+				treasureBowl_Init.Create_Reuse_Ietm(length);
 			}
 			else
 			{
@@ -171,7 +172,7 @@ public class TreasureBowl_Init : MonoBehaviour
 	
 		private void  Create_List_Ietm(int ItemsNums)
 		{
-			for (int i = 0; i < ItemsNums; i++)
+			for (int i = ListArray.Count; i < ItemsNums; i++)
 			{
 				Vector3 position = new Vector3();
 				position.x = ItemStartPoint.position.x;
