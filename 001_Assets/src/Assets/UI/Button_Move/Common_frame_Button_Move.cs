@@ -135,12 +135,14 @@ public class Common_frame_Button_Move : MonoBehaviour
             
             Reflect.setField(M, "ReceivePage", MsgReceivePageName);
 
-	    if (DragEndPos.x > DragStartPos.x)
+	    float EndAxis = (MoveDirection == "Y") ? DragEndPos.y : DragEndPos.x;
+	    float StartAxis = (MoveDirection == "Y") ? DragStartPos.y : DragStartPos.x;
+	    if (EndAxis > StartAxis)
             {
                 Reflect.setField(M, "DragDir", "Right");
                 NotificationCenter.DefaultCenter().PostNotification(this , "drag_opt_change_page" , M);
             }
-            else if (DragStartPos.x > DragEndPos.x)
+            else if (StartAxis > EndAxis)
             {
                 Reflect.setField(M, "DragDir", "Left");
                 NotificationCenter.DefaultCenter().PostNotification(this , "drag_opt_change_page" , M);
