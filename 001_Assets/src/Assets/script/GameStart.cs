@@ -138,6 +138,7 @@ public class GameStart : UnityEngine.MonoBehaviour
         }
         if(www.error!=null)
         {
+            hide_loading();
             NotificationCenter.DefaultCenter().PostNotification(this,"reconnect_server_show_tip");
         }
         else
