@@ -122,6 +122,7 @@ public class GemInlaidAccept : MonoBehaviour
 			UnityEngine.Object.DestroyImmediate(element.gameObject);
 		}
 		AllGem.Clear();
+		GemNum = 0;
 	}
 
 	private void initGemPack(DynamicObject info)
