@@ -17,7 +17,8 @@ public class NotificationCenter : MonoBehaviour
 		if (!defaultCenter)
 		{
 			GameObject notificationObject = GameObject.Find("Default Notification Center") ?? new GameObject("Default Notification Center");
-			defaultCenter = notificationObject.GetComponent<NotificationCenter>() ?? notificationObject.AddComponent<NotificationCenter>();
+			defaultCenter = notificationObject.GetComponent<NotificationCenter>();
+			if (!defaultCenter) defaultCenter = notificationObject.AddComponent<NotificationCenter>();
 		}
 		return defaultCenter;
 	}
