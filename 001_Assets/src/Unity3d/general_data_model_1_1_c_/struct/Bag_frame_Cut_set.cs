@@ -268,7 +268,7 @@ public class Bag_frame_Cut_set : MonoBehaviour
 					break;
 				}
 			}
-			if (!f2 && i < page_has_num * 3)
+			if (!f2 && i < page_has_num * 2)
 			{
 				Transform tt_transform = AllProp[page_has_num + i] as Transform;
 				Transform t_transform = tt_transform.FindChild("Bag_frame_right_frame_button");
