@@ -149,6 +149,7 @@ public class ChargeDart_Init : MonoBehaviour {
 
 		if (_num > playerListNums){
 			Create_PlayerList_Ietm(_num,-10);
+			Create_PlayerIetm(_num );
 		}else{
 			Create_PlayerIetm(_num );
 		}
@@ -203,6 +204,7 @@ public class ChargeDart_Init : MonoBehaviour {
 
 		if (_num >= RankNums){
 			Create_Rank_Ietm(_num);
+			Create_RankIetm(_num );
 		}else{
 			Create_RankIetm(_num );
 		}
