@@ -184,6 +184,7 @@ public class Bag_frame_Accept : UnityEngine.MonoBehaviour {
                     this.HxBagFrameAccept_GoodsInit_Headd_Button(i, false);
                 }
             }
+            this.NowPage = 1;
             this.TotalPage = ((int)UnityEngine.Mathf.Ceil(((float)(UnityBuiltins.parseFloat(System.Convert.ToString(this.my_Bag_frame_Cut_set.Sell_NUm_Can)) / UnityBuiltins.parseFloat(System.Convert.ToString(this.max_obj_per_page))))));
             this.Set_page_num(1, this.TotalPage);
             this.my_Bag_frame_Cut_set_goods_nums(this.max_obj_per_page, (this.max_obj_per_page * 3), 1, ((this.NowPage - this.StartPage) * this.max_obj_per_page), true);
