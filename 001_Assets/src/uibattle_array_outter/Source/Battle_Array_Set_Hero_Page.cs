@@ -154,9 +154,9 @@ public class Battle_Array_Set_Hero_Page : MonoBehaviour
 	{
 		Battle_Array_Set_Hero_Page battleArraySetHeroPage = this;
 		battleArraySetHeroPage.remove_unuse_headmap(0, this.max_hero_num_per_page * 3);
-		if (this.NowPage == this.TotalPage)
+		if (this.NowPage == this.TotalPage && this.NowPage != 1)
 		{
-			battleArraySetHeroPage.set_page_value(0, this.max_hero_num_per_page * 2);
+			battleArraySetHeroPage.set_page_value(0, this.max_hero_num_per_page * 2, (this.NowPage - this.StartPage - 1) * this.max_hero_num_per_page);
 		}
 		else if (this.NowPage == 1)
 		{
@@ -164,7 +164,7 @@ public class Battle_Array_Set_Hero_Page : MonoBehaviour
 		}
 		else
 		{
-			battleArraySetHeroPage.set_page_value(0, this.max_hero_num_per_page * 3);
+			battleArraySetHeroPage.set_page_value(0, this.max_hero_num_per_page * 3, (this.NowPage - this.StartPage - 1) * this.max_hero_num_per_page);
 		}
 		battleArraySetHeroPage.reset_list_back_pos();
 	}
