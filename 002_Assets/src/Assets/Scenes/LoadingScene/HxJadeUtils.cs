@@ -123,13 +123,13 @@ public class HxJadeUtils : HxObject
 	{
 		int starIndex = ( __temp_starIndex176.hasValue ? __temp_starIndex176.value : 0 );
 		int patternLength = pattern.Length;
-		int start = ( str.Length - patternLength + 1 );
+		int start = ( str.Length - patternLength );
 		if (( start < 0 ))
 		{
 			return - 1;
 		}
 		
-		while (( start > starIndex ))
+		while (( start >= starIndex ))
 		{
 			if (global::System.String.Equals(global::haxe.lang.StringExt.substr(str, start, new global::haxe.lang.Null<int>(patternLength, true)), pattern))
 			{
