@@ -418,7 +418,7 @@ public class HxFighter : HxObject {
     public virtual int getloc(string index, Null<int> __temp_side106) {
         int side = ( (__temp_side106).hasValue ? (__temp_side106).@value : 0 );
         Null<int> x = Std.parseInt(StringExt.charAt(index, 0));
-        Null<int> y = ((side != 0) ? (Std.parseInt(StringExt.charAt(index, 2))) : (new Null<int>(( 3 - Std.parseInt(StringExt.charAt(index, 2)).@value ), true))) ;
+        Null<int> y = ((side != 0) ? (Std.parseInt(StringExt.charAt(index, 2))) : (new Null<int>(( 2 - Std.parseInt(StringExt.charAt(index, 2)).@value ), true))) ;
         return ( x.@value * 3 + y.@value ) + ( side * 9 );
     }
 
@@ -759,6 +759,7 @@ public class HxFighter : HxObject {
         int _g2 = ((int) (((double) (Runtime.getField_f(((object) (_g1) ), "length", 520590566, true)) ))) ;
         while ((_g < _g2)) {
             int i = _g++;
+            coo_hero = default(object);
             if (Reflect.hasField(my, Runtime.toString(_g1[i]))) {
                 coo_hero = Reflect.field(my, Runtime.toString(_g1[i]));
                 Runtime.setField(coo_hero, "side", 1280544151, ((object) (0) ));
