@@ -171,6 +171,9 @@ public class HxDiscountShop : global::haxe.lang.HxObject {
             global::HxLoading.Release(global::HxLoading.Store, default(global::haxe.lang.Null<bool>));
             global::HxMessageManager.Notice(global::HxTEXT.OneString(732), default(global::haxe.lang.Null<int>));
         }
+        else if ((this.state == 3)) {
+            global::HxLoading.Release(global::HxLoading.Common, default(global::haxe.lang.Null<bool>));
+        }
         if ((this.state == 1)) {
             global::HxMainMenu.instance().pushMenu(1, s);
         }
