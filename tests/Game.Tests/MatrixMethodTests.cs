@@ -27,7 +27,7 @@ public class MatrixMethodTests
 		Assert.Contains(M + "Slot1/Battle_Array_CurrentNum: 2", screens[2]);
 		Assert.Contains(M + "ShowDetails/Details/ColorFont/null: Matrix II              Matrix III", screens[3]);
 		Assert.Contains(M + "ShowDetails/Details/Arrow/ColorFont3/null: +45", screens[3]);
-		Assert.Contains(M + "ShowDetails/Details/ColorFont_desc/null: A second matrix.", screens[3]);
+		Assert.Contains(M + "ShowDetails/Details/ColorFont_desc/null: The top matrix.", screens[3]);
 		Assert.Contains("GUI/Tip: Not enough matrix stones.", screens[4]);
 		Assert.Contains(M + "Slot0/Attr: +25", screens[4]);
 		Assert.DoesNotContain("ShowDetails", screens[4]);

@@ -129,8 +129,11 @@ public class HxMatrixMethod : haxe.lang.HxObject
 					arg = new haxe.lang.DynamicObject(new Array<int>(new int[]{23515}), new Array<object>(new object[]{localId}), new Array<int>(new int[]{}), new Array<double>(new double[]{}));
 					HxDataManager.instance().loadGoodByIds(payload, new Array<object>(new object[]{arg}));
 					object itemTarget2 = Hx_Goods_GoodsParser.GetGoods(haxe.lang.Runtime.getField(thisItemInfo, "id", 23515, true));
-					itemNextNeedGem = haxe.lang.Runtime.callField(itemTarget2, "getPoint", 644269018, default(Array<object>));
-					Desc2 = haxe.lang.Runtime.getField(thisItemInfo, "desc2", 1462511809, true);
+					if (string.Equals("max", status))
+					{
+						itemNextNeedGem = haxe.lang.Runtime.callField(itemTarget2, "getPoint", 644269018, default(Array<object>));
+						Desc2 = haxe.lang.Runtime.getField(thisItemInfo, "desc2", 1462511809, true);
+					}
 				}
 				
 				object thisAttr = haxe.lang.Runtime.getField(haxe.lang.Runtime.getField(entry, "now", 5495062, true), "thisAttr", 762369711, true);
