@@ -79,7 +79,7 @@ public class HxChat : global::haxe.lang.HxObject
 		}
 		else if (global::haxe.lang.Runtime.eq(things, "Send_Chat_Content"))
 		{
-			global::HxMessage.send(global::HxMessageCode.U_SEND_CHAT_MSG, "{\"channel\":" + this.currentChannel + ",\"receiver\":\"" + this.Receiver + "\",\"content\":\"" + global::haxe.lang.Runtime.toString(param) + "\"}");
+			global::HxMessage.send(global::HxMessageCode.U_SEND_CHAT_MSG, "{\"channel\":" + this.currentChannel + ",\"receiver\":\"" + this.Receiver + "\",\"content\":\"" + global::haxe.lang.Runtime.toString(param).Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"}");
 		}
 		else if (global::haxe.lang.Runtime.eq(things, "ShowChatOnly"))
 		{

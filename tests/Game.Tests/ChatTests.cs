@@ -9,12 +9,14 @@ public class ChatTests
 	static string Whisper(string name) => "click " + C + "Btn/Chat_Page_Chat_Type_Btn4_Bg\ntype " + C + "NamePage/Name " + name + "\nclick " + C + "NamePage/Ok\n";
 
 	// An empty message is not sent; a world message comes back on the world channel and on the main screen's box; a
-	// whisper to a typed name comes back on the private channel only.
+	// whisper to a typed name comes back on the private channel only; a message with quotes and a backslash comes back
+	// as typed.
 	[Fact]
 	public void MessagesComeBackOnTheirChannel()
 	{
 		string output = Play.Run(Open + "click " + C + "Send\nscreen\ntype " + C + "Input hello all\nclick " + C + "Send\nscreen\n" +
-			Whisper("Mage") + "wait 5\ntype " + C + "Input hi there\nclick " + C + "Send\nscreen\nclick " + C + "Btn/Chat_Page_Chat_Type_Btn1_Bg\nscreen\n");
+			Whisper("Mage") + "wait 5\ntype " + C + "Input hi there\nclick " + C + "Send\nscreen\nclick " + C + "Btn/Chat_Page_Chat_Type_Btn1_Bg\nscreen\n" +
+			"wait 5\ntype " + C + "Input say \"hi\" \\o/\nclick " + C + "Send\nscreen\n");
 		string[] screens = output.Split("> screen");
 		Assert.Contains("GUI/Tip: 您不能发送空消息", screens[1]);
 		Assert.DoesNotContain(C + "List/Text/null: Hero", screens[1]);
@@ -27,6 +29,7 @@ public class ChatTests
 		Assert.Contains(C + "Channel: 世界", screens[4]);
 		Assert.Contains(C + "List/Text/null: : hello all", screens[4]);
 		Assert.DoesNotContain("hi there", screens[4].Substring(screens[4].IndexOf(C)));
+		Assert.Contains(C + "List/Text/null: : say \"hi\" \\o/", screens[5]);
 	}
 
 	// A whisper to a name that does not exist comes back as a system message, which chat-only mode keeps off the
