@@ -255,7 +255,7 @@ public class HxPeoplePropertyPeople : HxObject
                     {
                         HxMessage msg = new HxMessage();
                         msg.code = "5_5";
-                        msg.serverData = "[\"id\":8122,\"key\":\"3245\"]";
+                        msg.serverData = "{\"id\":8122,\"key\":\"3245\"}";
                         string str = msg.serverData;
                         global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new Array<object>(new object[]{str}));
                         global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new Array<object>(new object[]{global::haxe.Json.parse(msg.serverData)}));
