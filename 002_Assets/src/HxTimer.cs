@@ -82,7 +82,7 @@ public class HxTimer : HxObject
 	{
 		unchecked
 		{
-			if (HxArraySort.GetArrayIndex(HxTimer.PieceArr, obj, null) == -1)
+			if (HxArraySort.GetArrayIndex(HxTimer.PieceArr, Runtime.concat(Runtime.concat(Runtime.toString(Runtime.callField(obj, "__get", 1915412854, new Array<object>(new object[]{0}))), "_"), Runtime.toString(Runtime.callField(obj, "__get", 1915412854, new Array<object>(new object[]{2})))), "Mark") == -1)
 			{
 				object one = null;
 				string Mark = Runtime.concat(Runtime.concat(Runtime.toString(Runtime.callField(obj, "__get", 1915412854, new Array<object>(new object[]{0}))), "_"), Runtime.toString(Runtime.callField(obj, "__get", 1915412854, new Array<object>(new object[]{2}))));
