@@ -352,7 +352,15 @@ public class HxArtOfWar : global::haxe.lang.HxObject
 				global::haxe.lang.Runtime.setField(rewardsGoodsInfo3, "id", 23515, global::haxe.lang.Runtime.getField(itemInfo, "id", 23515, true));
 				global::haxe.lang.Runtime.setField(rewardsGoodsInfo3, "Name", 869834347, global::haxe.lang.Runtime.getField(itemInfo, "name", 1224700491, true));
 				global::haxe.lang.Runtime.setField(rewardsGoodsInfo3, "NeedPoints", 1257956153, global::haxe.lang.Runtime.getField(v, "needPoints", 1414127385, true));
-				global::haxe.lang.Runtime.setField(rewardsGoodsInfo3, "Point", 1505567792, global::haxe.lang.Runtime.callField(goods, "getPoint", 644269018, default(global::Array)));
+				if (( goods != default(object) ))
+				{
+					global::haxe.lang.Runtime.setField(rewardsGoodsInfo3, "Point", 1505567792, global::haxe.lang.Runtime.callField(goods, "getPoint", 644269018, default(global::Array)));
+				}
+				else
+				{
+					global::haxe.lang.Runtime.setField(rewardsGoodsInfo3, "Point", 1505567792, new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{88, 89}), new global::Array<double>(new double[]{649, 1539})));
+				}
+				
 				global::haxe.lang.Runtime.setField(rewardsGoodsInfo3, "Status", 982539090, global::haxe.lang.Runtime.getField(v, "boxStatus", 1172943773, true));
 				rewardsGoodsInfo = rewardsGoodsInfo3;
 				global::haxe.lang.Runtime.callField(res, "push", 1247875546, new global::Array<object>(new object[]{rewardsGoodsInfo}));
@@ -473,8 +481,12 @@ public class HxArtOfWar : global::haxe.lang.HxObject
 				 object sampleId = global::haxe.lang.Runtime.getField(item, "sampleId", 1287814821, true);
 				global::HxDataManager.instance().loadGoodByIds(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{})), new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{23515}), new global::Array<object>(new object[]{sampleId}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
 				 object goods = global::Hx_Goods_GoodsParser.GetGoods(sampleId);
-				 object goodObj = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{16379, 869834347, 1505567792}), new global::Array<object>(new object[]{sampleId, global::haxe.lang.Runtime.callField(goods, "getName", 461513217, default(global::Array)), global::haxe.lang.Runtime.callField(goods, "getPoint", 644269018, default(global::Array))}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
-				this.artOfWarOut(14, goodObj);
+				if (( goods != default(object) ))
+				{
+					 object goodObj = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{16379, 869834347, 1505567792}), new global::Array<object>(new object[]{sampleId, global::haxe.lang.Runtime.callField(goods, "getName", 461513217, default(global::Array)), global::haxe.lang.Runtime.callField(goods, "getPoint", 644269018, default(global::Array))}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
+					this.artOfWarOut(14, goodObj);
+				}
+				
 				global::HxBagControl.instance().updateBagList(((global::Array) (global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "content", 427265337, true), "vos", 5892890, true)) ));
 			}
 			
