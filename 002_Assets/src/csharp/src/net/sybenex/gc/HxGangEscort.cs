@@ -523,6 +523,7 @@ namespace net.sybenex.gc {
 				this.refreshRound = 0;
 			}
 			
+			int heldMark = this.refreshMark;
 			if (global::Reflect.hasField(_v, "userinfo")) {
 				this.setUserInfo(global::haxe.lang.Runtime.getField(_v, "userinfo", 497503289, true));
 				this.cooldownTime = ((int) (global::System.Math.Floor(((double) (((double) (global::haxe.lang.Runtime.toDouble(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "userinfo", 497503289, true), "cooldownTime", 763295064, true))) / 1000.0) )) )) );
@@ -576,6 +577,10 @@ namespace net.sybenex.gc {
 				this.refreshMark = 1;
 			}
 			
+			if ((heldMark < 0)) {
+				this.refreshMark = heldMark;
+			}
+			
 			if ((this.status == 1)) {
 				this.refreshCheck();
 				return;
@@ -594,6 +599,10 @@ namespace net.sybenex.gc {
 			if (global::Reflect.hasField(_v, "ranks")) {
 				this.sortRankArr(( (global::Array<object>) (( (global::Array) (global::haxe.lang.Runtime.getField(_v, "ranks", 1679796551, true)) ).cast<object>()) ));
 				this.refreshMark += 8;
+			}
+			
+			if ((heldMark < 0)) {
+				this.refreshMark = heldMark;
 			}
 			
 			if ((this.status == 2)) {
