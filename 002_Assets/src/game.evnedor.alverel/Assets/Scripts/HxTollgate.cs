@@ -58,7 +58,7 @@ public class HxTollgate : global::haxe.lang.HxObject
 	public virtual object getPassRewardStatus()
 	{
 		global::Array<object> a = (global::Array<object>) this.awards;
-		return new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{1124895746, 1158164203, 812216871}), new global::Array<double>(new double[]{a.indexOf(global::HxTollgateType.SERVER_PHASE_EASY, default(global::haxe.lang.Null<int>)) >= 0 ? 1 : 0, a.indexOf(global::HxTollgateType.SERVER_PHASE_HARD, default(global::haxe.lang.Null<int>)) >= 0 ? 1 : 0, a.indexOf(global::HxTollgateType.SERVER_PHASE_NORMAL, default(global::haxe.lang.Null<int>)) >= 0 ? 1 : 0}));
+		return new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{812216871, 1124895746, 1158164203}), new global::Array<double>(new double[]{a.indexOf(global::HxTollgateType.SERVER_PHASE_NORMAL, default(global::haxe.lang.Null<int>)) >= 0 ? 1 : 0, a.indexOf(global::HxTollgateType.SERVER_PHASE_EASY, default(global::haxe.lang.Null<int>)) >= 0 ? 1 : 0, a.indexOf(global::HxTollgateType.SERVER_PHASE_HARD, default(global::haxe.lang.Null<int>)) >= 0 ? 1 : 0}));
 	}
 	public virtual void analyze(global::Array<object> awards, global::Array<object> difficulties)
 	{
