@@ -25,7 +25,7 @@ public class HxTollgateReward : global::haxe.lang.HxObject
 	public virtual void DataReady(object _v)
 	{
 		this.config = global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true);
-		global::haxe.root.HxMain.Out(this.root, "GameLevels", "HxGameLevelsReward", "Init", this.config);
+		global::haxe.root.HxMain.Out(this.root, "GameLevels", "HxGameLevelsReward", "Init", this.getRewardList());
 	}
 	public virtual void MenuOpen()
 	{
