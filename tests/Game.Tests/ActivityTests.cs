@@ -1,6 +1,6 @@
 using Xunit;
 
-// The gift and activity windows (issue 13): the group buy, the limit activity and the activity list, through the
+// The gift and activity windows: the group buy, the limit activity and the activity list, through the
 // Player against the server stand-in.
 public class ActivityTests
 {

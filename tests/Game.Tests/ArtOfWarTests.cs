@@ -1,6 +1,6 @@
 using Xunit;
 
-// The art of war (issue 11), through the Player against the server stand-in.
+// The art of war, through the Player against the server stand-in.
 public class ArtOfWarTests
 {
 	const string Open = "type Login/sign_in_box1 hero\ntype Login/sign_in_box2 hero123\nclick Login/login_sign_btn\n" +

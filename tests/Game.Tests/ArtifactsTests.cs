@@ -1,6 +1,6 @@
 using Xunit;
 
-// The artifact window (issue 11): opened from the new-systems menu for a role with modules.magical, through the
+// The artifact window: opened from the new-systems menu for a role with modules.magical, through the
 // Player against the server stand-in.
 public class ArtifactsTests
 {

@@ -1,6 +1,6 @@
 using Xunit;
 
-// The bag (issue 14): opened from the menu for the seeded hero, through the Player against the server stand-in.
+// The bag: opened from the menu for the seeded hero, through the Player against the server stand-in.
 public class BagTests
 {
 	const string Hero = "type Login/sign_in_box1 hero\ntype Login/sign_in_box2 hero123\nclick Login/login_sign_btn\nclick Game/V/Game_menu_v_Bag\n";

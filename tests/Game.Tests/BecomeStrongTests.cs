@@ -1,6 +1,6 @@
 using Xunit;
 
-// Become strong (issue 11): the functions' list from sh_functionstate, its pages, a function's state text, the tabs
+// Become strong: the functions' list from sh_functionstate, its pages, a function's state text, the tabs
 // and a "go" button, through the Player.
 public class BecomeStrongTests
 {

@@ -1,6 +1,6 @@
 using Xunit;
 
-// The chat page and its friends tab (issue 15), through the Player against the server stand-in.
+// The chat page and its friends tab, through the Player against the server stand-in.
 public class ChatTests
 {
 	const string Open = "type Login/sign_in_box1 hero\ntype Login/sign_in_box2 hero123\nclick Login/login_sign_btn\nclick SceneChat\n";

@@ -6,7 +6,7 @@ using haxe.root;
 using UnityEngine;
 using Xunit;
 
-// The cross-server war (issue 17): the window through the Player against the server stand-in, and its socket join.
+// The cross-server war: the window through the Player against the server stand-in, and its socket join.
 public class CrossServerWarTests
 {
 	const string W = "CrossServerWar(Clone)/";

@@ -1,6 +1,6 @@
 using Xunit;
 
-// The guild escort (issue 15, part 5): the guild page's escort tab, the car window and the settlement, through the
+// The guild escort: the guild page's escort tab, the car window and the settlement, through the
 // Player against the server stand-in. The hero joins the Iron Wolves, who rob the blue car the Jade Lotus guard.
 public class EscortTests
 {

@@ -1,6 +1,6 @@
 using Xunit;
 
-// Fire fighting, the arena (issue 16), through the Player against the server stand-in. It opens with the second trunk
+// Fire fighting, the arena, through the Player against the server stand-in. It opens with the second trunk
 // task, which the hero's finished first task brings with the new-function window.
 public class FireFightingTests
 {

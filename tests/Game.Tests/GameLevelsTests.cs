@@ -1,7 +1,7 @@
 using haxe.lang;
 using Xunit;
 
-// The world map and the gates' pass rewards (issue 12, parts 3 and 4), through the Player against the server stand-in.
+// The world map and the gates' pass rewards, through the Player against the server stand-in.
 public class GameLevelsTests
 {
 	const string Hero = "type Login/sign_in_box1 hero\ntype Login/sign_in_box2 hero123\nclick Login/login_sign_btn\n";

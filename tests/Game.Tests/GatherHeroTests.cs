@@ -1,7 +1,7 @@
 using haxe.lang;
 using Xunit;
 
-// The gather hero window (issue 18, part 2) through the Player against the server stand-in, and the start of a hero's
+// The gather hero window through the Player against the server stand-in, and the start of a hero's
 // legend fight.
 public class GatherHeroTests
 {

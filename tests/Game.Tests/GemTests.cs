@@ -2,7 +2,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
-// The gems (issue 14): the gem-inlay window and the gem wash, through the Player against the server stand-in.
+// The gems: the gem-inlay window and the gem wash, through the Player against the server stand-in.
 public class GemTests
 {
 	const string Hero = "type Login/sign_in_box1 hero\ntype Login/sign_in_box2 hero123\nclick Login/login_sign_btn\n";

@@ -1,6 +1,6 @@
 using Xunit;
 
-// The ghost lands (issue 12): the layer window, a gate's scene with its ghosts and their fights, through the Player
+// The ghost lands: the layer window, a gate's scene with its ghosts and their fights, through the Player
 // against the server stand-in (the hero has passed the first seven gates of layer 1).
 public class GhostdomTests
 {

@@ -1,6 +1,6 @@
 using Xunit;
 
-// The daily login gifts and the online reward (issue 13), through the Player against the server stand-in.
+// The daily login gifts and the online reward, through the Player against the server stand-in.
 public class GiftsTests
 {
 	const string Hero = "type Login/sign_in_box1 hero\ntype Login/sign_in_box2 hero123\nclick Login/login_sign_btn\n";

@@ -1,6 +1,6 @@
 using Xunit;
 
-// The guild (issue 15, parts 3, 4 and 6): its founding page and panel, the prestige page and the gang fight's chest
+// The guild: its founding page and panel, the prestige page and the gang fight's chest
 // box, through the Player against the server stand-in.
 public class GuildTests
 {

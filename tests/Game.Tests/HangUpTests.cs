@@ -1,6 +1,6 @@
 using Xunit;
 
-// The hang-up, the money tree and the world boss (issue 16), through the Player against the server stand-in.
+// The hang-up, the money tree and the world boss, through the Player against the server stand-in.
 public class HangUpTests
 {
 	const string Hero = "type Login/sign_in_box1 hero\ntype Login/sign_in_box2 hero123\nclick Login/login_sign_btn\n";

@@ -1,6 +1,6 @@
 using Xunit;
 
-// The windows of luck (issue 10): pray, the activity turntable, the VIP diamonds table, the treasure bowl and the
+// The windows of luck: pray, the activity turntable, the VIP diamonds table, the treasure bowl and the
 // point-hero lottery, through the Player against the server stand-in.
 public class LuckWindowsTests
 {

@@ -1,6 +1,6 @@
 using Xunit;
 
-// The matrix method (issue 11): a line-up place's four slots in the battle-array window, through the Player against
+// The matrix method: a line-up place's four slots in the battle-array window, through the Player against
 // the server stand-in.
 public class MatrixMethodTests
 {

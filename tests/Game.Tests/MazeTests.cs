@@ -1,6 +1,6 @@
 using Xunit;
 
-// The maze (issue 12): the dice and the help dice, the guard's and the boss's fights with their cool-downs, the gold
+// The maze: the dice and the help dice, the guard's and the boss's fights with their cool-downs, the gold
 // tips, the ranking and the one-key clearance, through the Player against the server stand-in.
 public class MazeTests
 {

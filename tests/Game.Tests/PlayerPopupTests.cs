@@ -1,7 +1,7 @@
 using haxe.lang;
 using Xunit;
 
-// Another player's equipment and the player pop-up (issue 14, parts 4 and 5).
+// Another player's equipment and the player pop-up.
 public class PlayerPopupTests
 {
 	const string C = "ChatPage(Clone)/";

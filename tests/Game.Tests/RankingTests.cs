@@ -1,6 +1,6 @@
 using Xunit;
 
-// The ranking, the TianMing, the loyalty and the zodiac windows (issue 16), through the Player against the server stand-in.
+// The ranking, the TianMing, the loyalty and the zodiac windows, through the Player against the server stand-in.
 public class RankingTests
 {
 	const string Hero = "type Login/sign_in_box1 hero\ntype Login/sign_in_box2 hero123\nclick Login/login_sign_btn\n";

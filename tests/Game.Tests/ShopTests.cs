@@ -1,6 +1,6 @@
 using Xunit;
 
-// The discount store, the recharge window and the recharge package (issue 13), through the Player against the server
+// The discount store, the recharge window and the recharge package, through the Player against the server
 // stand-in.
 public class ShopTests
 {

@@ -1,7 +1,7 @@
 using System.Text.RegularExpressions;
 using Xunit;
 
-// The sweep and the people property (issue 18, parts 1 and 3), through the Player against the server stand-in.
+// The sweep and the people property, through the Player against the server stand-in.
 public class SweepTests
 {
 	const string Hero = "type Login/sign_in_box1 hero\ntype Login/sign_in_box2 hero123\nclick Login/login_sign_btn\n";

@@ -1,6 +1,6 @@
 using Xunit;
 
-// The tasks (issue 13): the daily tasks window and the mission list of the main screen, through the Player against
+// The tasks: the daily tasks window and the mission list of the main screen, through the Player against
 // the server stand-in.
 public class TasksTests
 {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using haxe.lang;
 using Xunit;
 
-// The camps (issue 16): choosing a camp and the camp war's window, through the Player against the server stand-in.
+// The camps: choosing a camp and the camp war's window, through the Player against the server stand-in.
 public class WarCampTests
 {
 	const string Select = "SelectWarCamp(Clone)/", War = "WarCamp(Clone)/";
