@@ -82,10 +82,10 @@ public class HxTimer : HxObject
 	{
 		unchecked
 		{
-			if (HxArraySort.GetArrayIndex(HxTimer.PieceArr, Runtime.concat(Runtime.concat(Runtime.toString(Runtime.callField(obj, "__get", 1915412854, new Array<object>(new object[]{0}))), "_"), Runtime.toString(Runtime.callField(obj, "__get", 1915412854, new Array<object>(new object[]{2})))), "Mark") == -1)
+			string Mark = Runtime.concat(Runtime.concat(Runtime.toString(Runtime.callField(obj, "__get", 1915412854, new Array<object>(new object[]{0}))), "_"), Runtime.toString(Runtime.callField(obj, "__get", 1915412854, new Array<object>(new object[]{2}))));
+			if (HxArraySort.GetArrayIndex(HxTimer.PieceArr, Mark, "Mark") == -1)
 			{
 				object one = null;
-				string Mark = Runtime.concat(Runtime.concat(Runtime.toString(Runtime.callField(obj, "__get", 1915412854, new Array<object>(new object[]{0}))), "_"), Runtime.toString(Runtime.callField(obj, "__get", 1915412854, new Array<object>(new object[]{2}))));
 				one = ((object) (new DynamicObject(new Array<int>(new int[]{858745901, 1350758509}), new Array<object>(new object[]{Mark, obj}), new Array<int>(new int[]{}), new Array<double>(new double[]{})))  );
 				Runtime.callField(HxTimer.PieceArr, "push", 1247875546, new Array<object>(new object[]{one}));
 			}
