@@ -33,13 +33,15 @@ public class ChatTests
 	}
 
 	// A whisper to a name that does not exist comes back as a system message, which chat-only mode keeps off the
-	// main screen's box; a receiver's name links to the player menu, whose private talk turns the page to them.
+	// main screen's box; a receiver's name links to the player menu, whose private talk turns the page to them; from
+	// the main screen's box over the ranking window, it hides that window and the chat opens on the whisper.
 	[Fact]
 	public void RefusedWhisperIsASystemMessageAndNamesLinkToThePlayerMenu()
 	{
 		string output = Play.Run(Open + "click " + C + "OnlyChat\n" + Whisper("Nobody") + "type " + C + "Input anyone\nclick " + C + "Send\n" +
 			"click " + C + "Btn/Chat_Page_Chat_Type_Btn5_Bg\nscreen\nclick " + C + "OnlyChat\n" + Whisper("Mage") + "wait 5\ntype " + C + "Input hi\nclick " + C + "Send\n" +
-			Whisper("Nobody") + "click " + C + "List/Text/link\nscreen\nclick ChatMenu/Talk\nscreen\n");
+			Whisper("Nobody") + "click " + C + "List/Text/link\nscreen\nclick ChatMenu/Talk\nscreen\nclick " + C + "Close\nwait 2\nclick Game/V/Game_menu_v_Ranking\n" +
+			"screen\nclick SceneChat/Text/link\nclick ChatMenu/Talk\nscreen\nclick SceneChat\nscreen\n");
 		string[] screens = output.Split("> screen");
 		Assert.Contains(C + "OnlyChat/Tick: v", screens[1]);
 		Assert.Contains(C + "List/Text/null: Nobody does not exist.", screens[1]);
@@ -49,6 +51,10 @@ public class ChatTests
 		Assert.DoesNotContain("ChatMenu", screens[3]);
 		Assert.Contains(C + "Channel: Mage", screens[3]);
 		Assert.Contains(C + "List/Text/null: : hi", screens[3]);
+		Assert.Contains("Ranking(Clone)/Close: Close", screens[4]);
+		Assert.DoesNotContain("Exception", screens[4]);
+		Assert.DoesNotContain("Ranking(Clone)", screens[5]);
+		Assert.Contains(C + "Channel: Mage", screens[6]);
 	}
 
 	// The friends tab asks for the list: a name that does not exist is refused, Mage is added and deleted from its

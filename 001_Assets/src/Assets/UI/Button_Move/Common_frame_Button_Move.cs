@@ -160,12 +160,12 @@ public class Common_frame_Button_Move : MonoBehaviour
         if (!BtnEnable || !BtnAllive)
             return;
 
+        DragStartPos = Input.mousePosition;
+        DragStartTime = Time.time;
+        ButtonIsPress = true;
+
         if (JudgeBackDrag)
         {
-            DragStartPos = Input.mousePosition;
-            DragStartTime = Time.time;
-            ButtonIsPress = true;
-
             return;
         }
         
